@@ -573,7 +573,7 @@ namespace EvleTor {
             quickDetails.Append("<font face=\"Arial, Helvetica, sans-serif\">\n");
 
             //  Get some basic system details
-            String[] userName = WindowsIdentity.GetCurrent().Name.ToString().Split('\\');
+            String[] userName = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
             string localIPAddress = Utilities.getLocalIPAddresses();
             // Probably never reachable, but just in case...
             if (localIPAddress == null) {

@@ -61,7 +61,7 @@ namespace EvleTor
                 // appear with dots or dashes.
                 string reportDate = DateTime.Now.ToString("MM/dd/yyyy");
                 string reportTime = DateTime.Now.ToString("h:mm:ss tt");
-                string[] _compName = WindowsIdentity.GetCurrent().Name.ToString().Split('\\');
+                string[] _compName = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
                 html.Append("<br><p><font size=\"7\" color=\"#85C340\"><b>PC</font><font size=\"7\" color=\"#000000\">Ferret</b><br></font>");
                 html.Append("<font color=\"#656668\">Version " + _version + "</font></i></p>\n");

@@ -351,7 +351,7 @@ namespace EvleTor
             string tme = DateTime.Now.ToString("h:mm:ss tt");
             string[] cn;
 
-            cn = System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToString().Split('\\');
+            cn = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
             htmlPage.Append("<p><font size=\"7\" color=\"#85C340\"><b>PC</font><font size=\"7\" color=\"#000000\">Ferret</b><br></font>");
             htmlPage.Append("<font color=\"#656668\">Version " + version + "</font></i></p>\n");

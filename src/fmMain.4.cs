@@ -35,7 +35,7 @@ namespace EvleTor
             string sDate = DateTime.Now.ToString("MM/dd/yyyy");
             string sTime = DateTime.Now.ToString("h:mm:ss tt");
 
-            string[] unArray = WindowsIdentity.GetCurrent().Name.ToString().Split('\\');
+            string[] unArray = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
             StringBuilder sb = new StringBuilder();
 
             if (wbADSReport.Document != null)

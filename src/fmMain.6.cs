@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using LanviTra.User;
+using FilesAPI = LanviTra.Files;
 
 namespace EvleTor
 {
@@ -308,7 +309,7 @@ namespace EvleTor
 
             string reportDate = DateTime.Now.ToString("MM/dd/yyyy");
             string reportTime = DateTime.Now.ToString("h:mm:ss tt");
-            string[] userInfo = System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToString().Split('\\');
+            string[] userInfo = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 

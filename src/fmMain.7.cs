@@ -97,7 +97,7 @@ namespace EvleTor
 						browserFindMedia(usr, firefoxPath, 0, true, accessDisabled);
 					}
 				}
-				if (this.cbBrowserIE.Enabled & this.cbBrowserIE.Checked & !this.fUserAbortBrowserAnalysis) {
+				if (this.cbBrowserIE.Enabled & this.cbBrowserIE.Checked & !fUserAbortBrowserAnalysis) {
 					string ieCachePath = KHBrowsers.IEFunctions.getIECacheDirectory(usr);
 					if (ieCachePath == null | !Directory.Exists(ieCachePath)) {
 						browserCacheNotFoundErrorMessage("Internet Explorer", usr);
@@ -106,7 +106,7 @@ namespace EvleTor
 						browserFindMedia(usr, ieCachePath, 1, true, accessDisabled);
 					}
 				}
-				if (this.cbBrowserChrome.Enabled & this.cbBrowserChrome.Checked & !this.fUserAbortBrowserAnalysis) {
+				if (this.cbBrowserChrome.Enabled & this.cbBrowserChrome.Checked & !fUserAbortBrowserAnalysis) {
 					string chromePath = KHBrowsers.ChromeFunctions.getChromeCacheDirectory(usr);
 					if (chromePath == null | !Directory.Exists(chromePath)) {
 						browserCacheNotFoundErrorMessage("Google Chrome", usr);
@@ -115,7 +115,7 @@ namespace EvleTor
 						browserFindMedia(usr, chromePath, 2, true, accessDisabled);
 					}
 				}
-				if (this.cbBrowserOpera.Enabled & this.cbBrowserOpera.Checked & !this.fUserAbortBrowserAnalysis) {
+				if (this.cbBrowserOpera.Enabled & this.cbBrowserOpera.Checked & !fUserAbortBrowserAnalysis) {
 					string operaPath = KHBrowsers.OperaFunctions.getOperaCacheDirectory(usr);
 					if (operaPath == null | !Directory.Exists(operaPath)) {
 						browserCacheNotFoundErrorMessage("Opera", usr);
@@ -124,7 +124,7 @@ namespace EvleTor
 						browserFindMedia(usr, operaPath, 3, true, accessDisabled);
 					}
 				}
-				if (this.cbBrowserSafari.Enabled & this.cbBrowserSafari.Checked & !this.fUserAbortBrowserAnalysis) {
+				if (this.cbBrowserSafari.Enabled & this.cbBrowserSafari.Checked & !fUserAbortBrowserAnalysis) {
 					string safariPath = KHBrowsers.SafariFunctions.getSafariCacheDirectory(usr);
 					if (safariPath == null | !Directory.Exists(safariPath)) {
 						browserCacheNotFoundErrorMessage("Safari", usr);
@@ -133,7 +133,7 @@ namespace EvleTor
 						browserFindMedia(usr, safariPath, 4, true, accessDisabled);
 					}
 				}
-				if (this.cbBrowserSeaMonkey.Enabled & this.cbBrowserSeaMonkey.Checked & !this.fUserAbortBrowserAnalysis) {
+				if (this.cbBrowserSeaMonkey.Enabled & this.cbBrowserSeaMonkey.Checked & !fUserAbortBrowserAnalysis) {
 					string seaMonkeyPath = KHBrowsers.SeaMonkeyFunctions.getSeaMonkeyCacheDirectory(usr);
 					if (seaMonkeyPath == null || !Directory.Exists(seaMonkeyPath)) {
 						browserCacheNotFoundErrorMessage("SeaMonkey", usr);
@@ -392,7 +392,7 @@ namespace EvleTor
                                     // Every listed row adds exactly one image to imThumbnails,
                                     // whether it is a movie, a 1x1 image or an unreadable file.
                                     // This keeps thumbnail x paired with the row whose Tag is x.
-                                    if (!this.isOneByOne) {
+                                    if (!isOneByOne) {
                                         imThumbnails.Images.Add(Image.FromFile(f));
                                     } else {
 
@@ -608,7 +608,7 @@ namespace EvleTor
 
 			// While a search runs, this returns early so saved settings do not overwrite the
 			// choices in use.
-			if (this.fBrowserRunning == true) {
+			if (fBrowserRunning == true) {
 				return;
 			}
 

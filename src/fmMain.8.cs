@@ -14,6 +14,7 @@ using System.Security.Principal;
 using System.Windows.Forms;
 using KHBrowsers;
 using LanviTra;
+using FilesAPI = LanviTra.Files;
 
 namespace EvleTor
 {

@@ -911,7 +911,7 @@ namespace EvleTor
                         strCreationDate = System.DateTime.Now.ToString("MM/dd/yyyy");
                         strCreationTime = System.DateTime.Now.ToString("h:mm:ss tt");
 
-                        string[] strUserArray = System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToString().Split('\\');
+                        string[] strUserArray = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
                         textOut.Write("<br><p><font size=\"7\" color=\"#85C340\"><b>PC</font><font size=\"7\" color=\"#000000\">Ferret</b><br></font>\n");
 

@@ -1,0 +1,8 @@
+namespace EvleTor
+{
+    using System.Windows.Forms;
+
+    public partial class fmAbout : Form
+    {
+    }
+}

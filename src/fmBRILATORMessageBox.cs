@@ -1,0 +1,9 @@
+namespace EvleTor
+{
+    using System.Windows.Forms;
+
+    public partial class fmBRILATORMessageBox : Form
+    {
+        public string Output { get; set; }
+    }
+}
