@@ -19,12 +19,6 @@ namespace LanviTra
         public static String isMSOfficeFileFFBT(String fqfn) { throw new NotImplementedException(); }
         public static String isMSOfficeFileExtensionFFBT(String fqfn) { throw new NotImplementedException(); }
         public static Boolean isFileExtensionValid(String fqfn, Int32 kind) { throw new NotImplementedException(); }
-        public static Boolean isEncryptedByAnalysis(String fqfn) { throw new NotImplementedException(); }
-        public static Boolean isFileCompressed(String fqfn) { throw new NotImplementedException(); }
-        public static Int32 isMSOfficeFile(String fqfn, byte[] data) { throw new NotImplementedException(); }
-        public static String isMSOfficeFileExtension(String fqfn) { throw new NotImplementedException(); }
-        public static Boolean isEXIFDateTimeFormat(String s) { throw new NotImplementedException(); }
-        public static String reformatEXIFDateTime(String s) { throw new NotImplementedException(); }
     }
 
     public class FileID
