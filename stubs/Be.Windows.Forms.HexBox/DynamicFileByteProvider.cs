@@ -13,7 +13,6 @@ namespace Be.Windows.Forms
     {
         private const int BlockSize = 4096;
         private readonly byte[] _block = new byte[BlockSize];
-        private readonly bool _readOnly;
         private FileStream _stream;
         private long _blockStart;
         private int _blockLength;
@@ -25,7 +24,6 @@ namespace Be.Windows.Forms
 
         public DynamicFileByteProvider(string fileName, bool readOnly)
         {
-            _readOnly = readOnly;
             _stream = new FileStream(fileName, FileMode.Open,
                 readOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite);
         }
@@ -34,11 +32,6 @@ namespace Be.Windows.Forms
         public event EventHandler Changed;
         public event EventHandler LengthChanged;
 #pragma warning restore 67
-
-        public bool ReadOnly
-        {
-            get { return _readOnly; }
-        }
 
         public long Length
         {

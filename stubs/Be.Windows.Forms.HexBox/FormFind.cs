@@ -14,12 +14,12 @@ namespace Be.HexEditor
     /// </summary>
     public class FormFind : Form
     {
-        private readonly TextBox _txtFind = new TextBox();
-        private readonly RadioButton _rbText = new RadioButton();
-        private readonly RadioButton _rbHex = new RadioButton();
-        private readonly CheckBox _chkMatchCase = new CheckBox();
-        private readonly Button _btnFindNext = new Button();
-        private readonly Button _btnCancel = new Button();
+        private readonly TextBox _txtFind = new TextBox { Bounds = new Rectangle(80, 10, 190, 20) };
+        private readonly RadioButton _rbText = new RadioButton { Text = "Text", Checked = true, Bounds = new Rectangle(80, 38, 60, 22) };
+        private readonly RadioButton _rbHex = new RadioButton { Text = "Hex", Bounds = new Rectangle(145, 38, 60, 22) };
+        private readonly CheckBox _chkMatchCase = new CheckBox { Text = "Match case", Bounds = new Rectangle(80, 64, 120, 22) };
+        private readonly Button _btnFindNext = new Button { Text = "Find Next", Enabled = false, Bounds = new Rectangle(280, 8, 80, 25) };
+        private readonly Button _btnCancel = new Button { Text = "Cancel", Bounds = new Rectangle(280, 40, 80, 25) };
         private FindOptions _findOptions = new FindOptions();
 
         public FormFind()
@@ -32,23 +32,7 @@ namespace Be.HexEditor
             StartPosition = FormStartPosition.Manual;
             ClientSize = new Size(370, 100);
 
-            Label label = new Label();
-            label.Text = "Find what:";
-            label.AutoSize = true;
-            label.Location = new Point(10, 14);
-            _txtFind.SetBounds(80, 10, 190, 20);
-            _rbText.Text = "Text";
-            _rbText.Checked = true;
-            _rbText.SetBounds(80, 38, 60, 22);
-            _rbHex.Text = "Hex";
-            _rbHex.SetBounds(145, 38, 60, 22);
-            _chkMatchCase.Text = "Match case";
-            _chkMatchCase.SetBounds(80, 64, 120, 22);
-            _btnFindNext.Text = "Find Next";
-            _btnFindNext.SetBounds(280, 8, 80, 25);
-            _btnFindNext.Enabled = false;
-            _btnCancel.Text = "Cancel";
-            _btnCancel.SetBounds(280, 40, 80, 25);
+            Label label = new Label { Text = "Find what:", AutoSize = true, Location = new Point(10, 14) };
             Controls.AddRange(new Control[] { label, _txtFind, _rbText, _rbHex, _chkMatchCase, _btnFindNext, _btnCancel });
             AcceptButton = _btnFindNext;
             CancelButton = _btnCancel;
