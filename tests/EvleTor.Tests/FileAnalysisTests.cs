@@ -1,0 +1,196 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Be.HexEditor;
+using Be.Windows.Forms;
+using LanviTra;
+using Xunit;
+
+namespace EvleTor.Tests
+{
+    /// <summary>
+    /// The File Analysis Report (fmFileInfo) and the hex viewer (fmHexView) of one file.
+    /// </summary>
+    public class FileAnalysisTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "file-analysis-" + Guid.NewGuid().ToString("N"));
+
+        public FileAnalysisTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        static void Call(object target, string name)
+        {
+            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, null);
+        }
+
+        /// <summary>
+        /// A JPEG whose EXIF block names the camera maker "EvleCam" and the date 2021:03:04 15:06:07.
+        /// </summary>
+        string WriteJpegWithExif()
+        {
+            byte[] make = Encoding.ASCII.GetBytes("EvleCam\0"), date = Encoding.ASCII.GetBytes("2021:03:04 15:06:07\0");
+            MemoryStream exif = new MemoryStream();
+            BinaryWriter w = new BinaryWriter(exif);
+            // "Exif" header, then a little-endian TIFF header and one IFD of two ASCII tags whose
+            // values follow the IFD (at offset 38 of the TIFF data)
+            w.Write(Encoding.ASCII.GetBytes("Exif\0\0II*\0"));
+            w.Write(8);
+            w.Write((short)2);
+            w.Write((short)0x010F); w.Write((short)2); w.Write(make.Length); w.Write(38);
+            w.Write((short)0x0132); w.Write((short)2); w.Write(date.Length); w.Write(38 + make.Length);
+            w.Write(0);
+            w.Write(make);
+            w.Write(date);
+
+            MemoryStream jpeg = new MemoryStream();
+            using (Bitmap bmp = new Bitmap(64, 48))
+            {
+                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.SteelBlue);
+                bmp.Save(jpeg, ImageFormat.Jpeg);
+            }
+            byte[] j = jpeg.ToArray();
+            string path = Path.Combine(dir, "photo.jpg");
+            using (FileStream f = File.Create(path))
+            {
+                f.Write(j, 0, 2);
+                f.Write(new byte[] { 0xFF, 0xE1, (byte)((exif.Length + 2) >> 8), (byte)(exif.Length + 2) }, 0, 4);
+                exif.WriteTo(f);
+                f.Write(j, 2, j.Length - 2);
+            }
+            return path;
+        }
+
+        [Fact]
+        public void AnalyzeFileReportsAJpegWithItsExifData()
+        {
+            string photo = WriteJpegWithExif();
+
+            // as fmMain's Analyze File opens it
+            fmFileInfo fi = new fmFileInfo();
+            fi.FQFN = photo;
+            fi.Caller = "Main";
+            fi.Show();
+            string html = Field<WebBrowser>(fi, "wbFileInfo").DocumentText;
+            fi.Close();
+            fi.Dispose();
+
+            Assert.Contains("<td><b>File Name</b></td><td>" + photo + "</td>", html);
+            Assert.Contains("may be a JPEG image (graphics) file", html);
+            Assert.Contains("EXIF Information", html);
+            Assert.Contains("<td><b>Equip Make</b></td><td>EvleCam</td>", html);
+            Assert.Contains("<td><b>Date Time</b></td><td>" + Utilities.reformatEXIFDateTime("2021:03:04 15:06:07") + "</td>", html);
+            Assert.Contains("File is not encrypted with EFS", html);
+        }
+
+        [Fact]
+        public void HexViewerFindsTextAndHexBytes()
+        {
+            string file = Path.Combine(dir, "notes.txt");
+            File.WriteAllText(file, "first line\r\nThe Needle is here, and a needle there.\r\n");
+
+            // as fmFileInfo's View File opens it
+            fmHexView hv = new fmHexView();
+            hv.ADSFileName = "";
+            hv.ADSFileSize = 0;
+            hv.ADSFile = false;
+            hv.Caller = "FileInfo";
+            hv.ViewFQFN = file;
+            hv.Show();
+            try
+            {
+                HexBox hexBox = Field<HexBox>(hv, "HexBoxADS");
+                Call(hv, "FindText");
+                FormFind find = Field<FormFind>(hv, "_formFind");
+                Assert.Same(hexBox, find.HexBox);
+
+                // Find Next in the find window, then the viewer's own Find Next (F3) with the same options
+                Field<TextBox>(find, "_txtFind").Text = "needle";
+                Field<Button>(find, "_btnFindNext").PerformClick();
+                Assert.Equal(16, hexBox.SelectionStart);
+                Assert.Equal(6, hexBox.SelectionLength);
+                Call(hv, "FindNextText");
+                Assert.Equal(38, hexBox.SelectionStart);
+                Assert.Equal(-1, hexBox.Find(Field<FindOptions>(hv, "_findOptions")));
+
+                // match case, then hex bytes ("\r\n" of the first line)
+                Field<CheckBox>(find, "_chkMatchCase").Checked = true;
+                hexBox.Select(0, 0);
+                Field<Button>(find, "_btnFindNext").PerformClick();
+                Assert.Equal(38, hexBox.SelectionStart);
+                Field<RadioButton>(find, "_rbHex").Checked = true;
+                Field<TextBox>(find, "_txtFind").Text = "0d 0A";
+                hexBox.Select(0, 0);
+                Field<Button>(find, "_btnFindNext").PerformClick();
+                Assert.Equal(10, hexBox.SelectionStart);
+                Assert.Equal(2, hexBox.SelectionLength);
+                find.Close();
+            }
+            finally
+            {
+                hv.Close();
+                hv.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ExifDatesAreRecognisedAndWrittenAsTheReportsTimes()
+        {
+            Assert.True(Utilities.isEXIFDateTimeFormat("2021:03:04 15:06:07"));
+            Assert.False(Utilities.isEXIFDateTimeFormat("0000:00:00 00:00:00"));   // no clock in the camera
+            Assert.False(Utilities.isEXIFDateTimeFormat("2021-03-04 15:06:07"));
+            Assert.False(Utilities.isEXIFDateTimeFormat("2021:03:04"));
+            Assert.False(Utilities.isEXIFDateTimeFormat("EvleCam"));
+            Assert.Equal(string.Format("{0:dddd, MMMM d, yyyy - hh:mm:ss tt}", new DateTime(2021, 3, 4, 15, 6, 7)),
+                Utilities.reformatEXIFDateTime("2021:03:04 15:06:07"));
+        }
+
+        [Fact]
+        public void ContentAnalysisTellsEncryptedCompressedAndOfficeFiles()
+        {
+            byte[] random = new byte[65536];
+            new Random(7).NextBytes(random);
+            string encrypted = Path.Combine(dir, "secret.bin"), text = Path.Combine(dir, "plain.txt"), small = Path.Combine(dir, "small.bin");
+            File.WriteAllBytes(encrypted, random);
+            File.WriteAllText(text, new StringBuilder().Insert(0, "The quick brown fox jumps over the lazy dog. ", 2000).ToString());
+            File.WriteAllBytes(small, new byte[] { 1, 2, 3 });
+            Assert.True(Utilities.isEncryptedByAnalysis(encrypted));
+            Assert.True(Utilities.isFileCompressed(encrypted));
+            Assert.False(Utilities.isEncryptedByAnalysis(text));
+            Assert.False(Utilities.isFileCompressed(text));
+            Assert.False(Utilities.isEncryptedByAnalysis(small));
+            Assert.False(Utilities.isFileCompressed(Path.Combine(dir, "missing.bin")));
+
+            byte[] ole2 = { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1 };
+            Func<string, byte[], byte[]> join = (s, head) => { byte[] b = new byte[600]; head.CopyTo(b, 0); Encoding.Unicode.GetBytes(s).CopyTo(b, 512); return b; };
+            Assert.Equal(1, Utilities.isMSOfficeFile(encrypted, join("WordDocument\0", ole2)));
+            Assert.Equal(2, Utilities.isMSOfficeFile(encrypted, join("Workbook\0", ole2)));
+            Assert.Equal(4, Utilities.isMSOfficeFile(encrypted, join("PowerPoint Document\0", ole2)));
+            Assert.Equal(5, Utilities.isMSOfficeFile(encrypted, join("Quill\0", ole2)));
+            Assert.Equal(0, Utilities.isMSOfficeFile(encrypted, join("Bookmark", ole2)));
+            Assert.Equal(3, Utilities.isMSOfficeFile(encrypted, Encoding.ASCII.GetBytes("\0\u0001\0\0Standard ACE DB\0")));
+            Assert.Equal(2, Utilities.isMSOfficeFile(encrypted, Encoding.ASCII.GetBytes("PK\u0003\u0004....[Content_Types].xml....xl/workbook.xml")));
+            Assert.Equal(0, Utilities.isMSOfficeFile(encrypted, random));
+
+            Assert.Equal("DOCX", Utilities.isMSOfficeFileExtension(@"C:\docs\letter.docx"));
+            Assert.Equal("ACCDB", Utilities.isMSOfficeFileExtension("db.AccDb"));
+            Assert.Null(Utilities.isMSOfficeFileExtension("letter.docm"));
+            Assert.Null(Utilities.isMSOfficeFileExtension("README"));
+        }
+    }
+}
