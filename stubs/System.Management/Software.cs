@@ -108,7 +108,8 @@ namespace System.Management
 
         /// <summary>
         /// The file named by WHERE Name = '...'. Other files are never listed: WMI would walk
-        /// the whole disk. Linux file systems have no 8.3 names, no NTFS compression or EFS.
+        /// the whole disk. Linux file systems have no 8.3 names (so the 8.3 name is the long
+        /// one, as Windows gives for a file without a short name), no NTFS compression or EFS.
         /// </summary>
         internal static List<Row> DataFiles(List<Condition> where)
         {
@@ -140,7 +141,7 @@ namespace System.Management
                 r["Caption"] = c.Value;
                 r["FileName"] = Path.GetFileNameWithoutExtension(file.Name);
                 r["Extension"] = extension;
-                r["EightDotThreeFileName"] = null;
+                r["EightDotThreeFileName"] = c.Value;
                 r["FileSize"] = size;
                 r["FileType"] = FileType(file.Name, extension);
                 r["Drive"] = DriveOf(file.FullName);
