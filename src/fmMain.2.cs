@@ -226,7 +226,7 @@ namespace EvleTor
                 if (LanviTra.DotNetVersions.GetDotNetVersions(out NetInstallationString))
                 {
                     html.Append("  <tr>\n");
-                    html.Append("    <td><font size=\"2\"" + NetInstallationString + "</font></td>");
+                    html.Append("    <td><font size=\"2\">" + NetInstallationString + "</font></td>");
                     html.Append("  </tr>\n");
                 }
                 else

@@ -34,11 +34,17 @@ namespace Mono.WebKit
             engine.LoadUrl("about:blank");
         }
 
-        // A reload reads the page at the current address again, so a document that was written
-        // or handed over as text (its address is about:blank) comes back empty.
+        // A reload reads a local file again and keeps a document that was written or handed over
+        // as text: Mono refreshes a control, and so reloads its page, whenever its form is enabled
+        // again, as around every modal dialog.
         public void Reload()
         {
-            engine.LoadUrl(engine.Document.Url);
+            HeldDocument document = (HeldDocument)engine.Document;
+            if (new System.Uri(document.Url).IsFile) {
+                engine.LoadUrl(document.Url);
+            } else {
+                engine.LoadHtml(document.Url, document.Text);
+            }
         }
 
         public void Reload(ReloadOption option)

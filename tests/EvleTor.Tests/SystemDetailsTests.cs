@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using LanviTra;
+using Microsoft.VisualBasic.Devices;
+using Xunit;
+
+namespace EvleTor.Tests
+{
+    public class SystemDetailsTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        internal static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, Any).Invoke(owner, args);
+        }
+
+        /// <summary>The main window as Program starts it, shown so that tab 0 builds its page</summary>
+        internal static fmMain ShowMain()
+        {
+            fmMain main = new fmMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        [Fact]
+        public void MainWindowOpensOnQuickSystemDetails()
+        {
+            using (fmMain main = ShowMain())
+            {
+                TabControl tabs = Field<TabControl>(main, "tcMain");
+                string[] names = { "tpMain", "tpSystemDeatils", "tpRebootOperations", "tpADS", "tpFindFileByType", "tpBrowserMedia", "tpCachedURLs" };
+                Assert.Equal(names.Length, tabs.TabPages.Count);
+                for (int i = 0; i < names.Length; i++)
+                {
+                    Assert.Same(Field<TabPage>(main, names[i]), tabs.TabPages[i]);
+                }
+
+                string page = Field<WebBrowser>(main, "wbQuickDetails").DocumentText;
+                Assert.Contains("Quick System Details", page);
+                Assert.Contains(Environment.UserName, page);
+                Assert.Contains(NumberFormats.FormatBytes(new ComputerInfo().TotalPhysicalMemory), page);
+                Assert.Contains(Utilities.getLocalIPAddresses(), page);
+            }
+        }
+
+        [Fact]
+        public void FullSystemDetailsReportIsSaved()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "EvleTor-details-" + Guid.NewGuid() + ".html");
+            using (fmMain main = ShowMain())
+            using (ModalDriver driver = new ModalDriver())
+            {
+                Field<TabControl>(main, "tcMain").SelectedIndex = 1;
+                driver.FileFor(Field<SaveFileDialog>(main, "sfDialog"), file);
+                Call(main, "saveSystemDetailsReport");
+
+                string report = File.ReadAllText(file);
+                Assert.Contains("System Details Report", report);
+                Assert.Contains(Environment.UserName, report);
+                Assert.Contains("TOTAL MEMORY: ", report);
+                Assert.DoesNotContain("TOTAL MEMORY: 0 Bytes", report);
+                Assert.Contains("Cores: ", report);
+                Assert.Contains("Report successfully written to disk", driver.Messages);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ReportFormatsFollowTheirRules()
+        {
+            Assert.Equal("512 Bytes", NumberFormats.FormatBytes(512));
+            Assert.Equal("1 Kilobytes", NumberFormats.FormatBytes(1024));
+            Assert.Equal(1.5.ToString("N2") + " Megabytes", NumberFormats.FormatBytes(1.5 * 1024 * 1024));
+            Assert.Equal("2 Terabytes", NumberFormats.FormatBytes(2.0 * 1024 * 1024 * 1024 * 1024));
+
+            Assert.Equal("02/13/2010", DateFormats.GetFormattedDate("20100213000000.000000-000"));
+            Assert.Equal("No Date Specified.", DateFormats.GetFormattedDate("2010"));
+            Assert.Equal("No Date Specified.", DateFormats.GetFormattedDate(null));
+
+            string[] lines = { "a", "", null, "b", "  " };
+            Assert.Equal(3, StringFunctions.RemoveBlankLinesFromArray(ref lines));
+            Assert.Equal(new[] { "a", "b", "  " }, lines);
+
+            // A line followed by a blank one is marked "DN" and absorbs the blank.
+            string[] pairs = { "x", "", "y", "z" };
+            Assert.Equal(3, StringFunctions.ConvertBlankLinesFromArray(ref pairs));
+            Assert.Equal(new[] { "DNx", "y", "z" }, pairs);
+        }
+    }
+}
