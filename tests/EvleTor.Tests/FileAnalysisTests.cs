@@ -77,19 +77,25 @@ namespace EvleTor.Tests
         }
 
         [Fact]
-        public void AnalyzeFileReportsAJpegWithItsExifData()
+        public void AnalyzeFileReportsAJpegWithItsExifDataAndSavesIt()
         {
-            string photo = WriteJpegWithExif();
+            string photo = WriteJpegWithExif(), saved = Path.Combine(dir, "report.html");
 
             // as fmMain's Analyze File opens it
             fmFileInfo fi = new fmFileInfo();
             fi.FQFN = photo;
             fi.Caller = "Main";
             fi.Show();
-            string html = Field<WebBrowser>(fi, "wbFileInfo").DocumentText;
+            using (ModalDriver driver = new ModalDriver())
+            {
+                driver.FileFor(Field<SaveFileDialog>(fi, "sfdFileAnalysis"), saved);
+                Call(fi, "saveFileAnalysisReport");
+                Assert.Contains("Your report has been successfully written to your chosen file.", driver.Messages);
+            }
             fi.Close();
             fi.Dispose();
 
+            string html = File.ReadAllText(saved);
             Assert.Contains("<td><b>File Name</b></td><td>" + photo + "</td>", html);
             Assert.Contains("may be a JPEG image (graphics) file", html);
             Assert.Contains("EXIF Information", html);
@@ -124,9 +130,13 @@ namespace EvleTor.Tests
                 Field<Button>(find, "_btnFindNext").PerformClick();
                 Assert.Equal(16, hexBox.SelectionStart);
                 Assert.Equal(6, hexBox.SelectionLength);
-                Call(hv, "FindNextText");
-                Assert.Equal(38, hexBox.SelectionStart);
-                Assert.Equal(-1, hexBox.Find(Field<FindOptions>(hv, "_findOptions")));
+                using (ModalDriver driver = new ModalDriver())
+                {
+                    Call(hv, "FindNextText");
+                    Assert.Equal(38, hexBox.SelectionStart);
+                    Call(hv, "FindNextText");
+                    Assert.Equal(new[] { "No further matches were found!" }, driver.Messages);
+                }
 
                 // match case, then hex bytes ("\r\n" of the first line)
                 Field<CheckBox>(find, "_chkMatchCase").Checked = true;
