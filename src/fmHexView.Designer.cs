@@ -84,7 +84,6 @@ namespace EvleTor {
             // 
             // btnADSMoreInfo
             // 
-            this.btnADSMoreInfo.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnADSMoreInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADSMoreInfo.Image = ((System.Drawing.Image)(resources.GetObject("btnADSMoreInfo.Image")));
             this.btnADSMoreInfo.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;

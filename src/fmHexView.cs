@@ -23,11 +23,6 @@ namespace EvleTor
 		private string sTempVideoFile = "";		   // holds a path to a temp file for video play
 		private string sCaller = "";			   // tells us who called us.
 		static WMP wmp = new WMP();
-		/// <summary>
-		/// Static, so one pending cancel is shared by every viewer window. The report button sets
-		/// it and the next FormClosing clears it after cancelling that single close.
-		/// </summary>
-		private static bool fIsFileInfoActive = false;
 		public string tempDirectory;
 		/// <summary>
 		/// Holds the temp copy open until FormClosing disposes it. It is static, so a second viewer
@@ -581,14 +576,6 @@ namespace EvleTor
 		/// </summary>
 		private void fmHexView_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// The report button's DialogResult of Cancel asks a modally shown form to close after
-			// the click. This flag swallows that one close.
-			if (fIsFileInfoActive)
-			{  e.Cancel = true;
-               fIsFileInfoActive = false;
-			   return;
-			}
-
 			// tell the customer we are working ...
 			btnCloseHexViewer.Text = "        Closing ...";
 			btnCloseHexViewer.Enabled = false;
@@ -636,9 +623,6 @@ namespace EvleTor
 
 		private void btnADSMoreInfo_Click(object sender, EventArgs e)
 		{
-			// Set before anything else so that the close request raised by this button is
-			// cancelled.
-			fIsFileInfoActive = true;
 			fmFileInfo myFileInfoForm = new fmFileInfo();
 			// get the header and footer for this file ...
 			byte[] header = new byte[32];
