@@ -159,6 +159,45 @@ namespace EvleTor.Tests
         }
 
         [Fact]
+        public void HexViewerOpensTheReportOfItsFileAndStaysOpen()
+        {
+            string photo = WriteJpegWithExif(), html = null;
+            bool viewerOpenAfterReport = false;
+
+            // as fmMain's view file opens it, modal; its report button opens the report modally
+            fmHexView hv = new fmHexView();
+            hv.ADSFileName = "";
+            hv.ADSFile = false;
+            hv.Caller = "Main";
+            hv.ViewFQFN = photo;
+            Timer clickReport = new Timer { Interval = 50 }, closeReport = new Timer { Interval = 50 };
+            clickReport.Tick += delegate
+            {
+                clickReport.Stop();
+                Field<Button>(hv, "btnADSMoreInfo").PerformClick();
+                viewerOpenAfterReport = hv.Visible && !hv.IsDisposed;
+                hv.Close();
+            };
+            closeReport.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is fmFileInfo && f.Visible) { html = Field<WebBrowser>(f, "wbFileInfo").DocumentText; f.Close(); break; }
+                }
+            };
+            clickReport.Start();
+            closeReport.Start();
+            hv.ShowDialog();
+            clickReport.Dispose();
+            closeReport.Dispose();
+            hv.Dispose();
+
+            Assert.True(viewerOpenAfterReport);
+            Assert.Contains("may be a JPEG image (graphics) file", html);
+            Assert.Contains("<td><b>Equip Make</b></td><td>EvleCam</td>", html);
+        }
+
+        [Fact]
         public void ExifDatesAreRecognisedAndWrittenAsTheReportsTimes()
         {
             Assert.True(Utilities.isEXIFDateTimeFormat("2021:03:04 15:06:07"));
