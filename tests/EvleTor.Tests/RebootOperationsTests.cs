@@ -1,0 +1,261 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LanviTra;
+using Microsoft.Win32;
+using Xunit;
+
+namespace EvleTor.Tests
+{
+    /// <summary>
+    /// Tab 2: the pending file rename operations kept in the Session Manager's
+    /// PendingFileRenameOperations value. Each test keeps the value as it was found.
+    /// </summary>
+    public class RebootOperationsTests : IDisposable
+    {
+        const string KeyPath = @"SYSTEM\CurrentControlSet\Control\Session Manager";
+        const string ValueName = "PendingFileRenameOperations";
+
+        readonly string dir = Path.Combine(Path.GetTempPath(), "reboot-ops-" + Guid.NewGuid().ToString("N"));
+        readonly object saved;
+        readonly string a, b, folder;
+
+        public RebootOperationsTests()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            a = Path.Combine(dir, "a.txt");
+            b = Path.Combine(dir, "b.txt");
+            folder = Path.Combine(dir, "folder");
+            File.WriteAllText(a, "a");
+            File.WriteAllText(b, "b");
+            Directory.CreateDirectory(folder);
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(KeyPath))
+            {
+                saved = key.GetValue(ValueName);
+            }
+        }
+
+        public void Dispose()
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(KeyPath))
+            {
+                if (saved == null) { key.DeleteValue(ValueName, false); }
+                else { key.SetValue(ValueName, saved); }
+            }
+            Directory.Delete(dir, true);
+        }
+
+        static void WriteValue(params string[] values)
+        {
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + KeyPath, ValueName, values);
+        }
+
+        static string[] ReadValue()
+        {
+            return (string[])Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + KeyPath, ValueName, null);
+        }
+
+        static object Call(object target, string name, params object[] args)
+        {
+            return typeof(fmMain).GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        static List<FileOperations> FileOps
+        {
+            get { return (List<FileOperations>)typeof(fmMain).GetField("FileOps", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null); }
+        }
+
+        /// <summary>
+        /// The main window as Program starts it, with tab 2's list loaded from the value.
+        /// </summary>
+        static fmMain OpenRebootOperations()
+        {
+            fmMain main = new fmMain();
+            main.Show();
+            Call(main, "RebootOptions");
+            return main;
+        }
+
+        static string[] Row(ListView list, int index)
+        {
+            return list.Items[index].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+        }
+
+        [Fact]
+        public void ListShowsEachPendingOperation()
+        {
+            WriteValue(@"\??\" + a, "",
+                       @"\??\" + folder, @"\??\renamed",
+                       @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt"));
+
+            using (fmMain main = OpenRebootOperations())
+            {
+                ListView list = Field<ListView>(main, "listviewRebootOperations");
+
+                Assert.Equal(3, list.Items.Count);
+                Assert.Equal(new[] { "Delete File", a, "---", "N/A" }, Row(list, 0));
+                Assert.Equal(new[] { "Rename Folder", folder, "renamed", "No" }, Row(list, 1));
+                Assert.Equal(new[] { "Move File", b, Path.Combine(dir, "sub", "b.txt"), "Yes" }, Row(list, 2));
+                Assert.Equal(new[] { 0, 5, 1 }, list.Items.Cast<ListViewItem>().Select(i => i.ImageIndex));
+            }
+        }
+
+        [Fact]
+        public void ClickingARowShowsItsDetails()
+        {
+            WriteValue(@"\??\" + a, "", @"\??\" + folder, "");
+
+            using (fmMain main = OpenRebootOperations())
+            {
+                ListView list = Field<ListView>(main, "listviewRebootOperations");
+                WebBrowser details = Field<WebBrowser>(main, "wbAdditionalInfo");
+
+                list.Items[0].Selected = true;
+                Call(main, "listviewRebootOperations_Click", list, EventArgs.Empty);
+                Assert.Equal("Additional File Information: a.txt", Field<Label>(main, "lblAdditionalInfo").Text);
+                Assert.Contains("File Size", details.DocumentText);
+                Assert.Contains(new FileInfo(a).CreationTime.ToString(), details.DocumentText);
+
+                list.Items[0].Selected = false;
+                list.Items[1].Selected = true;
+                Call(main, "listviewRebootOperations_Click", list, EventArgs.Empty);
+                Assert.Equal("Additional Folder Information: " + folder, Field<Label>(main, "lblAdditionalInfo").Text);
+                Assert.Contains(Utilities.GetFolderAttributes(folder), details.DocumentText);
+                Assert.DoesNotContain("File Size", details.DocumentText);
+            }
+        }
+
+        [Fact]
+        public void AddWritesTheEntryTheListThenShows()
+        {
+            WriteValue(@"\??\" + a, "");
+
+            using (fmMain main = OpenRebootOperations())
+            {
+                // Answers the dialog addRebootEntry opens: first with Cancel, then with a move of b
+                // that overwrites.
+                bool ok = false;
+                Timer answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) =>
+                {
+                    fmAddRebootEntry dialog = Application.OpenForms.OfType<fmAddRebootEntry>().FirstOrDefault();
+                    if (dialog == null) { return; }
+                    Field<ComboBox>(dialog, "cbAddRebootOperation").SelectedIndex = 4;
+                    Field<TextBox>(dialog, "tbAddRebootSource").Text = b;
+                    Field<TextBox>(dialog, "tbAddRebootDestination").Text = Path.Combine(dir, "sub", "b.txt");
+                    Field<CheckBox>(dialog, "cbAddRebootOverwrite").Checked = true;
+                    Field<Button>(dialog, ok ? "btnAddRebootOK" : "btnAddRebootCancel").PerformClick();
+                };
+                answer.Start();
+
+                Call(main, "addRebootEntry");
+                Assert.Equal(new[] { @"\??\" + a, "" }, ReadValue());
+
+                ok = true;
+                Call(main, "addRebootEntry");
+                answer.Dispose();
+
+                Assert.Equal(new[] { @"\??\" + a, "", @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt") }, ReadValue());
+                ListView list = Field<ListView>(main, "listviewRebootOperations");
+                Assert.Equal(new[] { "Move File", b, Path.Combine(dir, "sub", "b.txt"), "Yes" }, Row(list, 1));
+            }
+        }
+
+        [Fact]
+        public void DeleteRewritesTheValueWithoutTheRow()
+        {
+            WriteValue(@"\??\" + a, "",
+                       @"\??\" + folder, @"\??\renamed",
+                       @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt"));
+
+            using (fmMain main = OpenRebootOperations())
+            {
+                // deleteRow's work once its question is answered Yes.
+                ListView list = Field<ListView>(main, "listviewRebootOperations");
+                FileOps.RemoveAt(1);
+                list.Items.RemoveAt(1);
+                Call(main, "ListViewToReg");
+                Call(main, "RebootOptions");
+
+                Assert.Equal(new[] { @"\??\" + a, "", @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt") }, ReadValue());
+                Assert.Equal(2, list.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void SavedReportHoldsEveryRow()
+        {
+            WriteValue(@"\??\" + a, "", @"\??\" + folder, @"\??\renamed");
+
+            using (fmMain main = OpenRebootOperations())
+            {
+                // What SaveRebootOperationsReport writes to the file the user picks.
+                Call(main, "GetRebootOpsForPrintOrSave");
+                string html = Field<WebBrowser>(main, "wbPrintRebootOperations").DocumentText;
+
+                Assert.Contains("Reboot Operations Report", html);
+                Assert.Contains("<td>Delete File</td><td>" + a + "</td><td>---</td><td>N/A</td>", html);
+                Assert.Contains("<td>Rename Folder</td><td>" + folder + "</td><td>renamed</td><td>No</td>", html);
+                Assert.Contains(Environment.UserName, html);
+            }
+        }
+
+        [Fact]
+        public void GetPendingOperationsReadsEachKindOfPair()
+        {
+            string missing = Path.Combine(dir, "gone.txt");
+            FileOps.Clear();
+
+            int count = (int)Call(null, "GetPendingOperations", (object)new[] {
+                @"\??\" + a, "",
+                @"\??\" + b, @"\??\b2.txt",
+                @"\??\" + folder, @"\??\" + Path.Combine(dir, "sub", "folder"),
+                @"\??\" + a, @"!\??\" + Path.Combine(dir, "sub", "a.txt"),
+                @"\??\" + missing, @"\??\x.txt",
+                @"\??\" + folder });
+
+            Assert.Equal(6, count);
+            List<FileOperations> ops = FileOps;
+
+            // Delete of a file: no destination, never an overwrite.
+            Assert.Equal(1, ops[0].Operation);
+            Assert.True(ops[0].isFile && !ops[0].isOverwrite && !ops[0].isObsolete);
+            Assert.Equal("a.txt", ops[0].CurrentFileName);
+            Assert.Equal(dir, ops[0].CurrentPath);
+            Assert.Equal("", ops[0].fqfnDest);
+            Assert.NotNull(ops[0].fInfo);
+
+            // A destination without a folder renames in place.
+            Assert.Equal(2, ops[1].Operation);
+            Assert.Equal("b2.txt", ops[1].NewFileName);
+            Assert.Equal("", ops[1].DestinationFolder);
+
+            // A destination with a folder moves; a folder gets its times and attributes.
+            Assert.Equal(3, ops[2].Operation);
+            Assert.True(ops[2].isFolder && !ops[2].isFile);
+            Assert.Equal(Path.Combine(dir, "sub"), ops[2].DestinationFolder);
+            Assert.Equal(Directory.GetCreationTime(folder).ToString(), ops[2].FolderC);
+            Assert.Equal(Utilities.GetFolderAttributes(folder), ops[2].FolderAttributes);
+
+            // A leading "!" on the destination allows an overwrite and is not part of the path.
+            Assert.True(ops[3].isOverwrite);
+            Assert.Equal(Path.Combine(dir, "sub", "a.txt"), ops[3].fqfnDest);
+
+            // A source that no longer exists is obsolete, with no file details.
+            Assert.True(ops[4].isObsolete);
+            Assert.True(!ops[4].isFile && !ops[4].isFolder && ops[4].fInfo == null);
+
+            // A last source without its destination is read as a delete.
+            Assert.Equal(1, ops[5].Operation);
+            Assert.True(ops[5].isFolder);
+        }
+    }
+}
