@@ -74,19 +74,19 @@ namespace EvleTor.Tests
         }
 
         /// <summary>
-        /// The main window as Program starts it, with tab 2's list loaded from the value.
+        /// The main window as Program starts it, on tab 2, whose list is loaded from the value.
         /// </summary>
         static fmMain OpenRebootOperations()
         {
             fmMain main = new fmMain();
             main.Show();
-            Call(main, "RebootOptions");
+            Field<TabControl>(main, "tcMain").SelectedIndex = 2;
             return main;
         }
 
         static string[] Row(ListView list, int index)
         {
-            return list.Items[index].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+            return list.Items[index].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(4).Select(s => s.Text).ToArray();
         }
 
         [Fact]
