@@ -739,7 +739,7 @@ namespace EvleTor
 
                     if (i + 1 != tArray.Length)
                     {
-                        fPath2 = LanviTra.StringFunctions.UnicodeToANSIString(tArray[i + 1]);
+                        fPath2 = LanviTra.StringFunctions.UnicodeToANSIString(tArray[i + 1] ?? "");
                     }
                     else
                     {
