@@ -105,6 +105,15 @@ namespace EvleTor.Tests
                 Assert.Equal(new[] { "Rename Folder", folder, "renamed", "No" }, Row(list, 1));
                 Assert.Equal(new[] { "Move File", b, Path.Combine(dir, "sub", "b.txt"), "Yes" }, Row(list, 2));
                 Assert.Equal(new[] { 0, 5, 1 }, list.Items.Cast<ListViewItem>().Select(i => i.ImageIndex));
+
+                // With no value, nothing is listed and the user is told so.
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(KeyPath, true)) { key.DeleteValue(ValueName); }
+                using (ModalDriver driver = new ModalDriver())
+                {
+                    Call(main, "RebootOptions");
+                    Assert.Equal(new[] { "No pending operations." }, driver.Messages);
+                }
+                Assert.Empty(list.Items);
             }
         }
 
@@ -177,14 +186,13 @@ namespace EvleTor.Tests
                        @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt"));
 
             using (fmMain main = OpenRebootOperations())
+            using (ModalDriver driver = new ModalDriver())
             {
-                // deleteRow's work once its question is answered Yes.
                 ListView list = Field<ListView>(main, "listviewRebootOperations");
-                FileOps.RemoveAt(1);
-                list.Items.RemoveAt(1);
-                Call(main, "ListViewToReg");
-                Call(main, "RebootOptions");
+                list.Items[1].Selected = true;
+                Call(main, "deleteRow");
 
+                Assert.Contains("Source: " + folder, driver.Messages[0]);
                 Assert.Equal(new[] { @"\??\" + a, "", @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt") }, ReadValue());
                 Assert.Equal(2, list.Items.Count);
             }
@@ -195,17 +203,22 @@ namespace EvleTor.Tests
         {
             WriteValue(@"\??\" + a, "", @"\??\" + folder, @"\??\renamed");
 
-            using (fmMain main = OpenRebootOperations())
-            {
-                // What SaveRebootOperationsReport writes to the file the user picks.
-                Call(main, "GetRebootOpsForPrintOrSave");
-                string html = Field<WebBrowser>(main, "wbPrintRebootOperations").DocumentText;
+            string report = Path.Combine(dir, "report.html");
 
-                Assert.Contains("Reboot Operations Report", html);
-                Assert.Contains("<td>Delete File</td><td>" + a + "</td><td>---</td><td>N/A</td>", html);
-                Assert.Contains("<td>Rename Folder</td><td>" + folder + "</td><td>renamed</td><td>No</td>", html);
-                Assert.Contains(Environment.UserName, html);
+            using (fmMain main = OpenRebootOperations())
+            using (ModalDriver driver = new ModalDriver())
+            {
+                driver.FileFor(Field<SaveFileDialog>(main, "SaveReportDialog"), report);
+                Call(main, "saveRebootOptions");
+
+                Assert.Equal(new[] { "Report successfully written to disk" }, driver.Messages);
             }
+
+            string html = File.ReadAllText(report);
+            Assert.Contains("Reboot Operations Report", html);
+            Assert.Contains("<td>Delete File</td><td>" + a + "</td><td>---</td><td>N/A</td>", html);
+            Assert.Contains("<td>Rename Folder</td><td>" + folder + "</td><td>renamed</td><td>No</td>", html);
+            Assert.Contains(Environment.UserName, html);
         }
 
         [Fact]
@@ -214,8 +227,9 @@ namespace EvleTor.Tests
             string missing = Path.Combine(dir, "gone.txt");
             FileOps.Clear();
 
+            // Mono's registry reads the empty destination of a delete back as null.
             int count = (int)Call(null, "GetPendingOperations", (object)new[] {
-                @"\??\" + a, "",
+                @"\??\" + a, null,
                 @"\??\" + b, @"\??\b2.txt",
                 @"\??\" + folder, @"\??\" + Path.Combine(dir, "sub", "folder"),
                 @"\??\" + a, @"!\??\" + Path.Combine(dir, "sub", "a.txt"),
