@@ -21,7 +21,7 @@ namespace EvleTor.Tests
 
         readonly string dir = Path.Combine(Path.GetTempPath(), "reboot-ops-" + Guid.NewGuid().ToString("N"));
         readonly object saved;
-        readonly string a, b, folder;
+        readonly string a, b, folder, moved;
 
         public RebootOperationsTests()
         {
@@ -29,6 +29,7 @@ namespace EvleTor.Tests
             a = Path.Combine(dir, "a.txt");
             b = Path.Combine(dir, "b.txt");
             folder = Path.Combine(dir, "folder");
+            moved = Path.Combine(dir, "sub", "b.txt");
             File.WriteAllText(a, "a");
             File.WriteAllText(b, "b");
             Directory.CreateDirectory(folder);
@@ -94,7 +95,7 @@ namespace EvleTor.Tests
         {
             WriteValue(@"\??\" + a, "",
                        @"\??\" + folder, @"\??\renamed",
-                       @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt"));
+                       @"\??\" + b, @"!\??\" + moved);
 
             using (fmMain main = OpenRebootOperations())
             {
@@ -103,7 +104,7 @@ namespace EvleTor.Tests
                 Assert.Equal(3, list.Items.Count);
                 Assert.Equal(new[] { "Delete File", a, "---", "N/A" }, Row(list, 0));
                 Assert.Equal(new[] { "Rename Folder", folder, "renamed", "No" }, Row(list, 1));
-                Assert.Equal(new[] { "Move File", b, Path.Combine(dir, "sub", "b.txt"), "Yes" }, Row(list, 2));
+                Assert.Equal(new[] { "Move File", b, moved, "Yes" }, Row(list, 2));
                 Assert.Equal(new[] { 0, 5, 1 }, list.Items.Cast<ListViewItem>().Select(i => i.ImageIndex));
 
                 // With no value, nothing is listed and the user is told so.
@@ -148,33 +149,38 @@ namespace EvleTor.Tests
             WriteValue(@"\??\" + a, "");
 
             using (fmMain main = OpenRebootOperations())
+            using (Timer timer = new Timer { Interval = 50 })
             {
-                // Answers the dialog addRebootEntry opens: first with Cancel, then with a move of b
-                // that overwrites.
-                bool ok = false;
-                Timer answer = new Timer { Interval = 50 };
-                answer.Tick += (s, e) =>
+                // Fills in and closes the dialog addRebootEntry opens.
+                object[] answer = null;
+                timer.Tick += (s, e) =>
                 {
                     fmAddRebootEntry dialog = Application.OpenForms.OfType<fmAddRebootEntry>().FirstOrDefault();
                     if (dialog == null) { return; }
-                    Field<ComboBox>(dialog, "cbAddRebootOperation").SelectedIndex = 4;
-                    Field<TextBox>(dialog, "tbAddRebootSource").Text = b;
-                    Field<TextBox>(dialog, "tbAddRebootDestination").Text = Path.Combine(dir, "sub", "b.txt");
-                    Field<CheckBox>(dialog, "cbAddRebootOverwrite").Checked = true;
-                    Field<Button>(dialog, ok ? "btnAddRebootOK" : "btnAddRebootCancel").PerformClick();
+                    Field<ComboBox>(dialog, "cbAddRebootOperation").SelectedIndex = (int)answer[0];
+                    Field<TextBox>(dialog, "tbAddRebootSource").Text = (string)answer[1];
+                    Field<TextBox>(dialog, "tbAddRebootDestination").Text = (string)answer[2];
+                    Field<CheckBox>(dialog, "cbAddRebootOverwrite").Checked = (bool)answer[3];
+                    Field<Button>(dialog, (string)answer[4]).PerformClick();
                 };
-                answer.Start();
+                timer.Start();
 
+                answer = new object[] { 4, b, moved, true, "btnAddRebootCancel" };
                 Call(main, "addRebootEntry");
                 Assert.Equal(new[] { @"\??\" + a, "" }, ReadValue());
 
-                ok = true;
+                answer = new object[] { 4, b, moved, true, "btnAddRebootOK" };
                 Call(main, "addRebootEntry");
-                answer.Dispose();
+                answer = new object[] { 3, folder, "renamed", false, "btnAddRebootOK" };
+                Call(main, "addRebootEntry");
+                answer = new object[] { 1, folder, "", true, "btnAddRebootOK" };
+                Call(main, "addRebootEntry");
 
-                Assert.Equal(new[] { @"\??\" + a, "", @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt") }, ReadValue());
+                Assert.Equal(new[] { @"\??\" + a, "", @"\??\" + b, @"!\??\" + moved, @"\??\" + folder, @"\??\renamed", @"\??\" + folder, "" }, ReadValue());
                 ListView list = Field<ListView>(main, "listviewRebootOperations");
-                Assert.Equal(new[] { "Move File", b, Path.Combine(dir, "sub", "b.txt"), "Yes" }, Row(list, 1));
+                Assert.Equal(new[] { "Move File", b, moved, "Yes" }, Row(list, 1));
+                Assert.Equal(new[] { "Rename Folder", folder, "renamed", "No" }, Row(list, 2));
+                Assert.Equal(new[] { "Delete Folder", folder, "---", "N/A" }, Row(list, 3));
             }
         }
 
@@ -183,7 +189,7 @@ namespace EvleTor.Tests
         {
             WriteValue(@"\??\" + a, "",
                        @"\??\" + folder, @"\??\renamed",
-                       @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt"));
+                       @"\??\" + b, @"!\??\" + moved);
 
             using (fmMain main = OpenRebootOperations())
             using (ModalDriver driver = new ModalDriver())
@@ -193,7 +199,7 @@ namespace EvleTor.Tests
                 Call(main, "deleteRow");
 
                 Assert.Contains("Source: " + folder, driver.Messages[0]);
-                Assert.Equal(new[] { @"\??\" + a, "", @"\??\" + b, @"!\??\" + Path.Combine(dir, "sub", "b.txt") }, ReadValue());
+                Assert.Equal(new[] { @"\??\" + a, "", @"\??\" + b, @"!\??\" + moved }, ReadValue());
                 Assert.Equal(2, list.Items.Count);
             }
         }
