@@ -60,6 +60,16 @@ namespace EvleTor
             tsbPrintFFBT.Enabled = any;
             tsbSaveFFBT.Enabled = any;
             tsbGoFFBT.Enabled = true;
+            tsbOptions.Enabled = true;
+
+            // The list's right-click menu offers the same actions.
+            tmsFFBTViewFile.Enabled = one;
+            tmsFFBTRunFileAnalysis.Enabled = one;
+            tmsFFBTCopyPathToClipboard.Enabled = one;
+            tsFileSuffixCom.Enabled = one;
+            tmsFFBTDelete.Enabled = any;
+            tmsFFBTPrintFileList.Enabled = any;
+            tmsFFBTSaveSelectedFiles.Enabled = any;
         }
 
         /// <summary>

@@ -717,7 +717,10 @@ namespace EvleTor
             }
             #endregion
 
-            fFFBTRunning = false;
+            if (firstTimeCalled)
+            {
+                fFFBTRunning = false;
+            }
 
             // Normal completion and a stop both return false, so only the input errors above
             // restart the dialog.

@@ -288,10 +288,9 @@ namespace EvleTor
                         break;
                     }
 
-                    if (cbo.ToString() == "Puffer" && encryptResult == "PUF")
+                    if (cbo.ToString() == "Puffer (PUF)" && encryptResult == "PUF")
                     {
                         addItemToLv(shortName, ext, dir);
-                        matchCountFFBT++;
                         break;
                     }
                     continue;
@@ -1053,7 +1052,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "PKZip Multivolume Archive (ZIP)" && result_Copression == "PKZip Empty archive file")
+                if (cbo.ToString() == "PKZip Multivolume Archive (ZIP)" && result_Copression == "PKZip Multivolume archive file")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "ZIP")
