@@ -8,10 +8,8 @@ using Trinet.Core.IO.Ntfs;
 
 namespace LanviTra
 {
-    /// <summary>
-    /// Recognises the types Find File By Type looks for, by their content (the file signatures
-    /// in the first 32 and the last 18 bytes) and by their extension
-    /// </summary>
+    // The file types Find File By Type looks for, recognised by their content (the signatures in
+    // the first 32 and the last 18 bytes) and by their extension
     internal static partial class Utilities
     {
         // The extensions of the items of the Other list, by the kind isFileExtensionValid takes:
