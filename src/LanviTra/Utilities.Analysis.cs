@@ -95,14 +95,12 @@ namespace LanviTra
         /// <returns>1 Word, 2 Excel, 3 Access, 4 PowerPoint, 5 Publisher, 0 when none of them</returns>
         public static Int32 isMSOfficeFile(String fqfn, byte[] data)
         {
-            if (data == null || data.Length < 8) return 0;
-
             // Access: "Standard Jet DB" (MDB) or "Standard ACE DB" (ACCDB) from the fifth byte
-            if (startsWith(data, 4, Encoding.ASCII.GetBytes("Standard Jet DB")) || startsWith(data, 4, Encoding.ASCII.GetBytes("Standard ACE DB"))) return 3;
+            if (hasSignature(data, 4, "Standard Jet DB") || hasSignature(data, 4, "Standard ACE DB")) return 3;
 
             // OLE2 compound document: its directory holds the stream names in UTF-16, each ending
             // with a NUL
-            if (startsWith(data, 0, new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1 }))
+            if (hasSignature(data, 0, 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1))
             {
                 if (contains(data, Encoding.Unicode.GetBytes("WordDocument\0"))) return 1;
                 if (contains(data, Encoding.Unicode.GetBytes("Workbook\0")) || contains(data, Encoding.Unicode.GetBytes("Book\0"))) return 2;
@@ -112,26 +110,13 @@ namespace LanviTra
             }
 
             // Office Open XML: a ZIP package whose local headers name the main part
-            if (startsWith(data, 0, new byte[] { 0x50, 0x4B, 0x03, 0x04 }))
+            if (hasSignature(data, 0, 0x50, 0x4B, 0x03, 0x04))
             {
                 if (contains(data, Encoding.ASCII.GetBytes("word/document.xml"))) return 1;
                 if (contains(data, Encoding.ASCII.GetBytes("xl/workbook.xml"))) return 2;
                 if (contains(data, Encoding.ASCII.GetBytes("ppt/presentation.xml"))) return 4;
             }
             return 0;
-        }
-
-        /// <summary>
-        /// States whether the bytes of pattern stand in data at offset
-        /// </summary>
-        private static Boolean startsWith(byte[] data, Int32 offset, byte[] pattern)
-        {
-            if (data.Length < offset + pattern.Length) return false;
-            for (Int32 i = 0; i < pattern.Length; i++)
-            {
-                if (data[offset + i] != pattern[i]) return false;
-            }
-            return true;
         }
 
         /// <summary>
@@ -142,7 +127,7 @@ namespace LanviTra
             Int32 last = data.Length - pattern.Length;
             for (Int32 i = 0; i <= last; i++)
             {
-                if (data[i] == pattern[0] && startsWith(data, i, pattern)) return true;
+                if (data[i] == pattern[0] && hasSignature(data, i, pattern)) return true;
             }
             return false;
         }
@@ -155,7 +140,7 @@ namespace LanviTra
         /// <returns>The extension in upper case without the dot, such as "DOCX", or null</returns>
         public static String isMSOfficeFileExtension(String fqfn)
         {
-            String ext = getFileExtension(fqfn).ToUpper();
+            String ext = upperExtension(fqfn);
             switch (ext)
             {
                 case "DOC":
