@@ -80,7 +80,7 @@ namespace EvleTor
             if (fmtv.changeView) {
                lvGraphicsView.Visible = false;
                lvBrowserView.Visible = true;
-               lvBrowserView.Items[getActualIndex(fmtv.idx)].Selected = true;
+               lvBrowserView.Items[fmtv.idx].Selected = true;
                lvBrowserView.EnsureVisible(fmtv.idx);
                lvBrowserView.Focus();
                btnSwitchView.Text = "Switch Image View";

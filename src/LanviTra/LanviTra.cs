@@ -1395,7 +1395,7 @@ namespace LanviTra
 
 
                                                          // We want to skip the current user if the account has never been used. Useful for most calls.
-                                                         if (WindowsIdentity.GetCurrent().Name == FullName) continue; // skip - account has never been used
+                                                         if (Environment.UserDomainName + "\\" + Environment.UserName == FullName) continue; // skip - account has never been used
 
 
 
