@@ -186,7 +186,7 @@ namespace EvleTor.Tests
                 ListView lv = Get<ListView>(f, "lvBrowserView");
                 var rows = lv.Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToList();
                 Assert.Equal(new[] { "f_000001", "f_000002", "f_000003", "f_000004", "f_000005", "f_000006" }, rows.Select(r => Path.GetFileName(r.SubItems[1].Text)));
-                Assert.Equal(new[] { "PNG", "JPG", "GIF", "PNG", "PNG", "MP4" }, rows.Select(r => r.SubItems[2].Text));
+                Assert.Equal(new[] { "PNG", "JPEG", "GIF", "PNG", "PNG", "MP4" }, rows.Select(r => r.SubItems[2].Text));
                 Assert.Equal(new[] { "Image", "Image", "Image", "Image", "Image", "Movie" }, rows.Select(r => r.SubItems[3].Text));
                 Assert.All(rows, r => Assert.Equal(profile, r.SubItems[0].Text));
                 Assert.All(rows, r => Assert.Equal(2, r.ImageIndex));
