@@ -50,6 +50,14 @@ namespace EvleTor.Tests
             return (T)typeof(fmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
         }
 
+        /// <summary>
+        /// The name of the folder holding the file of a row
+        /// </summary>
+        static String Folder(ListViewItem row)
+        {
+            return Path.GetFileName(Path.GetDirectoryName(row.SubItems[1].Text));
+        }
+
         static void Image(String path, Int32 width, Int32 height, ImageFormat format)
         {
             using (Bitmap b = new Bitmap(width, height))
@@ -106,17 +114,18 @@ namespace EvleTor.Tests
         [Fact]
         public void Browsers_CountsEntriesAndFlagsTheSupportedOnes()
         {
-            Browsers none = new Browsers();
-            Assert.Equal(0, none.getInstalledBrowsers());
-            Assert.False(none.NoSupportedBrowsers);
+            // Entries other tests or browsers left are counted too
+            Browsers before = new Browsers();
+            Int32 count = before.getInstalledBrowsers();
+            Boolean supported = before.Firefox || before.IE || before.Chrome || before.Opera || before.Safari || before.SeaMonkey;
 
             String[] made = { "Vivaldi", "IEXPLORE.EXE", "OperaStable", "Safari.exe", "SEAMONKEY.EXE" };
             try
             {
                 Registry.LocalMachine.CreateSubKey(clients + "\\" + made[0]).Close();
                 Browsers unsupported = new Browsers();
-                Assert.Equal(1, unsupported.getInstalledBrowsers());
-                Assert.True(unsupported.NoSupportedBrowsers);
+                Assert.Equal(count + 1, unsupported.getInstalledBrowsers());
+                Assert.Equal(!supported, unsupported.NoSupportedBrowsers);
 
                 // 32 bit browsers on 64 bit Windows, and installs for the user alone
                 Registry.LocalMachine.CreateSubKey(@"SOFTWARE\WOW6432Node\Clients\StartMenuInternet\" + made[1]).Close();
@@ -124,10 +133,9 @@ namespace EvleTor.Tests
                 Registry.LocalMachine.CreateSubKey(clients + "\\" + made[3]).Close();
                 Registry.LocalMachine.CreateSubKey(clients + "\\" + made[4]).Close();
                 Browsers b = new Browsers();
-                Assert.Equal(5, b.getInstalledBrowsers());
+                Assert.Equal(count + 5, b.getInstalledBrowsers());
                 Assert.False(b.NoSupportedBrowsers);
                 Assert.True(b.IE && b.Opera && b.Safari && b.SeaMonkey);
-                Assert.False(b.Firefox || b.Chrome);
             }
             finally
             {
@@ -176,22 +184,76 @@ namespace EvleTor.Tests
             String profile = Path.Combine(root, "Users", "bob");
             String cache = MakeChromeCache(profile);
             using (fmMain f = new fmMain())
+            using (ModalDriver driver = new ModalDriver())
             {
+                // Another user's Chrome cache, as chosen on the tab
+                Get<CheckBox>(f, "cbCurrentUser").Checked = false;
+                Get<CheckedListBox>(f, "clbOtherUsers").Items.Add(profile, true);
+                foreach (String browser in new[] { "Firefox", "IE", "Chrome", "Opera", "Safari", "SeaMonkey" })
+                {
+                    Get<CheckBox>(f, "cbBrowser" + browser).Enabled = browser == "Chrome";
+                    Get<CheckBox>(f, "cbBrowser" + browser).Checked = browser == "Chrome";
+                }
                 Get<RadioButton>(f, "rbBoth").Checked = true;
                 Get<TextBox>(f, "tbHeight").Text = "1";
                 Get<TextBox>(f, "tbWidth").Text = "1";
-                String dir = ChromeFunctions.getChromeCacheDirectory(profile);
-                Call(f, "browserFindMedia", profile, dir, 2, true, false);
+                Call(f, "btnBrowserStartAnalysis_Click_1", null, EventArgs.Empty);
 
-                ListView lv = Get<ListView>(f, "lvBrowserView");
-                var rows = lv.Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToList();
+                Assert.StartsWith("Files found.", Assert.Single(driver.Messages));
+                var rows = Get<ListView>(f, "lvBrowserView").Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToList();
                 Assert.Equal(new[] { "f_000001", "f_000002", "f_000003", "f_000004", "f_000005", "f_000006" }, rows.Select(r => Path.GetFileName(r.SubItems[1].Text)));
                 Assert.Equal(new[] { "PNG", "JPEG", "GIF", "PNG", "PNG", "MP4" }, rows.Select(r => r.SubItems[2].Text));
                 Assert.Equal(new[] { "Image", "Image", "Image", "Image", "Image", "Movie" }, rows.Select(r => r.SubItems[3].Text));
                 Assert.All(rows, r => Assert.Equal(profile, r.SubItems[0].Text));
                 Assert.All(rows, r => Assert.Equal(2, r.ImageIndex));
                 Assert.Equal(new FileInfo(Path.Combine(cache, "f_000006")).Length.ToString("N0"), rows[5].SubItems[4].Text);
+                // One thumbnail a row, captioned with its type
                 Assert.Equal(6, Get<ImageList>(f, "imThumbnails").Images.Count);
+                Assert.Equal(rows.Select(r => r.SubItems[2].Text).OrderBy(t => t), Get<ListView>(f, "lvGraphicsView").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                Assert.True(Get<Button>(f, "btnSwitchView").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ImageViewer_GoesBackToTheShownRowAfterSorting()
+        {
+            using (fmMain f = new fmMain())
+            using (ModalDriver driver = new ModalDriver())
+            using (Timer viewer = new Timer { Interval = 50 })
+            {
+                f.Show();
+                Get<TabControl>(f, "tcMain").SelectedIndex = 5;
+                // Three rows in a known order: c1, c2, c3
+                Get<RadioButton>(f, "rbImages").Checked = true;
+                Get<TextBox>(f, "tbHeight").Text = "1";
+                Get<TextBox>(f, "tbWidth").Text = "1";
+                foreach (String name in new[] { "c1", "c2", "c3" })
+                {
+                    Directory.CreateDirectory(Path.Combine(root, name));
+                    Image(Path.Combine(root, name, "f_000001"), 20, 20, ImageFormat.Png);
+                    Call(f, "browserFindMedia", "bob", Path.Combine(root, name), 2, true, false);
+                }
+                ListView list = Get<ListView>(f, "lvBrowserView"), thumbs = Get<ListView>(f, "lvGraphicsView");
+                for (Int32 i = 0; i < 3; i++) thumbs.Items.Add(new ListViewItem { ImageIndex = i });
+
+                // The first click on the path column sorts it descending: c3, c2, c1
+                Call(f, "lvBrowserMedia_ColumnClick", list, new ColumnClickEventArgs(1));
+                Assert.Equal("c3", Folder(list.Items[0]));
+
+                // Show c1's thumbnail and ask the viewer for its list entry
+                viewer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form is fmThumbView && form.Visible) ((Button)typeof(fmThumbView).GetField("btnViewListEntry", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                    }
+                };
+                viewer.Start();
+                Call(f, "btnSwitchView_Click", null, EventArgs.Empty);
+                thumbs.Items[0].Selected = true;
+                Call(f, "tsmGraphicBrowserShowImage_Click", null, EventArgs.Empty);
+
+                Assert.Equal("c1", Folder(Assert.Single(list.SelectedItems.Cast<ListViewItem>())));
             }
         }
 
