@@ -37,6 +37,7 @@ namespace LanviTra
                    /// <param name="field">The table field to capture</param>
                    public List<string> getRecords(string fileName, string query, string field)
                    {
+                             results.Clear();
                              try
                              {
                                       // The file name is quoted in the connection string so that a
@@ -55,9 +56,8 @@ namespace LanviTra
                              }
                              catch { }
 
-                             // This returns the shared results field itself, not a copy. Rows from
-                             // every earlier call on this instance are still in it, and changes
-                             // the caller makes to the returned list show up in later calls.
+                             // This returns the shared results field itself, not a copy. It holds
+                             // this call's rows only, and the next call clears it.
                              return results;
                    }
 
