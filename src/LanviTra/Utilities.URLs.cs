@@ -18,7 +18,8 @@ namespace LanviTra
         public static DataTable EvleTorDT;
 
         /// <summary>
-        /// Host name parts that belong to search engines
+        /// Host name parts that belong to search engines; "search" is the search host of the
+        /// portals, as in search.yahoo.com
         /// </summary>
         private static readonly String[] searchEngineNames = { "google", "bing", "search", "duckduckgo", "baidu", "yandex", "ask", "ecosia", "startpage", "dogpile", "qwant" };
 
@@ -189,8 +190,8 @@ namespace LanviTra
         }
 
         /// <summary>
-        /// States whether the text read from a file is binary data, which text never is: it holds
-        /// null characters
+        /// States whether the text read from a file is binary data: a text file holds no null
+        /// characters
         /// </summary>
         public static Boolean isBinary(String contents)
         {
