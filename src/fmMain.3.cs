@@ -722,7 +722,7 @@ namespace EvleTor
                         // Zone Identifier
                         if (Trinet.Core.IO.Ntfs.FileSystem.AlternateDataStreamExists(fsInfo, "Zone.Identifier"))
                         {
-                            using (TextReader zs = stream.OpenText())
+                            using (TextReader zs = Trinet.Core.IO.Ntfs.FileSystem.GetAlternateDataStream(fsInfo, "Zone.Identifier").OpenText())
                             {
                                 ZoneIDStream = zs.ReadToEnd();
                                 // Matching is on the exact text, line endings included. Any other
