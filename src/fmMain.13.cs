@@ -27,9 +27,12 @@ namespace EvleTor
             hexView.Caller = "Main";
             hexView.ViewFQFN = lvADS.SelectedItems[0].SubItems[0].Text;
 
+            // The search statistics on the status line come back once the viewer closes.
+            string orgStatus = sslabelStatus.Text.Substring(8);
+
             UpdateStatus("Processing File ...", false, false);
             hexView.ShowDialog();
-            UpdateStatus("Ready.", false, false);
+            UpdateStatus(orgStatus, false, false);
             hexView.Dispose();
         }
 
@@ -54,9 +57,12 @@ namespace EvleTor
             hexView.ADSFile = true;
             hexView.Caller = "Main";
 
+            // The search statistics on the status line come back once the viewer closes.
+            string orgStatus = sslabelStatus.Text.Substring(8);
+
             UpdateStatus("Processing File ...", false, false);
             hexView.ShowDialog();
-            UpdateStatus("Ready.", false, false);
+            UpdateStatus(orgStatus, false, false);
             hexView.Dispose();
         }
 
