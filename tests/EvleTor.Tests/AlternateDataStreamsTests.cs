@@ -121,7 +121,7 @@ namespace EvleTor.Tests
             return Rows(main).Items.Cast<ListViewItem>().Single(i => i.SubItems[0].Text.EndsWith(file) && i.SubItems[3].Text == stream);
         }
 
-        static void Select(fmMain main, params ListViewItem[] items)
+        static void Select(params ListViewItem[] items)
         {
             foreach (ListViewItem item in items)
             {
@@ -230,7 +230,7 @@ namespace EvleTor.Tests
         {
             using (fmMain main = Listed())
             {
-                Select(main, Row(main, "c.txt", "payload.exe"));
+                Select(Row(main, "c.txt", "payload.exe"));
                 fmHexView seen = null;
                 using (OnForm<fmHexView>(v => { seen = v; v.Close(); }))
                 {
@@ -246,7 +246,7 @@ namespace EvleTor.Tests
         {
             using (fmMain main = Listed())
             {
-                Select(main, Row(main, "c.txt", "payload.exe"));
+                Select(Row(main, "c.txt", "payload.exe"));
                 byte[] shown = null;
                 string title = null;
                 using (OnForm<fmHexView>(v => { shown = File.ReadAllBytes(v.tempDirectory + v.ADSFileName); title = v.Text; v.Close(); }))
@@ -266,7 +266,7 @@ namespace EvleTor.Tests
             using (fmMain main = Listed())
             using (ModalDriver driver = new ModalDriver())
             {
-                Select(main, Row(main, "c.txt", "payload.exe"));
+                Select(Row(main, "c.txt", "payload.exe"));
                 driver.FileFor(Field<SaveFileDialog>(main, "saveCopyADSToFile"), target);
                 Call(main, "CopyADSToStandardFile");
                 Assert.Equal(Mz, File.ReadAllBytes(target));
@@ -285,7 +285,7 @@ namespace EvleTor.Tests
             using (fmMain main = Listed())
             using (ModalDriver driver = new ModalDriver())
             {
-                Select(main, Row(main, "d.txt", "notes"), Row(main, "e.txt", "hidden"));
+                Select(Row(main, "d.txt", "notes"), Row(main, "e.txt", "hidden"));
                 driver.Answer = DialogResult.No;
                 Call(main, "deleteSelectedADSs");
                 Assert.True(HasStream("d.txt", "notes"));
@@ -308,7 +308,7 @@ namespace EvleTor.Tests
             using (fmMain main = Listed())
             using (ModalDriver driver = new ModalDriver())
             {
-                Select(main, Row(main, "d.txt", "notes"));
+                Select(Row(main, "d.txt", "notes"));
                 Call(main, "deleteSelectedFilesAndADSs");
                 Assert.False(File.Exists(Path.Combine(dir, "d.txt")));
                 Assert.Equal(5, Rows(main).Items.Count);
@@ -323,7 +323,7 @@ namespace EvleTor.Tests
             using (fmMain main = Listed())
             using (ModalDriver driver = new ModalDriver())
             {
-                Select(main, Row(main, "c.txt", "payload.exe"));
+                Select(Row(main, "c.txt", "payload.exe"));
                 Call(main, "printSelectedADSs");
                 Assert.Equal("There are currently no printers installed on this computer.", driver.Messages.Single());
             }
