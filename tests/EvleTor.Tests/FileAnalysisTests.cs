@@ -81,19 +81,29 @@ namespace EvleTor.Tests
         {
             string photo = WriteJpegWithExif(), saved = Path.Combine(dir, "report.html");
 
-            // as fmMain's Analyze File opens it
-            fmFileInfo fi = new fmFileInfo();
-            fi.FQFN = photo;
-            fi.Caller = "Main";
-            fi.Show();
+            // through the main window's Analyze File: the report is saved and closed once it shows
+            using (fmMain main = SystemDetailsTests.ShowMain())
             using (ModalDriver driver = new ModalDriver())
+            using (Timer whenShown = new Timer { Interval = 50 })
             {
-                driver.FileFor(Field<SaveFileDialog>(fi, "sfdFileAnalysis"), saved);
-                Call(fi, "saveFileAnalysisReport");
+                whenShown.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        fmFileInfo fi = form as fmFileInfo;
+                        if (fi == null || !fi.Visible) continue;
+                        whenShown.Stop();
+                        driver.FileFor(Field<SaveFileDialog>(fi, "sfdFileAnalysis"), saved);
+                        Call(fi, "saveFileAnalysisReport");
+                        fi.Close();
+                        return;
+                    }
+                };
+                whenShown.Start();
+                driver.FileFor(Field<OpenFileDialog>(main, "ofdFileAnalysis"), photo);
+                main.GetType().GetMethod("tsAnalyzeFile_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
                 Assert.Contains("Your report has been successfully written to your chosen file.", driver.Messages);
             }
-            fi.Close();
-            fi.Dispose();
 
             string html = File.ReadAllText(saved);
             Assert.Contains("<td><b>File Name</b></td><td>" + photo + "</td>", html);
