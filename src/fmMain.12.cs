@@ -9,6 +9,21 @@ namespace EvleTor
 
     public partial class fmMain
     {
+        // Set while the focus is inside the Browser Media or Cached URLs page. Mono raises a
+        // page's Enter again on every focus move inside it; only the first, from outside, may
+        // reload the saved choices over the ones being made.
+        bool fBrowserMediaEntered, fCachedURLsEntered;
+
+        private void tpBrowserMedia_Leave(object sender, EventArgs e)
+        {
+            fBrowserMediaEntered = false;
+        }
+
+        private void tpCachedURLs_Leave(object sender, EventArgs e)
+        {
+            fCachedURLsEntered = false;
+        }
+
         /// <summary>
         /// Analyze File (main menu): the chosen file's analysis report
         /// </summary>

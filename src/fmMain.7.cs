@@ -605,6 +605,8 @@ namespace EvleTor
 
 		private void tpBrowserMedia_Enter(object sender, System.EventArgs e)
 		{
+			if (fBrowserMediaEntered) { return; }
+			fBrowserMediaEntered = true;
 
 			// While a search runs, this returns early so saved settings do not overwrite the
 			// choices in use.

@@ -25,6 +25,8 @@ namespace EvleTor
         /// </summary>
         private void tpCachedURLs_Enter(object sender, EventArgs e)
         {
+            if (fCachedURLsEntered) { return; }
+            fCachedURLsEntered = true;
 
             if (fURLRunning)
             {

@@ -1039,6 +1039,7 @@ namespace EvleTor {
             this.tpBrowserMedia.Text = "Browser Media";
             this.tpBrowserMedia.UseVisualStyleBackColor = true;
             this.tpBrowserMedia.Enter += new System.EventHandler(this.tpBrowserMedia_Enter);
+            this.tpBrowserMedia.Leave += new System.EventHandler(this.tpBrowserMedia_Leave);
             this.tpBrowserMedia.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.tpBrowserMedia_HelpRequested);
             // 
             // pnlThumbnailGenerationProgress
@@ -1435,6 +1436,7 @@ namespace EvleTor {
             this.tpCachedURLs.Text = "Cached URLs";
             this.tpCachedURLs.UseVisualStyleBackColor = true;
             this.tpCachedURLs.Enter += new System.EventHandler(this.tpCachedURLs_Enter);
+            this.tpCachedURLs.Leave += new System.EventHandler(this.tpCachedURLs_Leave);
             this.tpCachedURLs.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.tpCachedURLs_HelpRequested);
             // 
             // pnlExtractingURLs
