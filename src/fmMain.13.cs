@@ -14,26 +14,8 @@ namespace EvleTor
         /// </summary>
         private void viewADSFile(object sender)
         {
-            if (!systemFilePresent())
-            {
-                return;
-            }
-
-            fmHexView hexView = new fmHexView();
             // The base file itself is viewed, so the ADS fields are blanked and ADSFile is false.
-            hexView.ADSFileName = "";
-            hexView.ADSFileSize = 0L;
-            hexView.ADSFile = false;
-            hexView.Caller = "Main";
-            hexView.ViewFQFN = lvADS.SelectedItems[0].SubItems[0].Text;
-
-            // The search statistics on the status line come back once the viewer closes.
-            string orgStatus = sslabelStatus.Text.Substring(8);
-
-            UpdateStatus("Processing File ...", false, false);
-            hexView.ShowDialog();
-            UpdateStatus(orgStatus, false, false);
-            hexView.Dispose();
+            showInHexView(lvADS.SelectedItems[0].SubItems[0].Text, "", 0L);
         }
 
         /// <summary>
@@ -42,19 +24,27 @@ namespace EvleTor
         /// </summary>
         private void viewADSFileContent(object sender)
         {
+            // The size column holds the stream size as "1,234".
+            ListViewItem item = lvADS.SelectedItems[0];
+            showInHexView(item.SubItems[0].Text, item.SubItems[3].Text, long.Parse(item.SubItems[5].Text, NumberStyles.AllowThousands));
+        }
+
+        /// <summary>
+        /// Opens the hex viewer on a file, or on its stream when a stream name is given: the viewer
+        /// opens ViewFQFN + ":" + ADSFileName, so the base file and the stream name go apart.
+        /// </summary>
+        private void showInHexView(string fqfn, string streamName, long streamSize)
+        {
             if (!systemFilePresent())
             {
                 return;
             }
 
-            ListViewItem item = lvADS.SelectedItems[0];
             fmHexView hexView = new fmHexView();
-            // The viewer opens ViewFQFN + ":" + ADSFileName, so the base file and the stream name
-            // are handed over apart. The size column holds the stream size as "1,234".
-            hexView.ViewFQFN = item.SubItems[0].Text;
-            hexView.ADSFileName = item.SubItems[3].Text;
-            hexView.ADSFileSize = long.Parse(item.SubItems[5].Text, NumberStyles.AllowThousands);
-            hexView.ADSFile = true;
+            hexView.ViewFQFN = fqfn;
+            hexView.ADSFileName = streamName;
+            hexView.ADSFileSize = streamSize;
+            hexView.ADSFile = streamName != "";
             hexView.Caller = "Main";
 
             // The search statistics on the status line come back once the viewer closes.

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 
 namespace LanviTra
 {
@@ -47,8 +46,7 @@ namespace LanviTra
             sExtension = null;
 
             // The extension of the stream's own name, for a stream
-            String name = fADS ? fqfn.Substring(fqfn.LastIndexOf(':') + 1) : Path.GetFileName(fqfn);
-            String ext = Path.GetExtension(name).Replace(".", "").ToUpper();
+            String ext = Utilities.upperExtension(fADS ? fqfn.Substring(fqfn.LastIndexOf(':') + 1) : fqfn);
             Boolean isScript = Array.IndexOf(scriptExtensions, ext) >= 0;
 
             byte[] header = new byte[32];
@@ -58,7 +56,7 @@ namespace LanviTra
                 return false;
             }
 
-            if (count >= 2 && header[0] == 'M' && header[1] == 'Z' && (fPrograms || (fScripts && isScript)))
+            if (count >= 2 && Utilities.hasSignature(header, 0, "MZ") && (fPrograms || (fScripts && isScript)))
             {
                 byAnalysis = true;
                 fbyAnalysis = true;

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 
 namespace LanviTra
 {
@@ -45,8 +44,7 @@ namespace LanviTra
             fbyAnalysis = false;
             sExtension = null;
 
-            String name = fADS ? fqfn.Substring(fqfn.LastIndexOf(':') + 1) : Path.GetFileName(fqfn);
-            String ext = Path.GetExtension(name).Replace(".", "").ToUpper();
+            String ext = Utilities.upperExtension(fADS ? fqfn.Substring(fqfn.LastIndexOf(':') + 1) : fqfn);
             if (ext == "PDF" || ext == "FDF" || ext == "AI")
             {
                 sExtension = ext;
@@ -58,11 +56,11 @@ namespace LanviTra
                 if (Utilities.readFileStart(fqfn, fADS, header) < 4) header = null;
             }
 
-            if (header != null && header[0] == '%' && header[1] == 'P' && header[2] == 'D' && header[3] == 'F')
+            if (Utilities.hasSignature(header, 0, "%PDF"))
             {
                 Extension = sExtension ?? "PDF, FDF or AI";
             }
-            else if (header != null && header[0] == '%' && header[1] == 'F' && header[2] == 'D' && header[3] == 'F')
+            else if (Utilities.hasSignature(header, 0, "%FDF"))
             {
                 Extension = "FDF";
             }

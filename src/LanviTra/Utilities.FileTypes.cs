@@ -95,17 +95,7 @@ namespace LanviTra
         {
             try
             {
-                Stream stream;
-                if (fADS)
-                {
-                    Int32 colon = fqfn.LastIndexOf(':');
-                    stream = new FileInfo(fqfn.Substring(0, colon)).GetAlternateDataStream(fqfn.Substring(colon + 1)).OpenRead();
-                }
-                else
-                {
-                    stream = new FileStream(fqfn, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                }
-                using (stream)
+                using (Stream stream = openFileOrStream(fqfn, fADS))
                 {
                     return readFully(stream, buffer, buffer.Length);
                 }
@@ -114,6 +104,20 @@ namespace LanviTra
             {
                 return -1;
             }
+        }
+
+        /// <summary>
+        /// Opens a file for reading, or an alternate data stream named as "file:stream" when fADS
+        /// is set
+        /// </summary>
+        internal static Stream openFileOrStream(String fqfn, Boolean fADS)
+        {
+            if (fADS)
+            {
+                Int32 colon = fqfn.LastIndexOf(':');
+                return new FileInfo(fqfn.Substring(0, colon)).GetAlternateDataStream(fqfn.Substring(colon + 1)).OpenRead();
+            }
+            return new FileStream(fqfn, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
         }
 
         private static Int32 readFully(Stream stream, byte[] buffer, Int32 size)
@@ -126,7 +130,7 @@ namespace LanviTra
         /// <summary>
         /// True when data holds the signature at offset
         /// </summary>
-        private static Boolean hasSignature(byte[] data, Int32 offset, params byte[] signature)
+        internal static Boolean hasSignature(byte[] data, Int32 offset, params byte[] signature)
         {
             if (data == null || data.Length < offset + signature.Length) return false;
             for (Int32 i = 0; i < signature.Length; i++)
@@ -139,7 +143,7 @@ namespace LanviTra
         /// <summary>
         /// True when data holds the text (one byte a character) at offset
         /// </summary>
-        private static Boolean hasSignature(byte[] data, Int32 offset, String signature)
+        internal static Boolean hasSignature(byte[] data, Int32 offset, String signature)
         {
             return hasSignature(data, offset, Encoding.ASCII.GetBytes(signature));
         }
@@ -147,9 +151,9 @@ namespace LanviTra
         /// <summary>
         /// The extension of a file name, upper case and without the dot ("" when it has none)
         /// </summary>
-        private static String upperExtension(String fqfn)
+        internal static String upperExtension(String fqfn)
         {
-            return Path.GetExtension(fqfn).Replace(".", "").ToUpper();
+            return getFileExtension(fqfn).ToUpper();
         }
 
         /// <summary>

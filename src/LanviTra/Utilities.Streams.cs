@@ -36,21 +36,9 @@ namespace LanviTra
         {
             // "C:\dir\file" has its only colon after the drive letter; a later colon starts the
             // stream name, as in "C:\dir\file:Zone.Identifier".
-            int colon = source.LastIndexOf(':');
-
             try
             {
-                Stream input;
-                if (colon > 1)
-                {
-                    input = FileSystem.GetAlternateDataStream(new FileInfo(source.Substring(0, colon)), source.Substring(colon + 1)).OpenRead();
-                }
-                else
-                {
-                    input = File.OpenRead(source);
-                }
-
-                using (input)
+                using (Stream input = openFileOrStream(source, source.LastIndexOf(':') > 1))
                 using (FileStream output = new FileStream(dest, FileMode.Create, FileAccess.Write))
                 {
                     byte[] buffer = new byte[65536];

@@ -172,21 +172,7 @@ namespace LanviTra
         public static Boolean isSQLite(String fileName)
         {
             byte[] header = new byte[16];
-
-            try
-            {
-                // A browser that is running may hold the file open for writing.
-                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                {
-                    if (fs.Read(header, 0, 16) != 16) return false;
-                }
-            }
-            catch
-            {
-                return false;
-            }
-
-            return Encoding.ASCII.GetString(header) == "SQLite format 3\0";
+            return getFileHeaderData(fileName, ref header, 0, 16) == 0 && hasSignature(header, 0, "SQLite format 3\0");
         }
 
         /// <summary>
