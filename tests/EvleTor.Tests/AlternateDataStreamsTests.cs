@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using LanviTra;
 using Xunit;
+using static EvleTor.Tests.Forms;
 
 namespace EvleTor.Tests
 {
@@ -63,48 +64,21 @@ namespace EvleTor.Tests
             return (long)getxattr(Path.Combine(dir, file), "user." + name, null, UIntPtr.Zero) >= 0;
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)typeof(fmMain).GetField(name, Any).GetValue(owner);
-        }
-
-        static object Call(object owner, string name, params object[] args)
-        {
-            return typeof(fmMain).GetMethod(name, Any).Invoke(owner, args);
-        }
-
-        /// <summary>Runs the action on the first visible form of type T, from a timer ticking in its message loop</summary>
-        static Timer OnForm<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form != null)
-                {
-                    timer.Stop();
-                    act(form);
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         static void Set(fmSelectFiles dialog, string name, object value)
         {
-            Control c = (Control)typeof(fmSelectFiles).GetField(name, Any).GetValue(dialog);
+            Control c = Field<Control>(dialog, name);
             if (c is CheckBox) ((CheckBox)c).Checked = (bool)value; else c.Text = (string)value;
         }
 
         static void Click(fmSelectFiles dialog, string button)
         {
-            ((Button)typeof(fmSelectFiles).GetField(button, Any).GetValue(dialog)).PerformClick();
+            Field<Button>(dialog, button).PerformClick();
         }
 
         /// <summary>The main window on the ADS tab, with the rows a search of the folder lists</summary>
         fmMain Listed(bool subDirs = true, bool dirADS = true, bool ZI = true)
         {
-            fmMain main = SystemDetailsTests.ShowMain();
+            fmMain main = ShowMain();
             // The list keeps a selection once it has a window, as it has on its shown tab.
             Rows(main).Handle.ToString();
             Call(main, "ProcessDirectory", dir, "*.*", subDirs, dirADS, ZI, true);
@@ -136,7 +110,7 @@ namespace EvleTor.Tests
             object[] saved = { s.ADSFileDir, s.ADSFiles, s.ADSSubDir, s.IncludeDirADS, s.IncludeZI };
             try
             {
-                using (fmMain main = SystemDetailsTests.ShowMain())
+                using (fmMain main = ShowMain())
                 using (ModalDriver driver = new ModalDriver())
                 {
                     s.ADSFileDir = "unchanged";
@@ -209,16 +183,16 @@ namespace EvleTor.Tests
         [Fact]
         public void StopEndsTheSearch()
         {
-            using (fmMain main = SystemDetailsTests.ShowMain())
+            using (fmMain main = ShowMain())
             using (ModalDriver driver = new ModalDriver())
             {
                 driver.Answer = DialogResult.No;
                 Call(main, "tsbStop_Click", null, EventArgs.Empty);
-                Assert.False(Field<bool>(null, "fUserAbort"));
+                Assert.False(Field<bool>(main, "fUserAbort"));
 
                 driver.Answer = DialogResult.Yes;
                 Call(main, "tsbStop_Click", null, EventArgs.Empty);
-                Assert.True(Field<bool>(null, "fUserAbort"));
+                Assert.True(Field<bool>(main, "fUserAbort"));
                 Call(main, "ProcessDirectory", dir, "*.*", true, true, true, true);
                 Assert.Empty(Rows(main).Items);
                 typeof(fmMain).GetField("fUserAbort", Any).SetValue(null, false);

@@ -9,6 +9,7 @@ using KHBrowsers;
 using LanviTra;
 using Microsoft.Win32;
 using Xunit;
+using static EvleTor.Tests.Forms;
 
 namespace EvleTor.Tests
 {
@@ -38,16 +39,6 @@ namespace EvleTor.Tests
                 }
                 hive.DeleteSubKey(path, false);
             }
-        }
-
-        static Object Call(fmMain f, String name, params Object[] args)
-        {
-            return typeof(fmMain).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
-        }
-
-        static T Get<T>(fmMain f, String name)
-        {
-            return (T)typeof(fmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
         }
 
         /// <summary>
@@ -97,12 +88,12 @@ namespace EvleTor.Tests
                 using (fmMain f = new fmMain())
                 {
                     Call(f, "browserMedia");
-                    Assert.True(Get<CheckBox>(f, "cbBrowserFirefox").Enabled);
-                    Assert.True(Get<CheckBox>(f, "cbBrowserChrome").Enabled);
-                    Assert.False(Get<CheckBox>(f, "cbBrowserIE").Enabled);
-                    Assert.False(Get<CheckBox>(f, "cbBrowserOpera").Enabled);
-                    Assert.False(Get<CheckBox>(f, "cbBrowserSafari").Enabled);
-                    Assert.False(Get<CheckBox>(f, "cbBrowserSeaMonkey").Enabled);
+                    Assert.True(Field<CheckBox>(f, "cbBrowserFirefox").Enabled);
+                    Assert.True(Field<CheckBox>(f, "cbBrowserChrome").Enabled);
+                    Assert.False(Field<CheckBox>(f, "cbBrowserIE").Enabled);
+                    Assert.False(Field<CheckBox>(f, "cbBrowserOpera").Enabled);
+                    Assert.False(Field<CheckBox>(f, "cbBrowserSafari").Enabled);
+                    Assert.False(Field<CheckBox>(f, "cbBrowserSeaMonkey").Enabled);
                 }
             }
             finally
@@ -187,20 +178,20 @@ namespace EvleTor.Tests
             using (ModalDriver driver = new ModalDriver())
             {
                 // Another user's Chrome cache, as chosen on the tab
-                Get<CheckBox>(f, "cbCurrentUser").Checked = false;
-                Get<CheckedListBox>(f, "clbOtherUsers").Items.Add(profile, true);
+                Field<CheckBox>(f, "cbCurrentUser").Checked = false;
+                Field<CheckedListBox>(f, "clbOtherUsers").Items.Add(profile, true);
                 foreach (String browser in new[] { "Firefox", "IE", "Chrome", "Opera", "Safari", "SeaMonkey" })
                 {
-                    Get<CheckBox>(f, "cbBrowser" + browser).Enabled = browser == "Chrome";
-                    Get<CheckBox>(f, "cbBrowser" + browser).Checked = browser == "Chrome";
+                    Field<CheckBox>(f, "cbBrowser" + browser).Enabled = browser == "Chrome";
+                    Field<CheckBox>(f, "cbBrowser" + browser).Checked = browser == "Chrome";
                 }
-                Get<RadioButton>(f, "rbBoth").Checked = true;
-                Get<TextBox>(f, "tbHeight").Text = "1";
-                Get<TextBox>(f, "tbWidth").Text = "1";
+                Field<RadioButton>(f, "rbBoth").Checked = true;
+                Field<TextBox>(f, "tbHeight").Text = "1";
+                Field<TextBox>(f, "tbWidth").Text = "1";
                 Call(f, "btnBrowserStartAnalysis_Click_1", null, EventArgs.Empty);
 
                 Assert.StartsWith("Files found.", Assert.Single(driver.Messages));
-                var rows = Get<ListView>(f, "lvBrowserView").Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToList();
+                var rows = Field<ListView>(f, "lvBrowserView").Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToList();
                 Assert.Equal(new[] { "f_000001", "f_000002", "f_000003", "f_000004", "f_000005", "f_000006" }, rows.Select(r => Path.GetFileName(r.SubItems[1].Text)));
                 Assert.Equal(new[] { "PNG", "JPEG", "GIF", "PNG", "PNG", "MP4" }, rows.Select(r => r.SubItems[2].Text));
                 Assert.Equal(new[] { "Image", "Image", "Image", "Image", "Image", "Movie" }, rows.Select(r => r.SubItems[3].Text));
@@ -208,9 +199,9 @@ namespace EvleTor.Tests
                 Assert.All(rows, r => Assert.Equal(2, r.ImageIndex));
                 Assert.Equal(new FileInfo(Path.Combine(cache, "f_000006")).Length.ToString("N0"), rows[5].SubItems[4].Text);
                 // One thumbnail a row, captioned with its type
-                Assert.Equal(6, Get<ImageList>(f, "imThumbnails").Images.Count);
-                Assert.Equal(rows.Select(r => r.SubItems[2].Text).OrderBy(t => t), Get<ListView>(f, "lvGraphicsView").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
-                Assert.True(Get<Button>(f, "btnSwitchView").Enabled);
+                Assert.Equal(6, Field<ImageList>(f, "imThumbnails").Images.Count);
+                Assert.Equal(rows.Select(r => r.SubItems[2].Text).OrderBy(t => t), Field<ListView>(f, "lvGraphicsView").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                Assert.True(Field<Button>(f, "btnSwitchView").Enabled);
             }
         }
 
@@ -222,18 +213,18 @@ namespace EvleTor.Tests
             using (Timer viewer = new Timer { Interval = 50 })
             {
                 f.Show();
-                Get<TabControl>(f, "tcMain").SelectedIndex = 5;
+                Field<TabControl>(f, "tcMain").SelectedIndex = 5;
                 // Three rows in a known order: c1, c2, c3
-                Get<RadioButton>(f, "rbImages").Checked = true;
-                Get<TextBox>(f, "tbHeight").Text = "1";
-                Get<TextBox>(f, "tbWidth").Text = "1";
+                Field<RadioButton>(f, "rbImages").Checked = true;
+                Field<TextBox>(f, "tbHeight").Text = "1";
+                Field<TextBox>(f, "tbWidth").Text = "1";
                 foreach (String name in new[] { "c1", "c2", "c3" })
                 {
                     Directory.CreateDirectory(Path.Combine(root, name));
                     Image(Path.Combine(root, name, "f_000001"), 20, 20, ImageFormat.Png);
                     Call(f, "browserFindMedia", "bob", Path.Combine(root, name), 2, true, false);
                 }
-                ListView list = Get<ListView>(f, "lvBrowserView"), thumbs = Get<ListView>(f, "lvGraphicsView");
+                ListView list = Field<ListView>(f, "lvBrowserView"), thumbs = Field<ListView>(f, "lvGraphicsView");
                 for (Int32 i = 0; i < 3; i++) thumbs.Items.Add(new ListViewItem { ImageIndex = i });
 
                 // The first click on the path column sorts it descending: c3, c2, c1
@@ -265,18 +256,18 @@ namespace EvleTor.Tests
             String dir = ChromeFunctions.getChromeCacheDirectory(profile);
             using (fmMain f = new fmMain())
             {
-                ListView lv = Get<ListView>(f, "lvBrowserView");
-                Get<TextBox>(f, "tbHeight").Text = "10";
-                Get<TextBox>(f, "tbWidth").Text = "10";
+                ListView lv = Field<ListView>(f, "lvBrowserView");
+                Field<TextBox>(f, "tbHeight").Text = "10";
+                Field<TextBox>(f, "tbWidth").Text = "10";
 
                 // Images of at least 10x10: the 1x1 and 5x5 images are skipped, the movie too
-                Get<RadioButton>(f, "rbImages").Checked = true;
+                Field<RadioButton>(f, "rbImages").Checked = true;
                 Call(f, "browserFindMedia", profile, dir, 2, true, false);
                 Assert.Equal(new[] { "f_000001", "f_000002", "f_000003" }, lv.Items.Cast<ListViewItem>().Select(r => Path.GetFileName(r.SubItems[1].Text)).OrderBy(n => n));
 
                 // Movies only: no image, whatever its size
                 lv.Items.Clear();
-                Get<RadioButton>(f, "rbMovies").Checked = true;
+                Field<RadioButton>(f, "rbMovies").Checked = true;
                 Call(f, "browserFindMedia", profile, dir, 2, true, false);
                 Assert.Equal(new[] { "f_000006" }, lv.Items.Cast<ListViewItem>().Select(r => Path.GetFileName(r.SubItems[1].Text)));
                 Assert.Equal("Movie", lv.Items[0].SubItems[3].Text);

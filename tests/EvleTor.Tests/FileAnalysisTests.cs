@@ -9,6 +9,7 @@ using Be.HexEditor;
 using Be.Windows.Forms;
 using LanviTra;
 using Xunit;
+using static EvleTor.Tests.Forms;
 
 namespace EvleTor.Tests
 {
@@ -27,16 +28,6 @@ namespace EvleTor.Tests
         public void Dispose()
         {
             Directory.Delete(dir, true);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(target);
-        }
-
-        static void Call(object target, string name)
-        {
-            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, null);
         }
 
         /// <summary>
@@ -82,26 +73,17 @@ namespace EvleTor.Tests
             string photo = WriteJpegWithExif(), saved = Path.Combine(dir, "report.html");
 
             // through the main window's Analyze File: the report is saved and closed once it shows
-            using (fmMain main = SystemDetailsTests.ShowMain())
+            using (fmMain main = ShowMain())
             using (ModalDriver driver = new ModalDriver())
-            using (Timer whenShown = new Timer { Interval = 50 })
+            using (OnForm<fmFileInfo>(fi =>
             {
-                whenShown.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        fmFileInfo fi = form as fmFileInfo;
-                        if (fi == null || !fi.Visible) continue;
-                        whenShown.Stop();
-                        driver.FileFor(Field<SaveFileDialog>(fi, "sfdFileAnalysis"), saved);
-                        Call(fi, "saveFileAnalysisReport");
-                        fi.Close();
-                        return;
-                    }
-                };
-                whenShown.Start();
+                driver.FileFor(Field<SaveFileDialog>(fi, "sfdFileAnalysis"), saved);
+                Call(fi, "saveFileAnalysisReport");
+                fi.Close();
+            }))
+            {
                 driver.FileFor(Field<OpenFileDialog>(main, "ofdFileAnalysis"), photo);
-                main.GetType().GetMethod("tsAnalyzeFile_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                Call(main, "tsAnalyzeFile_Click", null, EventArgs.Empty);
                 Assert.Contains("Your report has been successfully written to your chosen file.", driver.Messages);
             }
 

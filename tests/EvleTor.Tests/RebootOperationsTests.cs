@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using LanviTra;
 using Microsoft.Win32;
 using Xunit;
+using static EvleTor.Tests.Forms;
 
 namespace EvleTor.Tests
 {
@@ -57,16 +58,6 @@ namespace EvleTor.Tests
         static string[] ReadValue()
         {
             return (string[])Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + KeyPath, ValueName, null);
-        }
-
-        static object Call(object target, string name, params object[] args)
-        {
-            return typeof(fmMain).GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).Invoke(target, args);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(target);
         }
 
         static List<FileOperations> FileOps
@@ -234,13 +225,13 @@ namespace EvleTor.Tests
             FileOps.Clear();
 
             // Mono's registry reads the empty destination of a delete back as null.
-            int count = (int)Call(null, "GetPendingOperations", (object)new[] {
+            int count = (int)typeof(fmMain).GetMethod("GetPendingOperations", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] {
                 @"\??\" + a, null,
                 @"\??\" + b, @"\??\b2.txt",
                 @"\??\" + folder, @"\??\" + Path.Combine(dir, "sub", "folder"),
                 @"\??\" + a, @"!\??\" + Path.Combine(dir, "sub", "a.txt"),
                 @"\??\" + missing, @"\??\x.txt",
-                @"\??\" + folder });
+                @"\??\" + folder } });
 
             Assert.Equal(6, count);
             List<FileOperations> ops = FileOps;

@@ -5,32 +5,12 @@ using System.Windows.Forms;
 using LanviTra;
 using Microsoft.VisualBasic.Devices;
 using Xunit;
+using static EvleTor.Tests.Forms;
 
 namespace EvleTor.Tests
 {
     public class SystemDetailsTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        internal static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        internal static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, Any).Invoke(owner, args);
-        }
-
-        /// <summary>The main window as Program starts it, shown so that tab 0 builds its page</summary>
-        internal static fmMain ShowMain()
-        {
-            fmMain main = new fmMain();
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
         [Fact]
         public void MainWindowOpensOnQuickSystemDetails()
         {

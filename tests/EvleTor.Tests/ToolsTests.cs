@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using EvleTor.Properties;
 using LanviTra;
 using Xunit;
+using static EvleTor.Tests.Forms;
 
 namespace EvleTor.Tests
 {
@@ -38,9 +39,9 @@ namespace EvleTor.Tests
         {
             using (fmCreatePW form = new fmCreatePW())
             {
-                SystemDetailsTests.Call(form, "btnGUID_Click", null, EventArgs.Empty);
+                Call(form, "btnGUID_Click", null, EventArgs.Empty);
                 Guid guid;
-                Assert.True(Guid.TryParse(SystemDetailsTests.Field<TextBox>(form, "tbResult").Text, out guid));
+                Assert.True(Guid.TryParse(Field<TextBox>(form, "tbResult").Text, out guid));
             }
         }
 
@@ -54,18 +55,18 @@ namespace EvleTor.Tests
                 hash.Show();
                 foreach (string name in new[] { "cbIncludeMD5", "cbIncludeSHA1", "cbIncludeSHA256", "cbIncludeSHA384", "cbIncludeSHA512" })
                 {
-                    SystemDetailsTests.Field<CheckBox>(hash, name).Checked = true;
+                    Field<CheckBox>(hash, name).Checked = true;
                 }
-                SystemDetailsTests.Field<ComboBox>(hash, "cbDashesMD5").SelectedIndex = 1;
-                SystemDetailsTests.Field<CheckBox>(hash, "cbHashUppercase").Checked = false;
-                SystemDetailsTests.Field<RichTextBox>(hash, "rtbSelectedFile").Text = file;
-                SystemDetailsTests.Call(hash, "btnStart_Click", null, EventArgs.Empty);
+                Field<ComboBox>(hash, "cbDashesMD5").SelectedIndex = 1;
+                Field<CheckBox>(hash, "cbHashUppercase").Checked = false;
+                Field<RichTextBox>(hash, "rtbSelectedFile").Text = file;
+                Call(hash, "btnStart_Click", null, EventArgs.Empty);
 
-                Assert.Equal("9001-5098-3cd2-4fb0-d696-3f7d-28e1-7f72", SystemDetailsTests.Field<RichTextBox>(hash, "rtbMD5").Text);
-                Assert.Equal("a9993e364706816aba3e25717850c26c9cd0d89d", SystemDetailsTests.Field<RichTextBox>(hash, "rtbSHA1").Text);
-                Assert.Equal("ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad", SystemDetailsTests.Field<RichTextBox>(hash, "rtbSHA256").Text);
-                Assert.StartsWith("cb00753f45a35e8bb5a03d699ac65007", SystemDetailsTests.Field<RichTextBox>(hash, "rtbSHA384").Text);
-                Assert.StartsWith("ddaf35a193617abacc417349ae204131", SystemDetailsTests.Field<RichTextBox>(hash, "rtbSHA512").Text);
+                Assert.Equal("9001-5098-3cd2-4fb0-d696-3f7d-28e1-7f72", Field<RichTextBox>(hash, "rtbMD5").Text);
+                Assert.Equal("a9993e364706816aba3e25717850c26c9cd0d89d", Field<RichTextBox>(hash, "rtbSHA1").Text);
+                Assert.Equal("ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad", Field<RichTextBox>(hash, "rtbSHA256").Text);
+                Assert.StartsWith("cb00753f45a35e8bb5a03d699ac65007", Field<RichTextBox>(hash, "rtbSHA384").Text);
+                Assert.StartsWith("ddaf35a193617abacc417349ae204131", Field<RichTextBox>(hash, "rtbSHA512").Text);
             }
             File.Delete(file);
 
@@ -81,8 +82,8 @@ namespace EvleTor.Tests
             using (fmOptions options = new fmOptions())
             {
                 options.Show();
-                SystemDetailsTests.Field<CheckBox>(options, "cbOptionsIgnoreSocialMedia").Checked = !before;
-                SystemDetailsTests.Call(options, "btnSaveAndClose_Click", null, EventArgs.Empty);
+                Field<CheckBox>(options, "cbOptionsIgnoreSocialMedia").Checked = !before;
+                Call(options, "btnSaveAndClose_Click", null, EventArgs.Empty);
             }
 
             Settings.Default.Reload();
@@ -94,11 +95,11 @@ namespace EvleTor.Tests
         [Fact]
         public void ExitAsksAwayFromTheFirstTab()
         {
-            using (fmMain main = SystemDetailsTests.ShowMain())
+            using (fmMain main = ShowMain())
             using (ModalDriver driver = new ModalDriver { Answer = DialogResult.No })
             {
-                SystemDetailsTests.Field<TabControl>(main, "tcMain").SelectedIndex = 1;
-                SystemDetailsTests.Call(main, "TsBtnExit_Click", null, EventArgs.Empty);
+                Field<TabControl>(main, "tcMain").SelectedIndex = 1;
+                Call(main, "TsBtnExit_Click", null, EventArgs.Empty);
 
                 Assert.Equal(new[] { "Exit EvleTor?" }, driver.Messages);
                 Assert.True(main.Visible);
