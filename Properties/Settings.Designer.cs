@@ -61,7 +61,7 @@ namespace EvleTor.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public global::System.Int16 BrowserImageSizeMinHeight {
             get {
                 return ((global::System.Int16)(this["BrowserImageSizeMinHeight"]));
@@ -73,7 +73,7 @@ namespace EvleTor.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public global::System.Int16 BrowserImageSizeMinWidth {
             get {
                 return ((global::System.Int16)(this["BrowserImageSizeMinWidth"]));

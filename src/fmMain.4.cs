@@ -506,6 +506,7 @@ namespace EvleTor
             fCountFFBT = 0;
             matchCountFFBT = 0;
             mismatchCountFFBT = 0;
+            firstTimeFFTBCalled = true;
 
             lastAccessedDisabled = LanviTra.Utilities.LastAccessDisabled();
 

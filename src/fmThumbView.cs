@@ -138,7 +138,7 @@ namespace EvleTor
         {
             if (!isImage)
             {
-                wmp.messageSuppression(Utilities.getFileExtension(fileName), false);
+                wmp.messageSuppression(null, false);
             }
         }
 
