@@ -117,6 +117,7 @@ namespace EvleTor {
                         cmd.Parameters.AddWithValue("@level", Convert.ToInt32(cbDBEditLevel.Text));
                         cmd.Parameters.AddWithValue("@oldWord", Word);
                         cmd.ExecuteNonQuery();
+                        cmd.Dispose();
                         // Word, WarningLevel and update change only after the write succeeds, so
                         // the caller can read them once the dialog closes.
                         Word = tbDBEditWord.Text;
@@ -128,6 +129,7 @@ namespace EvleTor {
                         cmd.Parameters.AddWithValue("@word", tbDBEditWord.Text);
                         cmd.Parameters.AddWithValue("@level", Convert.ToInt32(cbDBEditLevel.Text));
                         cmd.ExecuteNonQuery();
+                        cmd.Dispose();
                         Word = tbDBEditWord.Text;
                         WarningLevel = Convert.ToInt16(cbDBEditLevel.Text);
                         update = true;

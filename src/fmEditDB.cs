@@ -160,6 +160,7 @@ namespace EvleTor
                         connection.Close();
                     }
                 }
+                connection.Close();
 
                 // The count is refreshed whether the user confirmed or declined.
                 lblDBEntryCount.Text = dgvDB.RowCount.ToString() + " Entries";
@@ -201,6 +202,7 @@ namespace EvleTor
                     connection.Close();
                 }
             }
+            connection.Close();
 
             lblDBEntryCount.Text = dgvDB.RowCount.ToString() + " Entries";
         }

@@ -38,12 +38,13 @@ namespace LanviTra
                    public List<string> getRecords(string fileName, string query, string field)
                    {
                              results.Clear();
+                             SQLiteConnection conn = null;
                              try
                              {
                                       // The file name is quoted in the connection string so that a
                                       // path containing a semicolon is not split into separate
                                       // keywords.
-                                      SQLiteConnection conn = new SQLiteConnection("data source=\"" + fileName + "\";Version=3;");
+                                      conn = new SQLiteConnection("data source=\"" + fileName + "\";Version=3;");
                                       conn.Open();
                                       SQLiteCommand command = new SQLiteCommand(query, conn);
                                       // Each row must contain a column named by field. A missing
@@ -55,6 +56,7 @@ namespace LanviTra
                                       conn.Close();
                              }
                              catch { }
+                             finally { if (conn != null) conn.Close(); }
 
                              // This returns the shared results field itself, not a copy. It holds
                              // this call's rows only, and the next call clears it.
@@ -259,6 +261,7 @@ namespace LanviTra
                                                          // subkeys. The empty catch means the revert carries
                                                          // on to the per-extension key either way.
                                                          remove.DeleteSubKey(".");
+                                                         remove.Close();
 
                                                 }
                                                 catch { }
@@ -283,6 +286,7 @@ namespace LanviTra
                                                 {
                                                          RegistryKey remove = Microsoft.Win32.Registry.Users.OpenSubKey(strKeyNoExtSubKey, true);
                                                          remove.DeleteSubKey("." + ext);
+                                                         remove.Close();
                                                          // The "off" branch reports true whether or not the
                                                          // restore or delete worked. Only the "on" branch
                                                          // reports failure.
@@ -1109,15 +1113,17 @@ namespace LanviTra
 
                                                 // grab the display name
                                                 String displayName = curkey.GetValue("DisplayName") as string;
+                                                curkey.Close();
 
 
                                                 // if it is what we are looking for, return true
-                                                if (Product.Equals(displayName, StringComparison.OrdinalIgnoreCase)) return true;
+                                                if (Product.Equals(displayName, StringComparison.OrdinalIgnoreCase)) { lmKey.Close(); return true; }
                                       }
                                       catch { }
                              }
 
                              // does not exist
+                             lmKey.Close();
                              return false;
                    }
 
@@ -1285,7 +1291,7 @@ namespace LanviTra
                                                                    case 0x1000:
                                                                              AccountDescription = "Computer account for a computer system running Windows 2000 or Windows NT that is a member of this domain.";
                                                                              break;
-                                                                   case 0x7D0:
+                                                                   case 0x2000:
                                                                              AccountDescription = "Account for a system backup domain controller that is a member of this domain.";
                                                                              break;
                                                                    // Any code not listed above is shown as
@@ -1548,10 +1554,11 @@ namespace LanviTra
                              arrayList.AddRange(inArray);
 
                              // delete the current line
-                             arrayList.Remove(index);
+                             arrayList.RemoveAt(index);
 
-                             // store the updated array and clear existing array
+                             // store the updated array in place of the existing array
                              FileOperations [] tempArray = new FileOperations[arrayList.Count];
+                             arrayList.CopyTo(tempArray);
                              inArray = tempArray;
                    }
 
@@ -1590,11 +1597,9 @@ namespace LanviTra
                                                 // prepend the string
                                                 arrayList [i] = "DN" + arrayList [i];
 
-                                                // move on to the next
-                                                i++;
-
-                                                // remove this line
-                                                arrayList.RemoveAt(i);
+                                                // remove the blank line; the line after it
+                                                // moves up and is checked next
+                                                arrayList.RemoveAt(i + 1);
 
 
                                       }

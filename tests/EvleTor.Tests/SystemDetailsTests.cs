@@ -70,10 +70,16 @@ namespace EvleTor.Tests
             Assert.Equal(3, StringFunctions.RemoveBlankLinesFromArray(ref lines));
             Assert.Equal(new[] { "a", "b", "  " }, lines);
 
-            // A line followed by a blank one is marked "DN" and absorbs the blank.
-            string[] pairs = { "x", "", "y", "z" };
+            // A line followed by a blank one is marked "DN" and absorbs the blank, the line after
+            // an absorbed blank too.
+            string[] pairs = { "x", "", "y", "", "z" };
             Assert.Equal(3, StringFunctions.ConvertBlankLinesFromArray(ref pairs));
-            Assert.Equal(new[] { "DNx", "y", "z" }, pairs);
+            Assert.Equal(new[] { "DNx", "DNy", "z" }, pairs);
+
+            FileOperations[] ops = { new FileOperations(), new FileOperations(), new FileOperations() };
+            FileOperations[] kept = { ops[0], ops[2] };
+            StringFunctions.RemoveRowFromArray(ref ops, 1);
+            Assert.Equal(kept, ops);
         }
     }
 }
