@@ -432,7 +432,11 @@ namespace EvleTor
                     LanviTra.PCFGlobals.htmlCopyrightMessage + "</font></div>\n");
                 html.Append("</font>\n");
 
-                wbSystemDetails.DocumentText = html.ToString();
+                // The browser belongs to the window's thread, so the page is handed over there.
+                Invoke((Action)(() =>
+                {
+                    wbSystemDetails.DocumentText = html.ToString();
+                }));
 
                 html.Clear();
 
@@ -927,6 +931,14 @@ namespace EvleTor
         private string UpdateStatus(string message, bool flash, bool refresh)
         {
             string tempString;
+
+            // The report worker calls this too; the status strip belongs to the window's thread,
+            // so such a call is passed there.
+            if (IsHandleCreated && InvokeRequired)
+            {
+                BeginInvoke((Action)(() => UpdateStatus(message, flash, refresh)));
+                return sslabelStatus.Text;
+            }
 
             tempString = sslabelStatus.Text;
 

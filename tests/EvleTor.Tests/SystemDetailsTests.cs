@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using LanviTra;
 using Microsoft.VisualBasic.Devices;
@@ -52,6 +54,32 @@ namespace EvleTor.Tests
                 Assert.Contains("Report successfully written to disk", driver.Messages);
             }
             File.Delete(file);
+        }
+
+        [Fact]
+        public void FullSystemDetailsReachTheWindowOnItsOwnThread()
+        {
+            using (fmMain main = ShowMain())
+            {
+                // The report is built on a worker; the page and the status line must still be set
+                // on the window's thread.
+                List<int> threads = new List<int>();
+                ToolStripStatusLabel status = Field<ToolStripStatusLabel>(main, "sslabelStatus");
+                WebBrowser report = Field<WebBrowser>(main, "wbSystemDetails");
+                status.TextChanged += (s, e) => { lock (threads) { threads.Add(Thread.CurrentThread.ManagedThreadId); } };
+                report.DocumentCompleted += (s, e) => { lock (threads) { threads.Add(Thread.CurrentThread.ManagedThreadId); } };
+
+                Field<TabControl>(main, "tcMain").SelectedIndex = 1;
+                for (int i = 0; i < 200 && status.Text != "Status: Ready."; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+
+                Assert.Equal("Status: Ready.", status.Text);
+                Assert.Contains("System Details Report", report.DocumentText);
+                Assert.All(threads, t => Assert.Equal(Thread.CurrentThread.ManagedThreadId, t));
+            }
         }
 
         [Fact]
