@@ -598,7 +598,7 @@ namespace EvleTor {
             quickDetails.Append("    </tr>");
             quickDetails.Append("    <tr>");
             quickDetails.Append("      <td font size=\"4\"><b>Computer Name:</b> &nbsp;&nbsp;</font></td>");
-            quickDetails.Append("      <td font size=\"4\">" + userName[0] + "</font></td>");
+            quickDetails.Append("      <td font size=\"4\">" + Environment.MachineName + "</font></td>");
             quickDetails.Append("    </tr>");
             quickDetails.Append("    <tr>");
             quickDetails.Append("      <td font size=\"4\"><b>Local IP Address(es):</b> &nbsp;&nbsp;</font></td>");

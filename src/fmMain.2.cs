@@ -103,7 +103,7 @@ namespace EvleTor
 
                 html.Append("    <tr>\n");
                 html.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>\n");
-                html.Append("      <td <font size=\"4\">" + _compName[0] + "</font></td>\n");
+                html.Append("      <td <font size=\"4\">" + Environment.MachineName + "</font></td>\n");
                 html.Append("    </tr>\n");
                 html.Append("    <tr>\n");
                 html.Append("      <td <font size=\"4\">Computer Workgroup: &nbsp;&nbsp;</font></td>\n");
@@ -131,10 +131,10 @@ namespace EvleTor
                 // Get the original installation date of Windows NT of the system
                 if (LanviTra.OSVersionInfo.OSBits != LanviTra.OSVersionInfo.SoftwareArchitecture.x64)
                 {
-                    // On non-x64 systems, the machine named by _compName[0] is opened through the
-                    // remote registry API. On x64, the local hive is opened with the 64-bit view
-                    // so a 32-bit process is not redirected to WOW6432Node.
-                    RegistryKey rk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, _compName[0]);
+                    // On non-x64 systems, the local hive is opened with the default view. On x64,
+                    // the local hive is opened with the 64-bit view so a 32-bit process is not
+                    // redirected to WOW6432Node.
+                    RegistryKey rk = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default);
                     rk = rk.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion", false);
 
                     try
