@@ -141,7 +141,7 @@ namespace EvleTor
                     {
                         if (rk != null)
                         {
-                            DateTime j = new DateTime(1970, 1, 1, 0, 0, 0);
+                            DateTime j = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
                             // InstallDate holds seconds since the epoch built above; for example,
                             // 86400 gives one day after it. A missing value makes GetValue return
@@ -157,6 +157,11 @@ namespace EvleTor
                     {
                         myInstallDate = "Not Known";
                     }
+
+                    if (rk != null)
+                    {
+                        rk.Close();
+                    }
                 }
                 else
                 {
@@ -169,7 +174,7 @@ namespace EvleTor
                     {
                         if (localkey != null)
                         {
-                            DateTime j = new DateTime(1970, 1, 1, 0, 0, 0);
+                            DateTime j = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
                             long k = Convert.ToInt64(localkey.GetValue("InstallDate").ToString());
 
@@ -182,6 +187,12 @@ namespace EvleTor
                     {
                         myInstallDate = "Not Known";
                     }
+
+                    if (localkey != null)
+                    {
+                        localkey.Close();
+                    }
+                    key.Close();
                 }
 
 
