@@ -377,7 +377,7 @@ namespace EvleTor {
             lvBrowserView.Columns.Add("Created (UTC)", 144);
             lvBrowserView.Columns.Add("Accessed (UTC)", 144);
             lvBrowserView.Columns.Add("Modified (UTC)", 144);
-            lvBrowserView.Columns[2].TextAlign = HorizontalAlignment.Right;
+            lvBrowserView.Columns[4].TextAlign = HorizontalAlignment.Right;
             // The browser media list and the cached URL list share the ilBrowsers image list for
             // their small icons.
             lvBrowserView.SmallImageList = ilBrowsers;
@@ -580,9 +580,10 @@ namespace EvleTor {
                 localIPAddress = "Unable to determine the Public IP Address at this time.";
             }
 
+            string publicIPAddress = "Unable to determine the Public IP Address at this time.";
             // The public address is only asked for when an Internet connection is detected.
             if (Utilities.isThereAnActiveInternetConnection()) {
-                Utilities.getPublicIPAddress();
+                publicIPAddress = Utilities.getPublicIPAddress();
             }
             // OS contains <br> tags, so it is only fit for the HTML page. It is also lowercased
             // below to look for "beta" and "preview".
@@ -603,6 +604,10 @@ namespace EvleTor {
             quickDetails.Append("    <tr>");
             quickDetails.Append("      <td font size=\"4\"><b>Local IP Address(es):</b> &nbsp;&nbsp;</font></td>");
             quickDetails.Append("      <td font size=\"4\">" + localIPAddress + "</font></td>");
+            quickDetails.Append("    </tr>");
+            quickDetails.Append("    <tr>");
+            quickDetails.Append("      <td font size=\"4\"><b>Public IP Address:</b> &nbsp;&nbsp;</font></td>");
+            quickDetails.Append("      <td font size=\"4\">" + publicIPAddress + "</font></td>");
             quickDetails.Append("    </tr>");
 
             
