@@ -569,6 +569,10 @@ namespace EvleTor
                 UpdateStatus("Ready.", false, false);
 
                 MessageBox.Show("No pending operations.", "EvleTor - Information");
+
+                smRefresh.Enabled = true;
+                smAdd.Enabled = true;
+
                 return;
             }
 
@@ -843,8 +847,8 @@ namespace EvleTor
 
                         FO.NewFileName = Path.GetFileName(fPath2.Substring(tNextIndex));
                         // Path.GetDirectoryName gives "" when the destination has no directory
-                        // part. So "new.txt" counts as a rename in place, while "C:\x\new.txt"
-                        // counts as a move.
+                        // part. So "new.txt", like a destination in the source's own folder,
+                        // counts as a rename in place, while "C:\x\new.txt" counts as a move.
                         FO.DestinationFolder = Path.GetDirectoryName(fPath2.Substring(tNextIndex));
                         FO.fqfnDest = fPath2.Substring(tNextIndex);
 
@@ -852,7 +856,7 @@ namespace EvleTor
 
 
                         // Scenario 2a: File is to be renamed in the same location
-                        if (FO.DestinationFolder == "")
+                        if (FO.DestinationFolder == "" || String.Equals(FO.DestinationFolder, FO.CurrentPath, StringComparison.OrdinalIgnoreCase))
                         {
                             FO.Operation = 2;
                         }
