@@ -71,7 +71,8 @@ namespace EvleTor
             //Tidy up the form again, swapping hidden buttons visible, and less noise on screen.
             btnStartTorSearch.Visible = true;
             btnStopTorSearch.Visible = false;
-            tsslStatus.Text = "Drives To Scan: " + Path.GetPathRoot(Environment.SystemDirectory).Substring(0, 1) + ".";
+            // The status shows the drives of the option still ticked, as when it was ticked.
+            cbAllHDs_CheckedChanged(sender, e);
             lblTorSearchHeader.Visible = false;
             rtbTorDirs.Visible = false;
             Size = new Size(563, 184);
@@ -190,7 +191,12 @@ namespace EvleTor
 
             //Return an empty list if we have no permissions.
             if ((hFile == handle) || !notDir(findData)) 
+            {
+                // The find handle is released on every return once it was opened.
+                if (hFile != handle)
+                    PCFGlobals.FindClose(handle);
                 return list.ToArray();
+            }
 
             //Add the first file...
             list.Add(targetDirectory + findData.cFileName);
@@ -206,9 +212,13 @@ namespace EvleTor
                 // A partial list is returned on abort; findTor checks the flag again before using
                 // it.
                 if (fAbortTorSearch)
+                {
+                    PCFGlobals.FindClose(handle);
                     return list.ToArray();
+                }
             }
 
+            PCFGlobals.FindClose(handle);
             return list.ToArray();
         }
 
@@ -223,11 +233,12 @@ namespace EvleTor
             handle = PCFGlobals.FindFirstFile(targetDirectory + "\\*.*", out findData);
 
             //Return an empty list if we have no permissions.
-            if ((hFile == handle) || (notDir(findData))) 
+            if (hFile == handle)
                 return list.ToArray();
 
-            //Add the first directory...
-            if (!(findData.cFileName.EndsWith(".")))
+            //Add the first directory... A drive root has no "." entry, so its first entry may be a
+            //file, which is skipped here like any other file below.
+            if (!notDir(findData) && !(findData.cFileName.EndsWith(".")))
                 list.Add(targetDirectory + "\\" + findData.cFileName);
 
             while (PCFGlobals.FindNextFile(handle, out findData))
@@ -239,9 +250,13 @@ namespace EvleTor
                 Application.DoEvents();
 
                 if (fAbortTorSearch)
+                {
+                    PCFGlobals.FindClose(handle);
                     return list.ToArray();
+                }
             }
 
+            PCFGlobals.FindClose(handle);
             return list.ToArray();
         }
 

@@ -56,6 +56,9 @@ namespace LanviTra
         [DllImport("kernel32.dll", CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern Boolean FindNextFile(IntPtr hFindFile, out WIN32_FIND_DATA lpFindFileData);
 
+        [DllImport("kernel32.dll", SetLastError = true)]
+        public static extern Boolean FindClose(IntPtr hFindFile);
+
         [DllImport("advapi32.dll", CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern Boolean FileEncryptionStatus(String lpFileName, out UInt32 lpStatus);
 
