@@ -119,8 +119,8 @@ namespace EvleTor
 		private class Hash : IDisposable
 		{
 			/// <summary>
-			/// hashValue holds only the latest algorithm's result. The UI reads it after each
-			/// thread ends and before the next one starts.
+			/// hashValue holds only the latest algorithm's result, or null when that algorithm
+			/// failed. The UI reads it after each thread ends and before the next one starts.
 			/// </summary>
 			public byte[] hashValue;
 			public FileStream fs;
@@ -211,8 +211,9 @@ namespace EvleTor
 				}
 				catch
 				{
-					// Any error encountered will be silently ignored
-					// this can happen if the user aborts the process
+					// An error, such as a read error or the user aborting the process, leaves no
+					// value, so an earlier algorithm's value is not taken for this one's
+					hashValue = null;
 				}
 				finally
 				{
@@ -395,7 +396,9 @@ namespace EvleTor
 					MessageBox.Show("EvleTor was unable to utilize the specified file \"" +
 						filePath + "\". The file may have been deleted, moved, corrupted or it may be in use by another process.", 
 						"EvleTor - Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-					return;
+					// Leaves the algorithm loop so the cleanup below closes the file and restores
+					// the controls.
+					break;
 				}
                 
 				// Set the algorithm
@@ -534,6 +537,16 @@ namespace EvleTor
 						break;
 					}
 
+					// A read error leaves no value. The run ends as when the seek fails, and the
+					// boxes keep their status message, which holds no value.
+					if (hashParams.hashValue == null)
+					{
+						MessageBox.Show("EvleTor was unable to utilize the specified file \"" +
+							filePath + "\". The file may have been deleted, moved, corrupted or it may be in use by another process.", 
+							"EvleTor - Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+						break;
+					}
+
 					// Update the UI label depending on algorithm and dash insertion
 					switch(i)
 					{
@@ -568,8 +581,8 @@ namespace EvleTor
 				}
 			}
 
-			// Closes the file before the controls are re-enabled. It is reached both after a
-			// normal finish and after an abort.
+			// Closes the file before the controls are re-enabled. It is reached after a normal
+			// finish, after an abort and after a file error.
 			hashParams.Dispose(); // release file handle and such
 			// Enable Copy buttons and report buttons for every hash present
 			// and everything else since the process is complete
@@ -658,8 +671,8 @@ namespace EvleTor
 		/// <param name="rtb">RichTextBox to test</param>
 		private bool containsHashValue(RichTextBox rtb)
 		{
-			// A box holds a value when it is non-empty and its text is not exactly
-			// HASH_ABORTED_BY_USER. The test depends on exact equality with that constant.
+			// A box holds a value when it is non-empty and its text is not exactly one of the
+			// messages that aborted tests for. The test depends on exact equality with them.
 			if (rtb.Text != "" && !(aborted(rtb)))
 			{
 				return true;
@@ -669,12 +682,13 @@ namespace EvleTor
 
 		/// <summary>
 		/// Returns true if the specified textboxes value is equal to
-		/// constant HASH_ABORTED_BY_USER
+		/// constant HASH_ABORTED_BY_USER, or to the waiting or processing message
+		/// that a run ended by a file error leaves
 		/// </summary>
 		/// <param name="rtb">RichTextBox to test</param>
 		private bool aborted (RichTextBox rtb)
 		{
-			if (rtb.Text == HASH_ABORTED_BY_USER)
+			if (rtb.Text == HASH_ABORTED_BY_USER || rtb.Text == HASH_WAITING_MESSAGE || rtb.Text == HASH_PROCESSING_MESSAGE)
 			{
 				return true;
 			}

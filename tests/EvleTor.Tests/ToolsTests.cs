@@ -76,6 +76,33 @@ namespace EvleTor.Tests
         }
 
         [Fact]
+        public void AFileThatCannotBeHashedEndsTheRunAndFreesTheDialog()
+        {
+            // /dev/null cannot seek back to its start; /proc/self/mem opens and seeks, then fails to read.
+            using (fmHash hash = new fmHash())
+            using (ModalDriver driver = new ModalDriver())
+            {
+                hash.Show();
+                Field<CheckBox>(hash, "cbIncludeMD5").Checked = true;
+                Field<CheckBox>(hash, "cbIncludeSHA1").Checked = true;
+                foreach (string file in new[] { "/dev/null", "/proc/self/mem" })
+                {
+                    driver.Messages.Clear();
+                    Field<RichTextBox>(hash, "rtbSelectedFile").Text = file;
+                    Call(hash, "btnStart_Click", null, EventArgs.Empty);
+
+                    Assert.StartsWith("EvleTor was unable to utilize the specified file", Assert.Single(driver.Messages));
+                    Assert.True(Field<Button>(hash, "btnStart").Enabled);
+                    Assert.True(Field<Button>(hash, "btnClose").Enabled);
+                    Assert.False(Field<Button>(hash, "btnCopyMD5").Enabled);
+                    Assert.False(Field<Button>(hash, "btnHashSave").Enabled);
+                }
+                hash.Close();
+                Assert.False(hash.Visible);
+            }
+        }
+
+        [Fact]
         public void OptionsAreSavedForTheNextStart()
         {
             bool before = Settings.Default.CachedURLsIgnoreSocialMedia;
