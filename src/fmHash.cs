@@ -779,25 +779,26 @@ namespace EvleTor
 
 		/// <summary>
 		/// Converts all generated hash values to lower or uppercase
-		/// depending on the state of the cbUppercase checkbox.
+		/// depending on the state of the cbUppercase checkbox. Messages are left
+		/// as they are, so they still match their constants.
 		/// </summary>
 		private void convertStringCase(object sender, System.EventArgs e)
 		{
 			if (cbHashUppercase.Checked)
 			{
-				rtbMD5.Text = rtbMD5.Text.ToUpper();
-				rtbSHA1.Text = rtbSHA1.Text.ToUpper();
-				rtbSHA256.Text = rtbSHA256.Text.ToUpper();
-				rtbSHA384.Text = rtbSHA384.Text.ToUpper();
-				rtbSHA512.Text = rtbSHA512.Text.ToUpper();
+				rtbMD5.Text = containsHashValue(rtbMD5) ? rtbMD5.Text.ToUpper() : rtbMD5.Text;
+				rtbSHA1.Text = containsHashValue(rtbSHA1) ? rtbSHA1.Text.ToUpper() : rtbSHA1.Text;
+				rtbSHA256.Text = containsHashValue(rtbSHA256) ? rtbSHA256.Text.ToUpper() : rtbSHA256.Text;
+				rtbSHA384.Text = containsHashValue(rtbSHA384) ? rtbSHA384.Text.ToUpper() : rtbSHA384.Text;
+				rtbSHA512.Text = containsHashValue(rtbSHA512) ? rtbSHA512.Text.ToUpper() : rtbSHA512.Text;
 			}
 			else
 			{
-				rtbMD5.Text = rtbMD5.Text.ToLower();
-				rtbSHA1.Text = rtbSHA1.Text.ToLower();
-				rtbSHA256.Text = rtbSHA256.Text.ToLower();
-				rtbSHA384.Text = rtbSHA384.Text.ToLower();
-				rtbSHA512.Text = rtbSHA512.Text.ToLower();
+				rtbMD5.Text = containsHashValue(rtbMD5) ? rtbMD5.Text.ToLower() : rtbMD5.Text;
+				rtbSHA1.Text = containsHashValue(rtbSHA1) ? rtbSHA1.Text.ToLower() : rtbSHA1.Text;
+				rtbSHA256.Text = containsHashValue(rtbSHA256) ? rtbSHA256.Text.ToLower() : rtbSHA256.Text;
+				rtbSHA384.Text = containsHashValue(rtbSHA384) ? rtbSHA384.Text.ToLower() : rtbSHA384.Text;
+				rtbSHA512.Text = containsHashValue(rtbSHA512) ? rtbSHA512.Text.ToLower() : rtbSHA512.Text;
 			}
 		}
 
@@ -1213,6 +1214,7 @@ namespace EvleTor
 			result = pdHashValues.ShowDialog();
 			if (result != DialogResult.OK)
 			{
+				text.Dispose();
 				return;
 			}
             
@@ -1220,6 +1222,8 @@ namespace EvleTor
 			hashReport.PrinterSettings.PrinterName = pdHashValues.PrinterSettings.PrinterName;
 			hashReport.PrinterFont = new Font ("Arial", 10);
 			hashReport.TextToPrint = text.Text;
+			// free up the textbox the report was created in
+			text.Dispose();
 			hashReport.Print();
 		}
 		#endregion
