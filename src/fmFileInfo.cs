@@ -178,13 +178,19 @@ namespace EvleTor
             FileInfo fInfo = null;
             string fileOwnerFull = "";
 
-            // fInfo stays null when the file does not exist. An exception here ends the load
-            // before any HTML is assigned, so the browser stays blank.
+            // A file that no longer exists is reported and the window closed. An exception here
+            // ends the load before any HTML is assigned, so the browser stays blank.
             try
             {
                 if (File.Exists(FQFN))
                 {
                     fInfo = new FileInfo(FQFN);
+                }
+                else
+                {
+                    MessageBox.Show("This file no longer exists.", "EvleTor - Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Close();
+                    return;
                 }
             }
             catch (Exception ex)

@@ -97,6 +97,24 @@ namespace EvleTor.Tests
         }
 
         [Fact]
+        public void ReportOfAFileGoneSinceItWasListedSaysSoAndCloses()
+        {
+            // as the Cached URLs and Browser Media pages open it, on a row whose file the browser
+            // has since deleted from its cache
+            fmFileInfo fi = new fmFileInfo();
+            fi.FQFN = Path.Combine(dir, "gone.jpg");
+            fi.Caller = "Main";
+            using (ModalDriver driver = new ModalDriver())
+            using (OnForm<fmFileInfo>(f => f.Close()))
+            {
+                fi.ShowDialog();
+                Assert.Equal(new[] { "This file no longer exists." }, driver.Messages);
+            }
+            Assert.False(fi.Visible);
+            fi.Dispose();
+        }
+
+        [Fact]
         public void HexViewerFindsTextAndHexBytes()
         {
             string file = Path.Combine(dir, "notes.txt");
