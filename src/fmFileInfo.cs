@@ -834,12 +834,12 @@ namespace EvleTor
             // shown.
             byte[] AllData = new byte[intFileSize]; 
 
-            // Opened from the hex viewer, the bytes come from the hex viewer's provider instead of
-            // the file. In that case isMSOfficeFile is never called, and only the extension check
-            // below can add an Office row.
+            // Opened from the hex viewer, the bytes, no more than the buffer holds, come from the
+            // hex viewer's provider instead of the file. In that case isMSOfficeFile is never
+            // called, and only the extension check below can add an Office row.
             if (fValidHeader && Caller == "HexView")
             {
-                HexData(ref AllData, 0, RAM.Length);
+                HexData(ref AllData, 0, Math.Min(RAM.Length, AllData.Length));
             }
             else
             {

@@ -168,24 +168,25 @@ namespace EvleTor.Tests
             }
         }
 
-        [Fact]
-        public void HexViewerOpensTheReportOfItsFileAndStaysOpen()
+        /// <summary>
+        /// Views the file as fmMain's view file opens it, modal, and clicks its report button, which
+        /// opens the report modally; gives the report's HTML, and whether the viewer stayed open
+        /// </summary>
+        string ReportFromViewer(string file, out bool viewerOpenAfterReport)
         {
-            string photo = WriteJpegWithExif(), html = null;
-            bool viewerOpenAfterReport = false;
-
-            // as fmMain's view file opens it, modal; its report button opens the report modally
+            string html = null;
+            bool open = false;
             fmHexView hv = new fmHexView();
             hv.ADSFileName = "";
             hv.ADSFile = false;
             hv.Caller = "Main";
-            hv.ViewFQFN = photo;
+            hv.ViewFQFN = file;
             Timer clickReport = new Timer { Interval = 50 }, closeReport = new Timer { Interval = 50 };
             clickReport.Tick += delegate
             {
                 clickReport.Stop();
                 Field<Button>(hv, "btnADSMoreInfo").PerformClick();
-                viewerOpenAfterReport = hv.Visible && !hv.IsDisposed;
+                open = hv.Visible && !hv.IsDisposed;
                 hv.Close();
             };
             closeReport.Tick += delegate
@@ -197,14 +198,35 @@ namespace EvleTor.Tests
             };
             clickReport.Start();
             closeReport.Start();
-            hv.ShowDialog();
+            using (new ModalDriver())
+            {
+                hv.ShowDialog();
+            }
             clickReport.Dispose();
             closeReport.Dispose();
             hv.Dispose();
+            viewerOpenAfterReport = open;
+            return html;
+        }
 
+        [Fact]
+        public void HexViewerOpensTheReportOfItsFileAndStaysOpen()
+        {
+            bool viewerOpenAfterReport;
+            string html = ReportFromViewer(WriteJpegWithExif(), out viewerOpenAfterReport);
             Assert.True(viewerOpenAfterReport);
             Assert.Contains("may be a JPEG image (graphics) file", html);
             Assert.Contains("<td><b>Equip Make</b></td><td>EvleCam</td>", html);
+
+            // a file over 512 MB, of which the report looks at the first 512 MB only
+            string big = Path.Combine(dir, "disk.img");
+            using (FileStream f = File.Create(big))
+            {
+                f.SetLength(512L * 1024 * 1024 + 4096);
+            }
+            html = ReportFromViewer(big, out viewerOpenAfterReport);
+            Assert.True(viewerOpenAfterReport);
+            Assert.Contains("<td><b>File Size</b></td>", html);
         }
 
         [Fact]
