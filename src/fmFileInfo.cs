@@ -252,10 +252,10 @@ namespace EvleTor
             }
             else
             {
-                // The first character of FQFN is taken as the drive letter. A network drive gets a
-                // fixed note instead of the owner.
-                DriveInfo d = new DriveInfo(FQFN.Substring(0,1));
-                if (d.DriveType.ToString() == "Network")
+                // The first character of FQFN is taken as the drive letter. A network drive, or a
+                // UNC path ("\\server\share\..."), which has no drive letter, gets a fixed note
+                // instead of the owner.
+                if (FQFN.StartsWith("\\\\") || new DriveInfo(FQFN.Substring(0,1)).DriveType.ToString() == "Network")
                 {
                     sb.Append("<td><b>File Owner</b></td><td>Not applicable to network drives</td>");
                 }
