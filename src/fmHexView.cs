@@ -223,20 +223,25 @@ namespace EvleTor
 		/// </summary>
 		private void filePECheck(string fqfn)
 		{
-			byte[] header = new byte[32];
+			byte[] header = new byte[49];
 			// For example, "run.vbs" gives "VBS".
 			string fileExt = Path.GetExtension(fqfn).ToUpper().Replace(".", "");
 
+			// The signatures below reach byte 48, so the first 49 bytes are read; bytes past the end
+			// of a shorter file stay 0.
+			for (int i = 0; i < header.Length && i < dynamicFileByteProvider.Length; i++)
+				header[i] = dynamicFileByteProvider.ReadByte(i);
+
 			// this is a WIN2K/XP REGEDIT for HKEY_CLASSES_ROOT regfiles
 			if (header[0] == 255 && header[1] == 254 && header[2] == 87 && header[3] == 0 && header[4] == 105 && header[5] == 0 &&
-				header[6] == 110 && header[7] == 0 && header[8] == 100 && header[9] == 0 && header[10] == 32 && header[11] == 0 &&
-				header[12] == 82 && header[13] == 0 && header[14] == 101 && header[15] == 0 && header[16] == 103 && header[17] == 0 &&
-				header[18] == 105 && header[19] == 0 && header[20] == 121 && header[21] == 0 && header[22] == 32 && header[23] == 0 &&
-				header[24] == 69 && header[25] == 0 && header[26] == 100 && header[27] == 0 && header[28] == 105 && header[29] == 0 &&
-				header[30] == 32 && header[31] == 0 && header[32] == 86 && header[33] == 0 && header[34] == 101 && header[35] == 0 &&
-				header[36] == 114 && header[37] == 0 && header[38] == 115 && header[39] == 0 && header[40] == 32 && header[41] == 0 &&
-				header[42] == 53 && header[43] == 0 && header[44] == 46 && header[45] == 0 && header[46] == 48 && header[47] == 0 &&
-				header[48] == 48)
+				header[6] == 110 && header[7] == 0 && header[8] == 100 && header[9] == 0 && header[10] == 111 && header[11] == 0 &&
+				header[12] == 119 && header[13] == 0 && header[14] == 115 && header[15] == 0 && header[16] == 32 && header[17] == 0 &&
+				header[18] == 82 && header[19] == 0 && header[20] == 101 && header[21] == 0 && header[22] == 103 && header[23] == 0 &&
+				header[24] == 105 && header[25] == 0 && header[26] == 115 && header[27] == 0 && header[28] == 116 && header[29] == 0 &&
+				header[30] == 114 && header[31] == 0 && header[32] == 121 && header[33] == 0 && header[34] == 32 && header[35] == 0 &&
+				header[36] == 69 && header[37] == 0 && header[38] == 100 && header[39] == 0 && header[40] == 105 && header[41] == 0 &&
+				header[42] == 116 && header[43] == 0 && header[44] == 111 && header[45] == 0 && header[46] == 114 && header[47] == 0 &&
+				header[48] == 32)
 			{
 				lblWarning.Visible = true;
 				lblWarning.ForeColor = Color.Red;
@@ -244,13 +249,13 @@ namespace EvleTor
 			}
 			// this is a WIN2K/XP REGEDIT for HKEY_CLASSES_ROOT regfiles prior to v5.0
 		 	else if (header[0] == 87 && header[1] == 0 && header[2] == 105 && header[3] == 0 && header[4] == 110 && header[5] == 0 &&
-					 header[6] == 100 && header[7] == 0 && header[8] == 32 && header[9] == 0 && header[10] == 82 && header[11] == 0 &&
-					 header[12] == 101 && header[13] == 0 && header[14] == 103 && header[15] == 0 && header[16] == 105 && header[17] == 0 &&
-					 header[18] == 121 && header[19] == 0 && header[20] == 32 && header[21] == 0 && header[22] == 69 && header[23] == 0 &&
-					 header[24] == 100 && header[25] == 0 && header[26] == 105 && header[27] == 0 && header[28] == 32 && header[29] == 0 &&
-					 header[30] == 86 && header[31] == 0 && header[32] == 101 && header[33] == 0 && header[34] == 114 && header[35] == 0 &&
-					 header[36] == 115 && header[37] == 0 && header[38] == 32 && header[39] == 0 && header[40] == 53 && header[41] == 0 &&
-					 header[42] == 46 && header[43] == 0 && header[44] == 48 && header[45] == 0 && header[46] == 48)
+					 header[6] == 100 && header[7] == 0 && header[8] == 111 && header[9] == 0 && header[10] == 119 && header[11] == 0 &&
+					 header[12] == 115 && header[13] == 0 && header[14] == 32 && header[15] == 0 && header[16] == 82 && header[17] == 0 &&
+					 header[18] == 101 && header[19] == 0 && header[20] == 103 && header[21] == 0 && header[22] == 105 && header[23] == 0 &&
+					 header[24] == 115 && header[25] == 0 && header[26] == 116 && header[27] == 0 && header[28] == 114 && header[29] == 0 &&
+					 header[30] == 121 && header[31] == 0 && header[32] == 32 && header[33] == 0 && header[34] == 69 && header[35] == 0 &&
+					 header[36] == 100 && header[37] == 0 && header[38] == 105 && header[39] == 0 && header[40] == 116 && header[41] == 0 &&
+					 header[42] == 111 && header[43] == 0 && header[44] == 114 && header[45] == 0 && header[46] == 32)
 				{
 					lblWarning.Visible = true;
 					lblWarning.ForeColor = Color.Red;
@@ -260,7 +265,8 @@ namespace EvleTor
 			 	else if (header[0] == 208 && header[1] == 207 && header[2] == 17 && header[3] == 224 && header[4] == 161 && header[5] == 177 &&
 							header[6] == 26 && header[7] == 225 && header[8] == 0 && header[9] == 0 && header[10] == 0 && header[11] == 0 &&
 							header[12] == 0 && header[13] == 0 && header[14] == 0 && header[15] == 0 && header[16] == 0 && header[17] == 0 &&
-							header[18] == 62 && header[19] == 0 && header[20] == 6)
+							header[18] == 0 && header[19] == 0 && header[20] == 0 && header[21] == 0 && header[22] == 0 && header[23] == 0 &&
+							header[24] == 62 && header[25] == 0 && header[32] == 6)
 					{
 						lblWarning.Visible = true;
 						lblWarning.ForeColor = Color.Red;

@@ -234,6 +234,23 @@ namespace EvleTor.Tests
         }
 
         [Fact]
+        public void ViewStreamWarnsOfAnExportedRegistryFile()
+        {
+            // as Regedit exports a key: UTF-16 with a byte order mark
+            Stream("plain.txt", "settings.reg", Encoding.Unicode.GetBytes("\uFEFFWindows Registry Editor Version 5.00\r\n\r\n[HKEY_CURRENT_USER\\Software\\Evle]\r\n\"Name\"=\"value\"\r\n"));
+            using (fmMain main = Listed())
+            {
+                Select(Row(main, "plain.txt", "settings.reg"));
+                string warning = null;
+                using (OnForm<fmHexView>(v => { warning = Field<Label>(v, "lblWarning").Text; v.Close(); }))
+                {
+                    Call(main, "viewADSFileContent", new object[] { null });
+                }
+                Assert.StartsWith("Warning: This file may be an Exported Windows Registry file.", warning);
+            }
+        }
+
+        [Fact]
         public void CopyWritesTheStreamToANewFileOnly()
         {
             string target = Path.Combine(dir, "copy.bin");
