@@ -25,10 +25,10 @@ namespace EvleTor
 		static WMP wmp = new WMP();
 		public string tempDirectory;
 		/// <summary>
-		/// Holds the temp copy open until FormClosing disposes it. It is static, so a second viewer
-		/// that shows an image replaces the reference.
+		/// Holds the temp copy open until FormClosing disposes it. Each viewer has its own, so
+		/// closing one viewer leaves another viewer's image alone.
 		/// </summary>
-		public static Image myImage;
+		public Image myImage;
 
 		private static FormFind _formFind = null;
 		private static FindOptions _findOptions = new FindOptions();

@@ -114,13 +114,11 @@ namespace EvleTor.Tests
             fi.Dispose();
         }
 
-        [Fact]
-        public void HexViewerFindsTextAndHexBytes()
+        /// <summary>
+        /// The hex viewer as fmFileInfo's View File opens it, shown without waiting for it to close
+        /// </summary>
+        static fmHexView ShowViewer(string file)
         {
-            string file = Path.Combine(dir, "notes.txt");
-            File.WriteAllText(file, "first line\r\nThe Needle is here, and a needle there.\r\n");
-
-            // as fmFileInfo's View File opens it
             fmHexView hv = new fmHexView();
             hv.ADSFileName = "";
             hv.ADSFileSize = 0;
@@ -128,6 +126,16 @@ namespace EvleTor.Tests
             hv.Caller = "FileInfo";
             hv.ViewFQFN = file;
             hv.Show();
+            return hv;
+        }
+
+        [Fact]
+        public void HexViewerFindsTextAndHexBytes()
+        {
+            string file = Path.Combine(dir, "notes.txt");
+            File.WriteAllText(file, "first line\r\nThe Needle is here, and a needle there.\r\n");
+
+            fmHexView hv = ShowViewer(file);
             try
             {
                 HexBox hexBox = Field<HexBox>(hv, "HexBoxADS");
@@ -166,6 +174,22 @@ namespace EvleTor.Tests
                 hv.Close();
                 hv.Dispose();
             }
+        }
+
+        [Fact]
+        public void TwoViewersEachKeepTheirOwnImage()
+        {
+            string first = WriteJpegWithExif(), second = Path.Combine(dir, "second.jpg");
+            File.Copy(first, second);
+            fmHexView one = ShowViewer(first), two = ShowViewer(second);
+            Image shown = Field<PictureBox>(two, "pbImage").Image;
+
+            // closing the first viewer lets go of its own image, not the one the second shows
+            one.Close();
+            one.Dispose();
+            Assert.Equal(64, shown.Width);
+            two.Close();
+            two.Dispose();
         }
 
         /// <summary>
