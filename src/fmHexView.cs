@@ -173,7 +173,7 @@ namespace EvleTor
 			fVideoDisplayed = displayVideo(tempDirectory + ADSFileName);
 			if (!fVideoDisplayed)
 			{
-				if (Utilities.isVideoFileExtention(ADSFileName) != null)
+				if (Utilities.isVideoFileExtention(ADSFileName) != null && lblWarning.Text == "")
 				{  fileMayBeEncrypted("Video");
 				}
 			}
@@ -182,7 +182,7 @@ namespace EvleTor
 				fImageDisplayed = displayImage(tempDirectory + ADSFileName);
 				if (!fImageDisplayed)
 				{
-                    if (Utilities.isImageFileExtension(ADSFileName, false) != null)
+                    if (Utilities.isImageFileExtension(ADSFileName, false) != null && lblWarning.Text == "")
 					{  fileMayBeEncrypted("Graphical Image");
 					}
 				}
@@ -543,7 +543,8 @@ namespace EvleTor
 					{   dynamicFileByteProvider = new DynamicFileByteProvider(fileName, true);
 					} catch (IOException)
 					{
-						dynamicFileByteProvider.Dispose();
+						if (dynamicFileByteProvider != null)
+							dynamicFileByteProvider.Dispose();
 						MessageBox.Show("The file cannot be opened as it appears to be locked by another application or process.", "EvleTor - File Open Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 						return false;
 					}
