@@ -19,19 +19,18 @@ namespace EXIFGraphics.EXIF
 		internal EXIFextractorEnumerator(Hashtable exif)
 		{
 			exifTable = exif;
-			// Reset only clears the enumerator, so the next line must set it again for enumeration
-			// to begin before the first entry.
+			// Reset sets the enumerator before the first entry.
 			Reset();
 			index = exif.GetEnumerator();
 		}
 
 	
 		/// <summary>
-		/// Clears the underlying enumerator.
+		/// Moves back to before the first item.
 		/// </summary>
 		public void Reset()
 		{
-			index = null;
+			index = exifTable.GetEnumerator();
 		}
 
 		/// <summary>
@@ -53,7 +52,7 @@ namespace EXIFGraphics.EXIF
 		/// <returns></returns>
 		public bool MoveNext()
 		{
-			// After Reset this always returns false, so enumerating again needs a new instance.
+			// After Reset the items are enumerated again from the first.
 			if (index != null)
 				// Move to next.
 				if(index.MoveNext())
