@@ -712,7 +712,7 @@ namespace EvleTor
                 byte[] ftr = new byte[18];
                 if (Caller == "HexView")
                 {
-                    if (Footer != null && Header.Length >= 18)
+                    if (Footer != null && Footer.Length >= 18)
                     {
                         ftr = Footer;
                     }
@@ -958,15 +958,16 @@ namespace EvleTor
             UInt32 encryptionStatus = 0;
             if (LanviTra.PCFGlobals.FileEncryptionStatus(FQFN, out encryptionStatus))
             {
-                // Bit 0 of the status is read as EFS encryption. When FileEncryptionStatus returns
+                // The status is a single value: 1 (FILE_IS_ENCRYPTED) is EFS encryption and 5
+                // (FILE_UNKNOWN) means the file may be encrypted. When FileEncryptionStatus returns
                 // false, no EFS row is written at all.
-                if ((encryptionStatus & 1u) == 1u)
+                if (encryptionStatus == 1u)
                 {
                     sb.Append("<tr>");
                     sb.Append("<td><b>EFS Encryption</b></td><td>File is encrypted using EFS</td>");
                     sb.Append("</tr>");
                 }
-                else if ((encryptionStatus & 5u) == 1u)
+                else if (encryptionStatus == 5u)
                 {
                     sb.Append("<tr>");
                     sb.Append("<td><b>EFS Encryption</b></td><td>File may be encrypted using EFS</td>");
@@ -1047,7 +1048,21 @@ namespace EvleTor
                 }
                 catch (Exception except)
                 {
-
+                    // A failure part way lets go of the image and removes the temporary copy too
+                    if (TempImg != null)
+                    {
+                        TempImg.Dispose();
+                    }
+                    try
+                    {
+                        if (FileToProcess != FQFN)
+                        {
+                            File.Delete(FileToProcess);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                    }
                 }
             }
             #endregion
