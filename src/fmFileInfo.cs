@@ -925,15 +925,15 @@ namespace EvleTor
             #region Registry
             fMainResult = false;
             // The registry check uses the hex viewer's bytes only when at least 8 are available.
-            // It reads 36 bytes if present, else just the first 8. Otherwise IsRegFile is given
-            // null.
+            // Once 36 are present it reads up to 74, the first line of a UTF-16 export with its
+            // byte order mark, else just the first 8. Otherwise IsRegFile is given null.
             if (Caller == "HexView" && RAM.Length >= 8)
             {
                 byte[] RegHdr;
                 if (RAM.Length >= 36)
                 {
-                    RegHdr = new byte[36];
-                    HexData(ref RegHdr, 0, 36);
+                    RegHdr = new byte[Math.Min(RAM.Length, 74)];
+                    HexData(ref RegHdr, 0, RegHdr.Length);
                 }
                 else
                 {

@@ -242,6 +242,12 @@ namespace EvleTor.Tests
             Assert.Contains("may be a JPEG image (graphics) file", html);
             Assert.Contains("<td><b>Equip Make</b></td><td>EvleCam</td>", html);
 
+            // a key as Regedit exports it: UTF-16 with a byte order mark
+            string export = Path.Combine(dir, "settings.reg");
+            File.WriteAllText(export, "Windows Registry Editor Version 5.00\r\n\r\n[HKEY_CURRENT_USER\\Software\\Evle]\r\n", Encoding.Unicode);
+            html = ReportFromViewer(export, out viewerOpenAfterReport);
+            Assert.Contains("may be Windows Registry File", html);
+
             // a file over 512 MB, of which the report looks at the first 512 MB only
             string big = Path.Combine(dir, "disk.img");
             using (FileStream f = File.Create(big))
