@@ -235,12 +235,13 @@ namespace EvleTor
         }
 
         /// <summary>
-        /// Turns null or empty version fields into "---", so no table cell is left blank.
+        /// Turns null or empty version fields into "---", so no table cell is left blank, and
+        /// HTML-encodes the others, as they are written into the details page.
         /// </summary>
         private string nullStr(string text)
         {
             if (text == null || text == "") { return "---"; }
-            return text;
+            return System.Net.WebUtility.HtmlEncode(text);
         }
         #region RebootTabCode
         private void tsGeneratePW_Click(object sender, EventArgs e)

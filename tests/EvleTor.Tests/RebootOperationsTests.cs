@@ -112,7 +112,12 @@ namespace EvleTor.Tests
         [Fact]
         public void ClickingARowShowsItsDetails()
         {
-            WriteValue(@"\??\" + a, "", @"\??\" + folder, "");
+            // A program whose version resource names its company "Smith & Sons".
+            System.Reflection.Emit.AssemblyBuilder builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("tool"), System.Reflection.Emit.AssemblyBuilderAccess.Save, dir);
+            builder.DefineDynamicModule("tool", "tool.dll");
+            builder.DefineVersionInfoResource("Tool", "1.0", "Smith & Sons", "", "");
+            builder.Save("tool.dll");
+            WriteValue(@"\??\" + a, "", @"\??\" + folder, "", @"\??\" + Path.Combine(dir, "tool.dll"), "");
 
             using (fmMain main = OpenRebootOperations())
             {
@@ -131,6 +136,12 @@ namespace EvleTor.Tests
                 Assert.Equal("Additional Folder Information: " + folder, Field<Label>(main, "lblAdditionalInfo").Text);
                 Assert.Contains(Utilities.GetFolderAttributes(folder), details.DocumentText);
                 Assert.DoesNotContain("File Size", details.DocumentText);
+
+                // The version fields are text on the page, not markup.
+                list.Items[1].Selected = false;
+                list.Items[2].Selected = true;
+                Call(main, "listviewRebootOperations_Click", list, EventArgs.Empty);
+                Assert.Contains(">Smith &amp; Sons<", details.DocumentText);
             }
         }
 
