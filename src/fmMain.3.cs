@@ -480,8 +480,8 @@ namespace EvleTor
 
             try
             {
-                // If the config file is damaged, FixConfigFile is called and the locals keep their
-                // defaults.
+                // If the config file is damaged, FixConfigFile resets it and asks for a restart,
+                // and no scan is run.
                 drive = EvleTor.Properties.Settings.Default.ADSFileDir;
                 file = EvleTor.Properties.Settings.Default.ADSFiles;
                 SubDir = EvleTor.Properties.Settings.Default.ADSSubDir;
@@ -491,6 +491,7 @@ namespace EvleTor
             catch (ConfigurationErrorsException configExp)
             {
                 LanviTra.Utilities.FixConfigFile(configExp);
+                return;
             }
 
             // fmMain_FormClosing cancels any close request while this flag is set.
@@ -505,12 +506,17 @@ namespace EvleTor
             if (!LanviTra.Utilities.isNTFSDrive(drive.Substring(0, 1)))
             {
                 MessageBox.Show("The chosen drive is not a NTFS formatted drive.\n\nAlternate Data Streams can only exist on NTFS formatted drives.\n\nTo continue, press the OK button and modify the folder selection.", "EvleTor - NTFS Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The new selection is a scan of its own, which ends this one.
+                fADSRunning = false;
                 Ads();
+                return;
             }
 
             if (ProcessDirectory(drive, file, SubDir, IncludeDirADS, ZI, true))
             {
+                fADSRunning = false;
                 Ads();
+                return;
             }
 
             fADSRunning = false;
@@ -559,7 +565,8 @@ namespace EvleTor
                 string[] subdirEntries = null;
                 string[] fileNames = null;
 
-                dirCount = dirCount + 1;
+                // Subfolders are counted by the loop below that enters them.
+                if (firstTimeCalled) { dirCount = dirCount + 1; }
 
                 // DoEvents lets the Stop button run on this thread and set fUserAbort, which is
                 // checked after every DoEvents call.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -144,6 +145,40 @@ namespace EvleTor.Tests
                     Assert.Equal("hidden", Row(main, "e.txt", "hidden").SubItems[3].Text);
                     Assert.Contains("Stream (ADS) Count: 7", Field<ToolStripStatusLabel>(main, "sslabelStatus").Text);
                     Assert.StartsWith("Files suspected of being executable", driver.Messages.Single());
+
+                    // A folder off NTFS (drive Q is none) is chosen again and not searched. Each
+                    // showing of the dialog takes the next answer; one more showing is cancelled.
+                    driver.Messages.Clear();
+                    Queue<Action<fmSelectFiles>> answers = new Queue<Action<fmSelectFiles>>();
+                    Action<fmSelectFiles> offNtfs = d => { Set(d, "tbADSFolder", @"Q:\Photos"); Click(d, "btnSearchADS"); };
+                    int shown = 0;
+                    using (Timer dialog = new Timer { Interval = 50 })
+                    {
+                        dialog.Tick += (o, e) =>
+                        {
+                            fmSelectFiles d = Application.OpenForms.OfType<fmSelectFiles>().FirstOrDefault(f => f.Visible);
+                            if (d == null) { return; }
+                            shown++;
+                            if (answers.Count > 0) { answers.Dequeue()(d); } else { Click(d, "btnCancelADS"); }
+                        };
+                        dialog.Start();
+
+                        answers.Enqueue(offNtfs);
+                        answers.Enqueue(d => { Set(d, "tbADSFolder", dir); Click(d, "btnSearchADS"); });
+                        Call(main, "callADS");
+                        Assert.Equal(2, shown);
+                        Assert.Equal(7, Rows(main).Items.Count);
+                        Assert.StartsWith("The chosen drive is not a NTFS formatted drive.", driver.Messages[0]);
+                        Assert.StartsWith("Files suspected of being executable", driver.Messages.Last());
+                        Assert.Equal(2, driver.Messages.Count);
+
+                        // Cancelling the new choice ends the search.
+                        answers.Enqueue(offNtfs);
+                        Call(main, "callADS");
+                        Assert.Equal(4, shown);
+                        Assert.Equal(3, driver.Messages.Count);
+                        Assert.False(Field<bool>(main, "fADSRunning"));
+                    }
                 }
             }
             finally
