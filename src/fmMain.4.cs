@@ -544,6 +544,7 @@ namespace EvleTor
                 // message, so the search dialog is shown again; false means the walk ended or the
                 // user stopped it.
                 findFilesByType();
+                return;
             }
             #endregion
             #region End of process

@@ -930,8 +930,9 @@ namespace EvleTor
             foreach (var cbo in fmFFBT.clbCompression.CheckedItems)
             {
                 // Path.GetExtension keeps only the text after the last dot, so "a.tar.gz" gives
-                // ext "GZ". The archive tests by extension therefore use this value, because they
-                // compare against compound extensions such as "TAR.GZ" and "TAR.BZ2".
+                // ext "GZ". The archive tests by extension, and the TAR.Z tests by content,
+                // therefore use this value, because they compare against compound extensions such
+                // as "TAR.GZ", "TAR.BZ2" and "TAR.Z".
                 var fooExt = LanviTra.Utilities.GetZipExtensionFromFqfn(fqfn);
                 if (fmFFBT.cbSearchByExt.Checked == true)
                 {
@@ -1022,7 +1023,7 @@ namespace EvleTor
                 if (cbo.ToString() == "TAR.Z Using LZW (TAR.Z)" && result_Copression == "TAR.Z Using standard (Lempel-Ziv-Welch) compression")
                 {
                     addItemToLv(shortName, ext, dir);
-                    if (ext != "TAR.Z")
+                    if (fooExt != "TAR.Z")
                     {
                         lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
                         mismatchCountFFBT++;
@@ -1033,7 +1034,7 @@ namespace EvleTor
                 if (cbo.ToString() == "TAR.Z Using LZH (TAR.Z)" && result_Copression == "TAR.Z Using LZH (Lempel-Ziv-Huffman) compression")
                 {
                     addItemToLv(shortName, ext, dir);
-                    if (ext != "TAR.Z")
+                    if (fooExt != "TAR.Z")
                     {
                         lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
                         mismatchCountFFBT++;
@@ -1121,7 +1122,7 @@ namespace EvleTor
                 if (cbo.ToString() == "BZH (BZ2, TAR.BZ2, TB)" && result_Copression == "BZh")
                 {
                     addItemToLv(shortName, ext, dir);
-                    if (ext != "BZH" && ext != "BZ2" && ext != "TAR.BZ2" && ext != "BZH")
+                    if (ext != "BZH" && ext != "BZ2" && ext != "TAR.BZ2" && ext != "TB")
                     {
                         lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
                         mismatchCountFFBT++;
