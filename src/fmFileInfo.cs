@@ -165,8 +165,7 @@ namespace EvleTor
             sb.Append("    </tr>");
             sb.Append("    <tr>");
             sb.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");
-            // Index 0 is the part before the backslash, "PC01" in the example above.
-            sb.Append("      <td <font size=\"4\">" + (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\')[0] + "</font></td>");
+            sb.Append("      <td <font size=\"4\">" + Environment.MachineName + "</font></td>");
             sb.Append("    </tr>");
             sb.Append("  </table>");
             sb.Append("  </br>");

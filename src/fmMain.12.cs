@@ -112,7 +112,7 @@ namespace EvleTor
                 tw.Write("    <tr><td><font size=\"4\">Report Created: &nbsp;&nbsp;</font></td>");
                 tw.Write("<td><font size=\"4\">" + DateTime.Now.ToString("MM/dd/yyyy") + " at " + DateTime.Now.ToString("h:mm:ss tt") + "</font></td></tr>");
                 tw.Write("    <tr><td><font size=\"4\">User Name: &nbsp;&nbsp;</font></td><td><font size=\"4\">" + cn[1] + "</font></td></tr>");
-                tw.Write("    <tr><td><font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td><td><font size=\"4\">" + cn[0] + "</font></td></tr>");
+                tw.Write("    <tr><td><font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td><td><font size=\"4\">" + Environment.MachineName + "</font></td></tr>");
                 tw.Write("  </table>");
                 tw.Write("  </br>");
                 tw.Write("</div>\n");

@@ -370,7 +370,7 @@ namespace EvleTor
             htmlPage.Append("    </tr>");
             htmlPage.Append("    <tr>");
             htmlPage.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");
-            htmlPage.Append("      <td <font size=\"4\">" + cn[0] + "</font></td>");
+            htmlPage.Append("      <td <font size=\"4\">" + Environment.MachineName + "</font></td>");
             htmlPage.Append("    </tr>");
             htmlPage.Append("  </table>");
             htmlPage.Append("  </br>");

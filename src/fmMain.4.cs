@@ -59,7 +59,7 @@ namespace EvleTor
             sb.Append("    </tr>");
             sb.Append("    <tr>");
             sb.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");
-            sb.Append("      <td <font size=\"4\">" + unArray[0] + "</font></td>");
+            sb.Append("      <td <font size=\"4\">" + Environment.MachineName + "</font></td>");
             sb.Append("    </tr>");
             sb.Append("  </table>");
             sb.Append("  </br>");
