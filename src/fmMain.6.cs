@@ -202,7 +202,7 @@ namespace EvleTor
             hexView.ViewFQFN = lvFFBT.Items[lvFFBT.FocusedItem.Index].SubItems[0].Text + "\\" + this.lvFFBT.Items[lvFFBT.FocusedItem.Index].SubItems[1].Text;
 
             long fileSize;
-            long.TryParse(hexView.ViewFQFN, out fileSize);
+            fileSize = File.Exists(hexView.ViewFQFN) ? new FileInfo(hexView.ViewFQFN).Length : 0;
             hexView.StandardFileSize = fileSize;
 
             // Everything after the first eight characters of the current status text is kept and

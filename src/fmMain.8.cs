@@ -45,7 +45,7 @@ namespace EvleTor
          hx.Caller = "Main";
          hx.ViewFQFN = lvBrowserView.Items[getActualIndex(lvGraphicsView.SelectedItems[0].Index)].SubItems[1].Text;
          long tmpL;
-         long.TryParse(hx.ViewFQFN, out tmpL);
+         tmpL = File.Exists(hx.ViewFQFN) ? new FileInfo(hx.ViewFQFN).Length : 0;
          hx.StandardFileSize = tmpL;
          hx.ShowDialog();
          hx.Dispose();
@@ -200,7 +200,7 @@ namespace EvleTor
          hx.Caller = "Main";
          hx.ViewFQFN = lvBrowserView.Items[lvBrowserView.SelectedItems[0].Index].SubItems[1].Text;
          long tmpL;
-         long.TryParse(hx.ViewFQFN, out tmpL);
+         tmpL = File.Exists(hx.ViewFQFN) ? new FileInfo(hx.ViewFQFN).Length : 0;
          hx.StandardFileSize = tmpL;
          hx.ShowDialog();
          hx.Dispose();

@@ -302,7 +302,7 @@ namespace EvleTor
 
             long fileSize;
 
-            long.TryParse(HexView.ViewFQFN, out fileSize);
+            fileSize = File.Exists(HexView.ViewFQFN) ? new FileInfo(HexView.ViewFQFN).Length : 0;
 
             HexView.StandardFileSize = fileSize;
 

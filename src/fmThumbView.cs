@@ -174,7 +174,7 @@ namespace EvleTor
             frmHexView.ViewFQFN = fileName;
 
             long fileSize;
-            long.TryParse(frmHexView.ViewFQFN, out fileSize);
+            fileSize = System.IO.File.Exists(frmHexView.ViewFQFN) ? new System.IO.FileInfo(frmHexView.ViewFQFN).Length : 0;
 
             frmHexView.StandardFileSize = fileSize;
             // Forms shown with ShowDialog are not disposed when closed, hence the explicit

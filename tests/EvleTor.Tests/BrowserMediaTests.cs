@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -245,6 +246,41 @@ namespace EvleTor.Tests
                 Call(f, "tsmGraphicBrowserShowImage_Click", null, EventArgs.Empty);
 
                 Assert.Equal("c1", Folder(Assert.Single(list.SelectedItems.Cast<ListViewItem>())));
+            }
+        }
+
+        [Fact]
+        public void ViewFile_GivesTheHexViewerTheFileSize()
+        {
+            Directory.CreateDirectory(root);
+            String file = Path.Combine(root, "f_000001");
+            Image(file, 20, 20, ImageFormat.Png);
+            using (fmMain f = new fmMain())
+            using (ModalDriver driver = new ModalDriver())
+            {
+                f.Show();
+                Field<TabControl>(f, "tcMain").SelectedIndex = 5;
+                Field<RadioButton>(f, "rbImages").Checked = true;
+                Field<TextBox>(f, "tbHeight").Text = "1";
+                Field<TextBox>(f, "tbWidth").Text = "1";
+                Call(f, "browserFindMedia", "bob", root, 2, true, false);
+                Field<ListView>(f, "lvBrowserView").Items[0].Selected = true;
+                ListView thumbs = Field<ListView>(f, "lvGraphicsView");
+                thumbs.Items.Add(new ListViewItem { ImageIndex = 0 });
+
+                // From the list's menu, the thumbnail's menu, and the image viewer the thumbnail opens
+                List<Int64> sizes = new List<Int64>();
+                Action<fmHexView> view = v => { sizes.Add(v.StandardFileSize); v.Close(); };
+                using (OnForm(view)) Call(f, "tsmListBrowserViewFile_Click", null, EventArgs.Empty);
+                Call(f, "btnSwitchView_Click", null, EventArgs.Empty);
+                thumbs.Items[0].Selected = true;
+                using (OnForm(view)) Call(f, "viewFileToolStripMenuItem_Click_2", null, EventArgs.Empty);
+                using (OnForm<fmThumbView>(t => { using (OnForm(view)) Field<Button>(t, "btnViewFile").PerformClick(); t.Close(); }))
+                {
+                    Call(f, "tsmGraphicBrowserShowImage_Click", null, EventArgs.Empty);
+                }
+
+                Assert.Equal(Enumerable.Repeat(new FileInfo(file).Length, 3), sizes);
             }
         }
 
