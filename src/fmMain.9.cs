@@ -175,7 +175,7 @@ namespace EvleTor
 
         /// <summary>
         /// The order is connectivity check, optional warning, then the full URL. If the shell
-        /// cannot open that URL, the user may fall back to the host.
+        /// cannot open that URL, or it is no web address, the user may fall back to the host.
         /// </summary>
         private void tmsVisitURL_Click(object sender, EventArgs e)
         {
@@ -202,7 +202,13 @@ namespace EvleTor
             try
             {
                 // Process.Start with a URL string hands it to the shell, which opens it in the
-                // default browser.
+                // default browser. The URL was read from a cache file, so only a web address is
+                // handed on: the shell would run or open anything else, such as a local program or
+                // file. Anything else takes the way of a URL that cannot be opened.
+                if (!currentURL.ToLower().StartsWith("http://") && !currentURL.ToLower().StartsWith("https://"))
+                {
+                    throw new UriFormatException();
+                }
                 System.Diagnostics.Process.Start(currentURL);
             }
             catch
