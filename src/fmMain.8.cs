@@ -552,6 +552,7 @@ namespace EvleTor
                   if (fUserAbortURLAnalysis) {
                      return false;
                   }
+                  try {
                   // Skip image, movie and icon files if the user wants them ignored.
                   tmp__ = Path.GetFileName(fName).ToLower();
                   // In search-engines-only mode the ignore settings are not applied here;
@@ -639,14 +640,18 @@ namespace EvleTor
                         }
                      }
                   }
+                  } catch {
+                     // A file that cannot be read is passed over, and the scan goes on with the
+                     // next file.
+                  }
                }
             }
             Application.DoEvents();
             if (fUserAbortURLAnalysis) {
                return false;
             }
-            // Any failure here, or deeper in the scan, falls to the outer catch and ends this
-            // branch with no message.
+            // A failure to list the subfolders falls to the outer catch and ends this branch
+            // with no message.
             string[] dNames = Directory.GetDirectories(baseDir);
             foreach (string dName in dNames) {
                Application.DoEvents();
