@@ -29,7 +29,7 @@ namespace EvleTor
             lvItemList[2] = ext;
             lvItemList[3] = fileDetails.Attributes.ToString();
             // When Length throws, for example because the file is gone or the path names a
-            // directory, slot 4 is not assigned and keeps whatever lvItemList[4] already held.
+            // directory, slot 4 is left empty rather than keeping the previous row's size.
             try
             {
                 // N0 adds group separators and no decimals, so 1234567 bytes shows as "1,234,567"
@@ -38,7 +38,7 @@ namespace EvleTor
             }
             catch
             {
-                ;
+                lvItemList[4] = "";
             }
             lvItemList[5] = fileDetails.CreationTimeUtc.ToString();
             // The trailing " *" marks last-access times taken while lastAccessedDisabled was set.

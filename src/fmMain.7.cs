@@ -316,6 +316,7 @@ namespace EvleTor
 						if (fUserAbortBrowserAnalysis) {
 							return false;
 						}
+						try {
 						if (fci.isGraphicOrMovieFile(f)) {
 							// With Movies selected, images are counted and passed over before
 							// their dimensions are read.
@@ -348,6 +349,7 @@ namespace EvleTor
 									}
 								} catch {
 									// Could not open Image
+										isOneByOne = false;
 								}
 							}
 							// With Images selected, movies are counted and skipped here. Movies
@@ -373,6 +375,7 @@ namespace EvleTor
 								// File Size
 								lvItemListBrowser[4] = string.Format("{0:N0}",fi.Length);
 							} catch {
+									lvItemListBrowser[4] = "";
 							}
 							lvItemListBrowser[5] = fi.CreationTimeUtc.ToString();
 							// Creation Date
@@ -393,7 +396,11 @@ namespace EvleTor
                                     // whether it is a movie, a 1x1 image or an unreadable file.
                                     // This keeps thumbnail x paired with the row whose Tag is x.
                                     if (!isOneByOne) {
-                                        imThumbnails.Images.Add(Image.FromFile(f));
+                                            // The list is given a copy, so that the loaded image
+                                            // does not keep the cached file open.
+                                            using (Image cachedImage = Image.FromFile(f)) {
+                                                imThumbnails.Images.Add(new Bitmap(cachedImage));
+                                            }
                                     } else {
 
                                         // Extract image from the executable's resource stream.
@@ -428,6 +435,10 @@ namespace EvleTor
 							} else {
 								matchCountBrowserMovies += 1;
 							}
+						}
+						} catch {
+							// A file that cannot be read is passed over, and the search goes on with
+							// the next file.
 						}
 						// matched extension
 						fCountBrowser += 1;
