@@ -555,7 +555,7 @@ namespace EvleTor
             string strFind = tbSearchString.Text.ToLower();
 
             btnFind.Enabled = false;
-            btnFindPrevious.Enabled = false;
+            btnFindNext.Enabled = false;
             btnFindPrevious.Enabled = false;
 
             long lLoadIterator;
@@ -1038,6 +1038,9 @@ namespace EvleTor
                     textOut.Write("</table>\n");
                     textOut.Write("</font>\n");
                     textOut.Write("<br><div align=\"center\"><font size=\"2\" color=\"#C0C0C0\">" + LanviTra.PCFGlobals.htmlCopyrightMessage + "</font></div>\n");
+                    // What is still buffered is written here, so that a failure (a full disk) is
+                    // reported below and not after the success message.
+                    textOut.Flush();
 
                 }
 
@@ -1045,6 +1048,18 @@ namespace EvleTor
 
             catch
             {
+                // The file is closed so that it is not left locked. Closing writes what is still
+                // buffered, which fails again for the reason already met, and that is ignored.
+                try
+                {
+                    if (textOut != null)
+                    {
+                        textOut.Close();
+                    }
+                }
+                catch
+                {
+                }
                 MessageBox.Show("There has been a failure to write data to your chosen file. These are the most likely causes:\n\n1. The device / disk may have insufficient space remaining.\n2. The file may be locked by another program / process\n\nIf the error persists, please contact your systems administrator or check-out our website's FAQ.", "EvleTor - Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
