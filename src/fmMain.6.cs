@@ -336,7 +336,7 @@ namespace EvleTor
             sb.Append("    </tr>");
             sb.Append("    <tr>");
             sb.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");
-            sb.Append("      <td <font size=\"4\">" + userInfo[0] + "</font></td>");
+            sb.Append("      <td <font size=\"4\">" + Environment.MachineName + "</font></td>");
             sb.Append("    </tr>");
             sb.Append("  </table>");
             sb.Append("  </br>");

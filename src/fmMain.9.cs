@@ -939,7 +939,7 @@ namespace EvleTor
                         textOut.Write("    </tr>\n");
                         textOut.Write("    <tr>\n");
                         textOut.Write("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>\n");
-                        textOut.Write("      <td <font size=\"4\">" + strUserArray[0] + "</font></td>\n");
+                        textOut.Write("      <td <font size=\"4\">" + Environment.MachineName + "</font></td>\n");
                         textOut.Write("    </tr>\n");
                         textOut.Write("  </table>\n");
                         textOut.Write("  </br>\n");
