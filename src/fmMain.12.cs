@@ -97,7 +97,6 @@ namespace EvleTor
         private bool writeReportHeaderToDisk(TextWriter tw, string title)
         {
             string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            string[] cn = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
             try
             {
@@ -111,7 +110,7 @@ namespace EvleTor
                 tw.Write("  <table border=\"0\" cellspacing=\"0\" cellpadding=\"0\">");
                 tw.Write("    <tr><td><font size=\"4\">Report Created: &nbsp;&nbsp;</font></td>");
                 tw.Write("<td><font size=\"4\">" + DateTime.Now.ToString("MM/dd/yyyy") + " at " + DateTime.Now.ToString("h:mm:ss tt") + "</font></td></tr>");
-                tw.Write("    <tr><td><font size=\"4\">User Name: &nbsp;&nbsp;</font></td><td><font size=\"4\">" + cn[1] + "</font></td></tr>");
+                tw.Write("    <tr><td><font size=\"4\">User Name: &nbsp;&nbsp;</font></td><td><font size=\"4\">" + Environment.UserName + "</font></td></tr>");
                 tw.Write("    <tr><td><font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td><td><font size=\"4\">" + Environment.MachineName + "</font></td></tr>");
                 tw.Write("  </table>");
                 tw.Write("  </br>");
