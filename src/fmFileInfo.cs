@@ -1001,8 +1001,8 @@ namespace EvleTor
                         FileInfo FInf = new FileInfo(FQFN);
                         if (!LanviTra.Utilities.copyADSFile(FQFN, Path.GetTempPath() + FInf.Name + "." + ImageFormat, FInf.Length))
                         {
-                            // A failed copy jumps to the empty catch, so the whole EXIF section is
-                            // left out of the report.
+                            // A failed copy jumps to the catch, so the whole EXIF section is left
+                            // out of the report.
                             throw new Exception();
                         }
                         FileToProcess = Path.GetTempPath() + FInf.Name + "." + ImageFormat;
