@@ -6,7 +6,6 @@ using LanviTra;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using LanviTra.User;
 using FilesAPI = LanviTra.Files;
 
 namespace EvleTor

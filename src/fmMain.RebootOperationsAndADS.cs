@@ -17,11 +17,8 @@ using System.Security;
 using Microsoft.Win32.SafeHandles;
 using Microsoft.Win32;
 using System.Resources;
-using SysInfo = LanviTra.SystemInformation;
-using LanviTra.Threading;
 using System.Drawing.Printing;
 using LanviTra;
-using LanviTra.Analyzer;
 
 namespace EvleTor
 {

@@ -47,9 +47,3 @@ namespace LanviTra.Files
         }
     }
 }
-
-// Namespaces the forms name in their using directives
-namespace LanviTra.SystemInformation { }
-namespace LanviTra.Threading { }
-namespace LanviTra.Analyzer { }
-namespace LanviTra.User { }
