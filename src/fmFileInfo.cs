@@ -741,7 +741,7 @@ namespace EvleTor
             #endregion
 
             #region Video Identification
-            if ((OSFileType = LanviTra.Utilities.isVideoFileExtention(FQFN)) != null)
+            if ((OSFileType = LanviTra.Utilities.isVideoFileExtension(FQFN)) != null)
             {
                 sb.Append("<tr>");
                 sb.Append("<td><b>Video File by Extension</b></td><td>The file's extension of " + EncodeHtml(OSFileType) + ", indicates that it may be a video (movie) file</td>");

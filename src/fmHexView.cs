@@ -120,7 +120,7 @@ namespace EvleTor
 			fVideoDisplayed = displayVideo(ViewFQFN);
 			if (!fVideoDisplayed)
 			{
-				if (Utilities.isVideoFileExtention(ViewFQFN) != null)
+				if (Utilities.isVideoFileExtension(ViewFQFN) != null)
 				{
 					// An empty label means the header was not recognised as video at all, so the
 					// extension alone raises the suspicion.
@@ -173,7 +173,7 @@ namespace EvleTor
 			fVideoDisplayed = displayVideo(tempDirectory + ADSFileName);
 			if (!fVideoDisplayed)
 			{
-				if (Utilities.isVideoFileExtention(ADSFileName) != null && lblWarning.Text == "")
+				if (Utilities.isVideoFileExtension(ADSFileName) != null && lblWarning.Text == "")
 				{  fileMayBeEncrypted("Video");
 				}
 			}

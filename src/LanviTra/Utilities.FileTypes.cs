@@ -237,7 +237,7 @@ namespace LanviTra
         /// Tells whether the extension of a file name is that of a video type
         /// </summary>
         /// <returns>The extension, upper case and without the dot, or null when it is not a video's</returns>
-        public static String isVideoFileExtention(String fqfn)
+        public static String isVideoFileExtension(String fqfn)
         {
             String ext = upperExtension(fqfn);
             return Array.IndexOf(videoExtensions, ext) >= 0 ? ext : null;
