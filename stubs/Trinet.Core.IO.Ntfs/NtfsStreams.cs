@@ -1,8 +1,8 @@
 // Stand-in for Trinet.Core.IO.Ntfs (NTFS alternate data streams). The real package reads the
 // streams through kernel32, which Mono on Linux lacks. Here each stream "name" of a file or folder
 // is kept as its extended attribute "user.name" (as ntfs-3g shows NTFS streams on Linux), through
-// libc's listxattr/getxattr/removexattr. Written from the calls EvleTor makes (fmMain.3.cs and the
-// ADS view/copy/delete code), with only those members.
+// libc's listxattr/getxattr/removexattr. Written from the calls EvleTor makes
+// (fmMain.RebootOperationsAndADS.cs and the ADS view/copy/delete code), with only those members.
 using System;
 using System.Collections.Generic;
 using System.IO;
