@@ -960,9 +960,6 @@ namespace LanviTra
                              // store the output
                              String Output = null;
 
-                             // called in a couple of spots
-                             String productOutput = null;
-
                              // holds the namespace used for the lookup
                              String Namespace = null;
 
@@ -1076,8 +1073,7 @@ namespace LanviTra
                              {
                                       // A failure in the search discards any product lines already
                                       // built and returns only this message.
-                                      productOutput = "No data available<br>\n";
-                                      return productOutput;
+                                      return "No data available<br>\n";
                              }
 
 
@@ -1446,8 +1442,7 @@ namespace LanviTra
 
 
                              // build the full string and return it to the caller
-                             String strippedUserName = userName.Substring(lastSlashIndex + 1) + "." + userName.Substring(0, lastSlashIndex);
-                             return strippedUserName;
+                             return userName.Substring(lastSlashIndex + 1) + "." + userName.Substring(0, lastSlashIndex);
 
                    }
           }
@@ -1648,10 +1643,7 @@ namespace LanviTra
                              ansi.GetChars(ansiBytes, 0, ansiBytes.Length, ansiChars, 0);
                              // The ASCII bytes map one to one onto chars, so the result has the
                              // same length as the input.
-                             String OutString = new string(ansiChars);
-
-
-                             return OutString;
+                             return new string(ansiChars);
                    }
 
 
