@@ -385,7 +385,7 @@ namespace EvleTor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="hlpevent"></param>
-        private void tpSystemDeatils_HelpRequested(object sender, HelpEventArgs hlpevent)
+        private void tpSystemDetails_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
             Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "13");
         }

@@ -40,7 +40,7 @@ namespace EvleTor {
             this.wbQuickDetails = new System.Windows.Forms.WebBrowser();
             this.btnYouTube = new System.Windows.Forms.Button();
             this.btnTip = new System.Windows.Forms.Button();
-            this.tpSystemDeatils = new System.Windows.Forms.TabPage();
+            this.tpSystemDetails = new System.Windows.Forms.TabPage();
             this.wbSystemDetails = new System.Windows.Forms.WebBrowser();
             this.tsSystemDetails = new System.Windows.Forms.ToolStrip();
             this.tsBtnRefresh = new System.Windows.Forms.ToolStripButton();
@@ -244,7 +244,7 @@ namespace EvleTor {
             this.ssStatus.SuspendLayout();
             this.tcMain.SuspendLayout();
             this.tpMain.SuspendLayout();
-            this.tpSystemDeatils.SuspendLayout();
+            this.tpSystemDetails.SuspendLayout();
             this.tsSystemDetails.SuspendLayout();
             this.tpRebootOperations.SuspendLayout();
             this.pnlAdditionalInfo.SuspendLayout();
@@ -494,7 +494,7 @@ namespace EvleTor {
             // tcMain
             // 
             this.tcMain.Controls.Add(this.tpMain);
-            this.tcMain.Controls.Add(this.tpSystemDeatils);
+            this.tcMain.Controls.Add(this.tpSystemDetails);
             this.tcMain.Controls.Add(this.tpRebootOperations);
             this.tcMain.Controls.Add(this.tpADS);
             this.tcMain.Controls.Add(this.tpFindFileByType);
@@ -557,17 +557,17 @@ namespace EvleTor {
             this.btnTip.UseVisualStyleBackColor = true;
             this.btnTip.Click += new System.EventHandler(this.btnTip_Click);
             // 
-            // tpSystemDeatils
+            // tpSystemDetails
             // 
-            this.tpSystemDeatils.Controls.Add(this.wbSystemDetails);
-            this.tpSystemDeatils.Controls.Add(this.tsSystemDetails);
-            this.tpSystemDeatils.Location = new System.Drawing.Point(4, 22);
-            this.tpSystemDeatils.Name = "tpSystemDeatils";
-            this.tpSystemDeatils.Size = new System.Drawing.Size(1016, 603);
-            this.tpSystemDeatils.TabIndex = 1;
-            this.tpSystemDeatils.Text = "Full System Details";
-            this.tpSystemDeatils.UseVisualStyleBackColor = true;
-            this.tpSystemDeatils.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.tpSystemDeatils_HelpRequested);
+            this.tpSystemDetails.Controls.Add(this.wbSystemDetails);
+            this.tpSystemDetails.Controls.Add(this.tsSystemDetails);
+            this.tpSystemDetails.Location = new System.Drawing.Point(4, 22);
+            this.tpSystemDetails.Name = "tpSystemDetails";
+            this.tpSystemDetails.Size = new System.Drawing.Size(1016, 603);
+            this.tpSystemDetails.TabIndex = 1;
+            this.tpSystemDetails.Text = "Full System Details";
+            this.tpSystemDetails.UseVisualStyleBackColor = true;
+            this.tpSystemDetails.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.tpSystemDetails_HelpRequested);
             // 
             // wbSystemDetails
             // 
@@ -2334,8 +2334,8 @@ namespace EvleTor {
             this.ssStatus.PerformLayout();
             this.tcMain.ResumeLayout(false);
             this.tpMain.ResumeLayout(false);
-            this.tpSystemDeatils.ResumeLayout(false);
-            this.tpSystemDeatils.PerformLayout();
+            this.tpSystemDetails.ResumeLayout(false);
+            this.tpSystemDetails.PerformLayout();
             this.tsSystemDetails.ResumeLayout(false);
             this.tsSystemDetails.PerformLayout();
             this.tpRebootOperations.ResumeLayout(false);

@@ -224,7 +224,7 @@ namespace EvleTor {
         private Label lblAdditionalInfo;
         private Panel panel1;
         private ListView listviewRebootOperations;
-        private TabPage tpSystemDeatils;
+        private TabPage tpSystemDetails;
         private ToolStrip tsSystemDetails;
         private ToolStripButton tsBtnRefresh;
         private ToolStripButton toolStripButton4;

@@ -19,7 +19,7 @@ namespace EvleTor.Tests
             using (fmMain main = ShowMain())
             {
                 TabControl tabs = Field<TabControl>(main, "tcMain");
-                string[] names = { "tpMain", "tpSystemDeatils", "tpRebootOperations", "tpADS", "tpFindFileByType", "tpBrowserMedia", "tpCachedURLs" };
+                string[] names = { "tpMain", "tpSystemDetails", "tpRebootOperations", "tpADS", "tpFindFileByType", "tpBrowserMedia", "tpCachedURLs" };
                 Assert.Equal(names.Length, tabs.TabPages.Count);
                 for (int i = 0; i < names.Length; i++)
                 {
