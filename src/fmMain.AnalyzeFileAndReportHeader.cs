@@ -78,13 +78,13 @@ namespace EvleTor
             tsbOptions.Enabled = true;
 
             // The list's right-click menu offers the same actions.
-            tmsFFBTViewFile.Enabled = one;
-            tmsFFBTRunFileAnalysis.Enabled = one;
-            tmsFFBTCopyPathToClipboard.Enabled = one;
+            tsmFFBTViewFile.Enabled = one;
+            tsmFFBTRunFileAnalysis.Enabled = one;
+            tsmFFBTCopyPathToClipboard.Enabled = one;
             tsFileSuffixCom.Enabled = one;
-            tmsFFBTDelete.Enabled = any;
-            tmsFFBTPrintFileList.Enabled = any;
-            tmsFFBTSaveSelectedFiles.Enabled = any;
+            tsmFFBTDelete.Enabled = any;
+            tsmFFBTPrintFileList.Enabled = any;
+            tsmFFBTSaveSelectedFiles.Enabled = any;
         }
 
         /// <summary>

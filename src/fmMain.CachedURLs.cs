@@ -177,7 +177,7 @@ namespace EvleTor
         /// The order is connectivity check, optional warning, then the full URL. If the shell
         /// cannot open that URL, or it is no web address, the user may fall back to the host.
         /// </summary>
-        private void tmsVisitURL_Click(object sender, EventArgs e)
+        private void tsmVisitURL_Click(object sender, EventArgs e)
         {
 
             if (!LanviTra.Utilities.isThereAnActiveInternetConnection())
@@ -240,7 +240,7 @@ namespace EvleTor
             }
         }
 
-        private void tmsVisitHost_Click(object sender, EventArgs e)
+        private void tsmVisitHost_Click(object sender, EventArgs e)
         {
 
             if (!LanviTra.Utilities.isThereAnActiveInternetConnection())
@@ -287,7 +287,7 @@ namespace EvleTor
         /// <summary>
         /// The hex viewer is opened only when the media player files are present.
         /// </summary>
-        private void tmsURLViewFile_Click(object sender, EventArgs e)
+        private void tsmURLViewFile_Click(object sender, EventArgs e)
         {
 
             if (!LanviTra.Utilities.WMPDllsPresent())
@@ -319,7 +319,7 @@ namespace EvleTor
 
         }
 
-        private void tmsURLFileAnalysis_Click(object sender, EventArgs e)
+        private void tsmURLFileAnalysis_Click(object sender, EventArgs e)
         {
             fmFileInfo FileInfo = new fmFileInfo();
 

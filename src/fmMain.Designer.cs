@@ -172,9 +172,9 @@ namespace EvleTor {
             this.cmsQuickSystemDetails = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmCopyFromQuickDetails = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsSystemDetails = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.csmSystemDetailsRefresh = new System.Windows.Forms.ToolStripMenuItem();
-            this.csmSystemDetailsPrint = new System.Windows.Forms.ToolStripMenuItem();
-            this.csmSystemDetailsSave = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmSystemDetailsRefresh = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmSystemDetailsPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmSystemDetailsSave = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFullSystemDetailsCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsRebootops = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -191,13 +191,13 @@ namespace EvleTor {
             this.tsmPrintList = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmSave = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsFFBT = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.tmsFFBTViewFile = new System.Windows.Forms.ToolStripMenuItem();
-            this.tmsFFBTRunFileAnalysis = new System.Windows.Forms.ToolStripMenuItem();
-            this.tmsFFBTCopyPathToClipboard = new System.Windows.Forms.ToolStripMenuItem();
-            this.tmsFFBTDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmFFBTViewFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmFFBTRunFileAnalysis = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmFFBTCopyPathToClipboard = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmFFBTDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.tsFileSuffixCom = new System.Windows.Forms.ToolStripMenuItem();
-            this.tmsFFBTPrintFileList = new System.Windows.Forms.ToolStripMenuItem();
-            this.tmsFFBTSaveSelectedFiles = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmFFBTPrintFileList = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmFFBTSaveSelectedFiles = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsLVBrowser = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmListBrowserShowImage = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmListBrowserViewFile = new System.Windows.Forms.ToolStripMenuItem();
@@ -211,13 +211,13 @@ namespace EvleTor {
             this.tsmGraphicBrowserCopyPath = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGraphicBrowserListEntry = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsURLs = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.tmsVisitURL = new System.Windows.Forms.ToolStripMenuItem();
-            this.tmsVisitHost = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmVisitURL = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmVisitHost = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmCopyFullURL = new System.Windows.Forms.ToolStripMenuItem();
             this.copyURLsDomainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmCopyURLFilePath = new System.Windows.Forms.ToolStripMenuItem();
-            this.tmsURLViewFile = new System.Windows.Forms.ToolStripMenuItem();
-            this.tmsURLFileAnalysis = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmURLViewFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmURLFileAnalysis = new System.Windows.Forms.ToolStripMenuItem();
             this.ilTabs = new System.Windows.Forms.ImageList(this.components);
             this.imageListRebootOperations = new System.Windows.Forms.ImageList(this.components);
             this.ilBrowsers = new System.Windows.Forms.ImageList(this.components);
@@ -1898,31 +1898,31 @@ namespace EvleTor {
             // cmsSystemDetails
             // 
             this.cmsSystemDetails.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.csmSystemDetailsRefresh,
-            this.csmSystemDetailsPrint,
-            this.csmSystemDetailsSave,
+            this.tsmSystemDetailsRefresh,
+            this.tsmSystemDetailsPrint,
+            this.tsmSystemDetailsSave,
             this.tsmFullSystemDetailsCopy});
             this.cmsSystemDetails.Name = "cmsSystemDetails";
             this.cmsSystemDetails.Size = new System.Drawing.Size(200, 114);
             this.cmsSystemDetails.Opening += new System.ComponentModel.CancelEventHandler(this.cmsSystemDetails_Opening);
             // 
-            // csmSystemDetailsRefresh
+            // tsmSystemDetailsRefresh
             // 
-            this.csmSystemDetailsRefresh.Name = "csmSystemDetailsRefresh";
-            this.csmSystemDetailsRefresh.Text = "Refresh";
-            this.csmSystemDetailsRefresh.Click += new System.EventHandler(this.tsbRefresh_Click);
+            this.tsmSystemDetailsRefresh.Name = "tsmSystemDetailsRefresh";
+            this.tsmSystemDetailsRefresh.Text = "Refresh";
+            this.tsmSystemDetailsRefresh.Click += new System.EventHandler(this.tsbRefresh_Click);
             // 
-            // csmSystemDetailsPrint
+            // tsmSystemDetailsPrint
             // 
-            this.csmSystemDetailsPrint.Name = "csmSystemDetailsPrint";
-            this.csmSystemDetailsPrint.Text = "Print Report";
-            this.csmSystemDetailsPrint.Click += new System.EventHandler(this.tsbPrint_Click);
+            this.tsmSystemDetailsPrint.Name = "tsmSystemDetailsPrint";
+            this.tsmSystemDetailsPrint.Text = "Print Report";
+            this.tsmSystemDetailsPrint.Click += new System.EventHandler(this.tsbPrint_Click);
             // 
-            // csmSystemDetailsSave
+            // tsmSystemDetailsSave
             // 
-            this.csmSystemDetailsSave.Name = "csmSystemDetailsSave";
-            this.csmSystemDetailsSave.Text = "Save Report";
-            this.csmSystemDetailsSave.Click += new System.EventHandler(this.tsbSave_Click);
+            this.tsmSystemDetailsSave.Name = "tsmSystemDetailsSave";
+            this.tsmSystemDetailsSave.Text = "Save Report";
+            this.tsmSystemDetailsSave.Click += new System.EventHandler(this.tsbSave_Click);
             // 
             // tsmFullSystemDetailsCopy
             // 
@@ -2032,43 +2032,43 @@ namespace EvleTor {
             // cmsFFBT
             // 
             this.cmsFFBT.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tmsFFBTViewFile,
-            this.tmsFFBTRunFileAnalysis,
-            this.tmsFFBTCopyPathToClipboard,
-            this.tmsFFBTDelete,
+            this.tsmFFBTViewFile,
+            this.tsmFFBTRunFileAnalysis,
+            this.tsmFFBTCopyPathToClipboard,
+            this.tsmFFBTDelete,
             this.tsFileSuffixCom,
-            this.tmsFFBTPrintFileList,
-            this.tmsFFBTSaveSelectedFiles});
+            this.tsmFFBTPrintFileList,
+            this.tsmFFBTSaveSelectedFiles});
             this.cmsFFBT.Name = "cmsFFBT";
             this.cmsFFBT.Size = new System.Drawing.Size(200, 180);
             // 
-            // tmsFFBTViewFile
+            // tsmFFBTViewFile
             // 
-            this.tmsFFBTViewFile.Enabled = false;
-            this.tmsFFBTViewFile.Name = "tmsFFBTViewFile";
-            this.tmsFFBTViewFile.Text = "View File";
-            this.tmsFFBTViewFile.Click += new System.EventHandler(this.tsbViewFileFFBT_Click);
+            this.tsmFFBTViewFile.Enabled = false;
+            this.tsmFFBTViewFile.Name = "tsmFFBTViewFile";
+            this.tsmFFBTViewFile.Text = "View File";
+            this.tsmFFBTViewFile.Click += new System.EventHandler(this.tsbViewFileFFBT_Click);
             // 
-            // tmsFFBTRunFileAnalysis
+            // tsmFFBTRunFileAnalysis
             // 
-            this.tmsFFBTRunFileAnalysis.Enabled = false;
-            this.tmsFFBTRunFileAnalysis.Name = "tmsFFBTRunFileAnalysis";
-            this.tmsFFBTRunFileAnalysis.Text = "Run File Analysis";
-            this.tmsFFBTRunFileAnalysis.Click += new System.EventHandler(this.tsbAnalyzeFileFFBT_Click);
+            this.tsmFFBTRunFileAnalysis.Enabled = false;
+            this.tsmFFBTRunFileAnalysis.Name = "tsmFFBTRunFileAnalysis";
+            this.tsmFFBTRunFileAnalysis.Text = "Run File Analysis";
+            this.tsmFFBTRunFileAnalysis.Click += new System.EventHandler(this.tsbAnalyzeFileFFBT_Click);
             // 
-            // tmsFFBTCopyPathToClipboard
+            // tsmFFBTCopyPathToClipboard
             // 
-            this.tmsFFBTCopyPathToClipboard.Enabled = false;
-            this.tmsFFBTCopyPathToClipboard.Name = "tmsFFBTCopyPathToClipboard";
-            this.tmsFFBTCopyPathToClipboard.Text = "Copy Path to Clipboard";
-            this.tmsFFBTCopyPathToClipboard.Click += new System.EventHandler(this.tsbFFBTCopyToClipboard_Click);
+            this.tsmFFBTCopyPathToClipboard.Enabled = false;
+            this.tsmFFBTCopyPathToClipboard.Name = "tsmFFBTCopyPathToClipboard";
+            this.tsmFFBTCopyPathToClipboard.Text = "Copy Path to Clipboard";
+            this.tsmFFBTCopyPathToClipboard.Click += new System.EventHandler(this.tsbFFBTCopyToClipboard_Click);
             // 
-            // tmsFFBTDelete
+            // tsmFFBTDelete
             // 
-            this.tmsFFBTDelete.Enabled = false;
-            this.tmsFFBTDelete.Name = "tmsFFBTDelete";
-            this.tmsFFBTDelete.Text = "Delete";
-            this.tmsFFBTDelete.Click += new System.EventHandler(this.tsbDeleteFFBT_Click);
+            this.tsmFFBTDelete.Enabled = false;
+            this.tsmFFBTDelete.Name = "tsmFFBTDelete";
+            this.tsmFFBTDelete.Text = "Delete";
+            this.tsmFFBTDelete.Click += new System.EventHandler(this.tsbDeleteFFBT_Click);
             // 
             // tsFileSuffixCom
             // 
@@ -2077,19 +2077,19 @@ namespace EvleTor {
             this.tsFileSuffixCom.Text = "Look Up Extension on FileSuffix.com";
             this.tsFileSuffixCom.Click += new System.EventHandler(this.toolStripButton1_Click_1);
             // 
-            // tmsFFBTPrintFileList
+            // tsmFFBTPrintFileList
             // 
-            this.tmsFFBTPrintFileList.Enabled = false;
-            this.tmsFFBTPrintFileList.Name = "tmsFFBTPrintFileList";
-            this.tmsFFBTPrintFileList.Text = "Print File List";
-            this.tmsFFBTPrintFileList.Click += new System.EventHandler(this.tsbPrintFFBT_Click);
+            this.tsmFFBTPrintFileList.Enabled = false;
+            this.tsmFFBTPrintFileList.Name = "tsmFFBTPrintFileList";
+            this.tsmFFBTPrintFileList.Text = "Print File List";
+            this.tsmFFBTPrintFileList.Click += new System.EventHandler(this.tsbPrintFFBT_Click);
             // 
-            // tmsFFBTSaveSelectedFiles
+            // tsmFFBTSaveSelectedFiles
             // 
-            this.tmsFFBTSaveSelectedFiles.Enabled = false;
-            this.tmsFFBTSaveSelectedFiles.Name = "tmsFFBTSaveSelectedFiles";
-            this.tmsFFBTSaveSelectedFiles.Text = "Save Selected Files";
-            this.tmsFFBTSaveSelectedFiles.Click += new System.EventHandler(this.tsbSaveFFBT_Click);
+            this.tsmFFBTSaveSelectedFiles.Enabled = false;
+            this.tsmFFBTSaveSelectedFiles.Name = "tsmFFBTSaveSelectedFiles";
+            this.tsmFFBTSaveSelectedFiles.Text = "Save Selected Files";
+            this.tsmFFBTSaveSelectedFiles.Click += new System.EventHandler(this.tsbSaveFFBT_Click);
             // 
             // cmsLVBrowser
             // 
@@ -2178,28 +2178,28 @@ namespace EvleTor {
             // cmsURLs
             // 
             this.cmsURLs.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tmsVisitURL,
-            this.tmsVisitHost,
+            this.tsmVisitURL,
+            this.tsmVisitHost,
             this.tsmCopyFullURL,
             this.copyURLsDomainToolStripMenuItem,
             this.tsmCopyURLFilePath,
-            this.tmsURLViewFile,
-            this.tmsURLFileAnalysis});
+            this.tsmURLViewFile,
+            this.tsmURLFileAnalysis});
             this.cmsURLs.Name = "cmsURLs";
             this.cmsURLs.Size = new System.Drawing.Size(200, 180);
             this.cmsURLs.Opening += new System.ComponentModel.CancelEventHandler(this.cmsURLs_Opening);
             // 
-            // tmsVisitURL
+            // tsmVisitURL
             // 
-            this.tmsVisitURL.Name = "tmsVisitURL";
-            this.tmsVisitURL.Text = "Visit URL";
-            this.tmsVisitURL.Click += new System.EventHandler(this.tmsVisitURL_Click);
+            this.tsmVisitURL.Name = "tsmVisitURL";
+            this.tsmVisitURL.Text = "Visit URL";
+            this.tsmVisitURL.Click += new System.EventHandler(this.tsmVisitURL_Click);
             // 
-            // tmsVisitHost
+            // tsmVisitHost
             // 
-            this.tmsVisitHost.Name = "tmsVisitHost";
-            this.tmsVisitHost.Text = "Visit Host";
-            this.tmsVisitHost.Click += new System.EventHandler(this.tmsVisitHost_Click);
+            this.tsmVisitHost.Name = "tsmVisitHost";
+            this.tsmVisitHost.Text = "Visit Host";
+            this.tsmVisitHost.Click += new System.EventHandler(this.tsmVisitHost_Click);
             // 
             // tsmCopyFullURL
             // 
@@ -2219,17 +2219,17 @@ namespace EvleTor {
             this.tsmCopyURLFilePath.Text = "Copy File Path";
             this.tsmCopyURLFilePath.Click += new System.EventHandler(this.tsmCopyURLFilePath_Click);
             // 
-            // tmsURLViewFile
+            // tsmURLViewFile
             // 
-            this.tmsURLViewFile.Name = "tmsURLViewFile";
-            this.tmsURLViewFile.Text = "View File";
-            this.tmsURLViewFile.Click += new System.EventHandler(this.tmsURLViewFile_Click);
+            this.tsmURLViewFile.Name = "tsmURLViewFile";
+            this.tsmURLViewFile.Text = "View File";
+            this.tsmURLViewFile.Click += new System.EventHandler(this.tsmURLViewFile_Click);
             // 
-            // tmsURLFileAnalysis
+            // tsmURLFileAnalysis
             // 
-            this.tmsURLFileAnalysis.Name = "tmsURLFileAnalysis";
-            this.tmsURLFileAnalysis.Text = "File Analysis";
-            this.tmsURLFileAnalysis.Click += new System.EventHandler(this.tmsURLFileAnalysis_Click);
+            this.tsmURLFileAnalysis.Name = "tsmURLFileAnalysis";
+            this.tsmURLFileAnalysis.Text = "File Analysis";
+            this.tsmURLFileAnalysis.Click += new System.EventHandler(this.tsmURLFileAnalysis_Click);
             // 
             // ilTabs
             // 

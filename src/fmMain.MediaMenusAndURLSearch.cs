@@ -479,12 +479,12 @@ namespace EvleTor
          tsbFileSuffixCom.Enabled = enabled;
          tsbOptions.Enabled = enabled;
          // Right click on list view.
-         tmsFFBTViewFile.Enabled = enabled;
-         tmsFFBTRunFileAnalysis.Enabled = enabled;
-         tmsFFBTDelete.Enabled = enabled;
-         tmsFFBTPrintFileList.Enabled = enabled;
-         tmsFFBTSaveSelectedFiles.Enabled = enabled;
-         tmsFFBTCopyPathToClipboard.Enabled = enabled;
+         tsmFFBTViewFile.Enabled = enabled;
+         tsmFFBTRunFileAnalysis.Enabled = enabled;
+         tsmFFBTDelete.Enabled = enabled;
+         tsmFFBTPrintFileList.Enabled = enabled;
+         tsmFFBTSaveSelectedFiles.Enabled = enabled;
+         tsmFFBTCopyPathToClipboard.Enabled = enabled;
          // Tool strip in middle frame of top container.
          tsFileSuffixCom.Enabled = enabled;
          // Menu.
