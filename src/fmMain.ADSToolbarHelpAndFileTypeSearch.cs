@@ -181,7 +181,7 @@ namespace EvleTor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>        
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void tsbPrintSystemDetailsReport_Click(object sender, EventArgs e)
         {
             PrintSystemDetailsReport();
         }
@@ -191,7 +191,7 @@ namespace EvleTor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>        
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        private void tsbSaveSystemDetailsReport_Click(object sender, EventArgs e)
         {
             saveSystemDetailsReport();
         }

@@ -20,7 +20,7 @@ namespace EvleTor
 {
 	public partial class fmMain : System.Windows.Forms.Form
 	{
-		private void btnBrowserStartAnalysis_Click_1(object sender, System.EventArgs e)
+		private void btnBrowserStartAnalysis_Click(object sender, System.EventArgs e)
 		{
 			//** Only setting up and running up Browser Cache Analysis **//
 			updateMenusAvailability(false, true, true);
@@ -723,7 +723,7 @@ namespace EvleTor
 			wbQuickDetails.Document.ExecCommand("Copy", false, null);
 		}
 
-		private void toolStripMenuItem2_Click(object sender, System.EventArgs e)
+		private void tsmFullSystemDetailsCopy_Click(object sender, System.EventArgs e)
 		{
 			wbSystemDetails.Document.ExecCommand("Copy", false, null);
 		}

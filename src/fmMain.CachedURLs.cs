@@ -1086,7 +1086,7 @@ namespace EvleTor
             Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, HelpNavigator.TopicId, "50");
         }
 
-        private void toolStripButton12_Click(object sender, EventArgs e)
+        private void tsbHelpCachedURLs_Click(object sender, EventArgs e)
         {
             Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, HelpNavigator.TopicId, "50");
         }

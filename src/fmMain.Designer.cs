@@ -44,7 +44,7 @@ namespace EvleTor {
             this.wbSystemDetails = new System.Windows.Forms.WebBrowser();
             this.tsSystemDetails = new System.Windows.Forms.ToolStrip();
             this.tsBtnRefresh = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+            this.tsbPrintSystemDetailsReport = new System.Windows.Forms.ToolStripButton();
             this.tsbSaveSystemDetailsReport = new System.Windows.Forms.ToolStripButton();
             this.tsbSystemDetailsHelp = new System.Windows.Forms.ToolStripButton();
             this.tpRebootOperations = new System.Windows.Forms.TabPage();
@@ -93,7 +93,7 @@ namespace EvleTor {
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbPrintFFBT = new System.Windows.Forms.ToolStripButton();
             this.tsbSaveFFBT = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
+            this.tsbHelpFFBT = new System.Windows.Forms.ToolStripButton();
             this.tpBrowserMedia = new System.Windows.Forms.TabPage();
             this.pnlThumbnailGenerationProgress = new System.Windows.Forms.Panel();
             this.lblFloatingMessage = new System.Windows.Forms.Label();
@@ -168,7 +168,7 @@ namespace EvleTor {
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbSaveCachedURLS = new System.Windows.Forms.ToolStripButton();
             this.btnURLOptions = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton12 = new System.Windows.Forms.ToolStripButton();
+            this.tsbHelpCachedURLs = new System.Windows.Forms.ToolStripButton();
             this.cmsQuickSystemDetails = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmCopyFromQuickDetails = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsSystemDetails = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -584,7 +584,7 @@ namespace EvleTor {
             // 
             this.tsSystemDetails.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsBtnRefresh,
-            this.toolStripButton4,
+            this.tsbPrintSystemDetailsReport,
             this.tsbSaveSystemDetailsReport,
             this.tsbSystemDetailsHelp});
             this.tsSystemDetails.Location = new System.Drawing.Point(0, 0);
@@ -598,17 +598,17 @@ namespace EvleTor {
             this.tsBtnRefresh.Text = "Refresh";
             this.tsBtnRefresh.Click += new System.EventHandler(this.tsBtnRefresh_Click);
             // 
-            // toolStripButton4
+            // tsbPrintSystemDetailsReport
             // 
-            this.toolStripButton4.Name = "toolStripButton4";
-            this.toolStripButton4.Text = "Print";
-            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.tsbPrintSystemDetailsReport.Name = "tsbPrintSystemDetailsReport";
+            this.tsbPrintSystemDetailsReport.Text = "Print";
+            this.tsbPrintSystemDetailsReport.Click += new System.EventHandler(this.tsbPrintSystemDetailsReport_Click);
             // 
             // tsbSaveSystemDetailsReport
             // 
             this.tsbSaveSystemDetailsReport.Name = "tsbSaveSystemDetailsReport";
             this.tsbSaveSystemDetailsReport.Text = "Save";
-            this.tsbSaveSystemDetailsReport.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.tsbSaveSystemDetailsReport.Click += new System.EventHandler(this.tsbSaveSystemDetailsReport_Click);
             // 
             // tsbSystemDetailsHelp
             // 
@@ -791,7 +791,7 @@ namespace EvleTor {
             this.lvADS.Size = new System.Drawing.Size(1016, 578);
             this.lvADS.TabIndex = 1;
             this.lvADS.UseCompatibleStateImageBehavior = false;
-            this.lvADS.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.lvADS_ItemSelectionChanged_1);
+            this.lvADS.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.lvADS_ItemSelectionChanged);
             this.lvADS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lvADS_KeyDown);
             this.lvADS.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvADS_MouseClick);
             this.lvADS.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.lvADS_HelpRequested);
@@ -942,7 +942,7 @@ namespace EvleTor {
             this.toolStripSeparator5,
             this.tsbPrintFFBT,
             this.tsbSaveFFBT,
-            this.toolStripButton11});
+            this.tsbHelpFFBT});
             this.tsFindFileByType.Location = new System.Drawing.Point(0, 0);
             this.tsFindFileByType.Name = "tsFindFileByType";
             this.tsFindFileByType.Size = new System.Drawing.Size(1016, 25);
@@ -999,7 +999,7 @@ namespace EvleTor {
             this.tsbFileSuffixCom.Enabled = false;
             this.tsbFileSuffixCom.Name = "tsbFileSuffixCom";
             this.tsbFileSuffixCom.Text = "FileSuffix.com";
-            this.tsbFileSuffixCom.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.tsbFileSuffixCom.Click += new System.EventHandler(this.tsbFileSuffixCom_Click);
             // 
             // toolStripSeparator5
             // 
@@ -1019,11 +1019,11 @@ namespace EvleTor {
             this.tsbSaveFFBT.Text = "Save";
             this.tsbSaveFFBT.Click += new System.EventHandler(this.tsbSaveFFBT_Click);
             // 
-            // toolStripButton11
+            // tsbHelpFFBT
             // 
-            this.toolStripButton11.Name = "toolStripButton11";
-            this.toolStripButton11.Text = "Help";
-            this.toolStripButton11.Click += new System.EventHandler(this.toolStripButton11_Click);
+            this.tsbHelpFFBT.Name = "tsbHelpFFBT";
+            this.tsbHelpFFBT.Text = "Help";
+            this.tsbHelpFFBT.Click += new System.EventHandler(this.tsbHelpFFBT_Click);
             // 
             // tpBrowserMedia
             // 
@@ -1253,7 +1253,7 @@ namespace EvleTor {
             this.btnAddUsers.TabIndex = 9;
             this.btnAddUsers.Text = "Add Other Users...";
             this.btnAddUsers.UseVisualStyleBackColor = true;
-            this.btnAddUsers.Click += new System.EventHandler(this.button1_Click);
+            this.btnAddUsers.Click += new System.EventHandler(this.btnAddUsers_Click);
             // 
             // lblUsersInfo
             // 
@@ -1395,7 +1395,7 @@ namespace EvleTor {
             this.btnBrowserStartAnalysis.Size = new System.Drawing.Size(102, 36);
             this.btnBrowserStartAnalysis.TabIndex = 0;
             this.btnBrowserStartAnalysis.Text = "Start Analysis";
-            this.btnBrowserStartAnalysis.Click += new System.EventHandler(this.btnBrowserStartAnalysis_Click_1);
+            this.btnBrowserStartAnalysis.Click += new System.EventHandler(this.btnBrowserStartAnalysis_Click);
             // 
             // btnSwitchView
             // 
@@ -1845,7 +1845,7 @@ namespace EvleTor {
             this.toolStripSeparator8,
             this.tsbSaveCachedURLS,
             this.btnURLOptions,
-            this.toolStripButton12});
+            this.tsbHelpCachedURLs});
             this.tsCachedURLs.Location = new System.Drawing.Point(0, 0);
             this.tsCachedURLs.Name = "tsCachedURLs";
             this.tsCachedURLs.Size = new System.Drawing.Size(1016, 25);
@@ -1875,11 +1875,11 @@ namespace EvleTor {
             this.btnURLOptions.Text = "Options";
             this.btnURLOptions.Click += new System.EventHandler(this.btnURLOptions_Click);
             // 
-            // toolStripButton12
+            // tsbHelpCachedURLs
             // 
-            this.toolStripButton12.Name = "toolStripButton12";
-            this.toolStripButton12.Text = "Help";
-            this.toolStripButton12.Click += new System.EventHandler(this.toolStripButton12_Click);
+            this.tsbHelpCachedURLs.Name = "tsbHelpCachedURLs";
+            this.tsbHelpCachedURLs.Text = "Help";
+            this.tsbHelpCachedURLs.Click += new System.EventHandler(this.tsbHelpCachedURLs_Click);
             // 
             // cmsQuickSystemDetails
             // 
@@ -1928,7 +1928,7 @@ namespace EvleTor {
             // 
             this.tsmFullSystemDetailsCopy.Name = "tsmFullSystemDetailsCopy";
             this.tsmFullSystemDetailsCopy.Text = "Copy";
-            this.tsmFullSystemDetailsCopy.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.tsmFullSystemDetailsCopy.Click += new System.EventHandler(this.tsmFullSystemDetailsCopy_Click);
             // 
             // cmsRebootops
             // 
@@ -2075,7 +2075,7 @@ namespace EvleTor {
             this.tsFileSuffixCom.Enabled = false;
             this.tsFileSuffixCom.Name = "tsFileSuffixCom";
             this.tsFileSuffixCom.Text = "Look Up Extension on FileSuffix.com";
-            this.tsFileSuffixCom.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.tsFileSuffixCom.Click += new System.EventHandler(this.tsbFileSuffixCom_Click);
             // 
             // tsmFFBTPrintFileList
             // 
@@ -2107,7 +2107,7 @@ namespace EvleTor {
             // 
             this.tsmListBrowserShowImage.Name = "tsmListBrowserShowImage";
             this.tsmListBrowserShowImage.Text = "Show Image";
-            this.tsmListBrowserShowImage.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.tsmListBrowserShowImage.Click += new System.EventHandler(this.tsmListBrowserShowImage_Click);
             // 
             // tsmListBrowserViewFile
             // 
@@ -2119,13 +2119,13 @@ namespace EvleTor {
             // 
             this.tsmListBrowserAnalysis.Name = "tsmListBrowserAnalysis";
             this.tsmListBrowserAnalysis.Text = "File Analysis";
-            this.tsmListBrowserAnalysis.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.tsmListBrowserAnalysis.Click += new System.EventHandler(this.tsmListBrowserAnalysis_Click);
             // 
             // tsmListBrowserCopy
             // 
             this.tsmListBrowserCopy.Name = "tsmListBrowserCopy";
             this.tsmListBrowserCopy.Text = "Copy Path to Clipboard";
-            this.tsmListBrowserCopy.Click += new System.EventHandler(this.toolStripMenuItem2_Click_1);
+            this.tsmListBrowserCopy.Click += new System.EventHandler(this.tsmListBrowserCopy_Click);
             // 
             // tsmListGoToThumbnail
             // 
@@ -2155,7 +2155,7 @@ namespace EvleTor {
             // 
             this.tsmGraphicBrowserViewFile.Name = "tsmGraphicBrowserViewFile";
             this.tsmGraphicBrowserViewFile.Text = "View File";
-            this.tsmGraphicBrowserViewFile.Click += new System.EventHandler(this.viewFileToolStripMenuItem_Click_2);
+            this.tsmGraphicBrowserViewFile.Click += new System.EventHandler(this.tsmGraphicBrowserViewFile_Click);
             // 
             // tsmGraphicBrowserAnalysis
             // 

@@ -64,7 +64,7 @@ namespace EvleTor
             }
         }
 
-        private void lvADS_ItemSelectionChanged_1(object sender, System.Windows.Forms.ListViewItemSelectionChangedEventArgs e)
+        private void lvADS_ItemSelectionChanged(object sender, System.Windows.Forms.ListViewItemSelectionChangedEventArgs e)
         {
             resetADSMenus();
         }
@@ -128,7 +128,7 @@ namespace EvleTor
             lvFFBT.Sort();
         }
 
-        private void toolStripButton11_Click(object sender, EventArgs e)
+        private void tsbHelpFFBT_Click(object sender, EventArgs e)
         {
             Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "21");
         }
@@ -561,7 +561,7 @@ namespace EvleTor
             options.Dispose();
         }
 
-        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        private void tsbFileSuffixCom_Click(object sender, EventArgs e)
         {
             // SelectedIndices[0] is the first selected row in display order, and SubItems[2] is
             // its extension column. At least one row must be selected.

@@ -30,7 +30,7 @@ namespace EvleTor
          fi.Dispose();
       }
 
-      private void viewFileToolStripMenuItem_Click_2(object sender, EventArgs e) {
+      private void tsmGraphicBrowserViewFile_Click(object sender, EventArgs e) {
          if (!Utilities.WMPDllsPresent()) {
             MessageBox.Show("One or more files necessary for the correct operation of Windows Media Player (WMP) are missing." +
                "\n\nThis issue can be resolved by reinstalling EvleTor. There is no need to uninstall EvleTor first." +
@@ -126,12 +126,12 @@ namespace EvleTor
       }
 
 
-      private void toolStripMenuItem2_Click_1(object sender, EventArgs e) {
+      private void tsmListBrowserCopy_Click(object sender, EventArgs e) {
          Utilities.copyTextToClipboard(lvBrowserView.Items[lvBrowserView.SelectedItems[0].Index].SubItems[1].Text);
       }
 
 
-      private void toolStripMenuItem3_Click(object sender, EventArgs e) {
+      private void tsmListBrowserAnalysis_Click(object sender, EventArgs e) {
          fmFileInfo fi = new fmFileInfo();
          fi.FQFN = lvBrowserView.Items[lvBrowserView.SelectedItems[0].Index].SubItems[1].Text;
          fi.Caller = "Main";
@@ -139,7 +139,7 @@ namespace EvleTor
          fi.Dispose();
       }
 
-      private void toolStripMenuItem5_Click(object sender, EventArgs e) {
+      private void tsmListBrowserShowImage_Click(object sender, EventArgs e) {
          showImageInListView();
       }
 
@@ -286,7 +286,7 @@ namespace EvleTor
          showImageInListView();
       }
 
-      private void button1_Click(object sender, EventArgs e) {
+      private void btnAddUsers_Click(object sender, EventArgs e) {
          if (lvGraphicsView.Visible) {
             lvGraphicsView.Visible = false;
             lvBrowserView.Visible = true;

@@ -192,7 +192,7 @@ namespace EvleTor {
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripButton tsbPrintFFBT;
         private ToolStripButton tsbSaveFFBT;
-        private ToolStripButton toolStripButton11;
+        private ToolStripButton tsbHelpFFBT;
         private TabPage tpADS;
         private WebBrowser wbADSReport;
         private ToolStrip tsADS;
@@ -227,7 +227,7 @@ namespace EvleTor {
         private TabPage tpSystemDetails;
         private ToolStrip tsSystemDetails;
         private ToolStripButton tsBtnRefresh;
-        private ToolStripButton toolStripButton4;
+        private ToolStripButton tsbPrintSystemDetailsReport;
         private ToolStripButton tsbSaveSystemDetailsReport;
         private ToolStripButton tsbSystemDetailsHelp;
         private WebBrowser wbSystemDetails;
@@ -264,7 +264,7 @@ namespace EvleTor {
         private ToolStripButton tsbFindCachedURLs;
         private ToolStripSeparator toolStripSeparator8;
         private ToolStripButton tsbSaveCachedURLS;
-        private ToolStripButton toolStripButton12;
+        private ToolStripButton tsbHelpCachedURLs;
         private ToolStripButton btnURLOptions;
         private Panel pnlFind;
         private TextBox tbSearchString;

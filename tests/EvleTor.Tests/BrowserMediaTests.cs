@@ -189,7 +189,7 @@ namespace EvleTor.Tests
                 Field<RadioButton>(f, "rbBoth").Checked = true;
                 Field<TextBox>(f, "tbHeight").Text = "1";
                 Field<TextBox>(f, "tbWidth").Text = "1";
-                Call(f, "btnBrowserStartAnalysis_Click_1", null, EventArgs.Empty);
+                Call(f, "btnBrowserStartAnalysis_Click", null, EventArgs.Empty);
 
                 Assert.StartsWith("Files found.", Assert.Single(driver.Messages));
                 var rows = Field<ListView>(f, "lvBrowserView").Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToList();
@@ -274,7 +274,7 @@ namespace EvleTor.Tests
                 using (OnForm(view)) Call(f, "tsmListBrowserViewFile_Click", null, EventArgs.Empty);
                 Call(f, "btnSwitchView_Click", null, EventArgs.Empty);
                 thumbs.Items[0].Selected = true;
-                using (OnForm(view)) Call(f, "viewFileToolStripMenuItem_Click_2", null, EventArgs.Empty);
+                using (OnForm(view)) Call(f, "tsmGraphicBrowserViewFile_Click", null, EventArgs.Empty);
                 using (OnForm<fmThumbView>(t => { using (OnForm(view)) Field<Button>(t, "btnViewFile").PerformClick(); t.Close(); }))
                 {
                     Call(f, "tsmGraphicBrowserShowImage_Click", null, EventArgs.Empty);
