@@ -395,7 +395,7 @@ namespace EvleTor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="hlpevent"></param>
-        private void wbRebootOperations_HelpRequested(object sender, HelpEventArgs hlpevent)
+        private void tpRebootOperations_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
             Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "14");
         }

@@ -746,7 +746,7 @@ namespace EvleTor
 			}
 		}
 
-		private void lvBrowserMedia_ColumnClick(object sender, ColumnClickEventArgs e)
+		private void lvBrowserView_ColumnClick(object sender, ColumnClickEventArgs e)
 		{
 			// Sorting is refused during a search because thumbnail pairing at the end relies on
 			// insertion order.

@@ -630,7 +630,7 @@ namespace EvleTor {
             this.tpRebootOperations.TabIndex = 2;
             this.tpRebootOperations.Text = "Reboot Operations";
             this.tpRebootOperations.UseVisualStyleBackColor = true;
-            this.tpRebootOperations.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.wbRebootOperations_HelpRequested);
+            this.tpRebootOperations.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.tpRebootOperations_HelpRequested);
             // 
             // lblBusy
             // 
@@ -960,7 +960,7 @@ namespace EvleTor {
             this.tsbStopFFBT.Enabled = false;
             this.tsbStopFFBT.Name = "tsbStopFFBT";
             this.tsbStopFFBT.Text = "Stop";
-            this.tsbStopFFBT.Click += new System.EventHandler(this.tbsStopFFBT_Click);
+            this.tsbStopFFBT.Click += new System.EventHandler(this.tsbStopFFBT_Click);
             // 
             // toolStripSeparator1
             // 
@@ -1086,7 +1086,7 @@ namespace EvleTor {
             this.lvBrowserView.Size = new System.Drawing.Size(1016, 503);
             this.lvBrowserView.TabIndex = 2;
             this.lvBrowserView.UseCompatibleStateImageBehavior = false;
-            this.lvBrowserView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.lvBrowserMedia_ColumnClick);
+            this.lvBrowserView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.lvBrowserView_ColumnClick);
             this.lvBrowserView.DoubleClick += new System.EventHandler(this.lvBrowserView_DoubleClick);
             this.lvBrowserView.Enter += new System.EventHandler(this.lvBrowserView_Enter);
             this.lvBrowserView.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.lvBrowserView_HelpRequested);
@@ -1945,7 +1945,7 @@ namespace EvleTor {
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Text = "Refresh";
-            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.cmsRebootops_Click);
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // deleteRowToolStripMenuItem
             // 

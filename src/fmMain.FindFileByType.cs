@@ -53,7 +53,7 @@ namespace EvleTor
 
         }
 
-        private void tbsStopFFBT_Click(object sender, System.EventArgs e)
+        private void tsbStopFFBT_Click(object sender, System.EventArgs e)
         {
             if (MessageBox.Show("Do you wish to stop the Find File By Type Search?", "EvleTor - Abort Find File By Type Search", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {

@@ -130,7 +130,7 @@ namespace EvleTor
             }
         }
 
-        private void cmsRebootops_Click(object sender, EventArgs e)
+        private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RebootOptions();
         }

@@ -229,7 +229,7 @@ namespace EvleTor.Tests
                 for (Int32 i = 0; i < 3; i++) thumbs.Items.Add(new ListViewItem { ImageIndex = i });
 
                 // The first click on the path column sorts it descending: c3, c2, c1
-                Call(f, "lvBrowserMedia_ColumnClick", list, new ColumnClickEventArgs(1));
+                Call(f, "lvBrowserView_ColumnClick", list, new ColumnClickEventArgs(1));
                 Assert.Equal("c3", Folder(list.Items[0]));
 
                 // Show c1's thumbnail and ask the viewer for its list entry
