@@ -55,7 +55,7 @@ namespace EvleTor {
             this.pnlAdditionalInfo = new System.Windows.Forms.Panel();
             this.wbAdditionalInfo = new System.Windows.Forms.WebBrowser();
             this.lblAdditionalInfo = new System.Windows.Forms.Label();
-            this.tsRebootOptions = new System.Windows.Forms.ToolStrip();
+            this.tsRebootOperations = new System.Windows.Forms.ToolStrip();
             this.smRefresh = new System.Windows.Forms.ToolStripButton();
             this.smDelete = new System.Windows.Forms.ToolStripButton();
             this.smAdd = new System.Windows.Forms.ToolStripButton();
@@ -248,7 +248,7 @@ namespace EvleTor {
             this.tsSystemDetails.SuspendLayout();
             this.tpRebootOperations.SuspendLayout();
             this.pnlAdditionalInfo.SuspendLayout();
-            this.tsRebootOptions.SuspendLayout();
+            this.tsRebootOperations.SuspendLayout();
             this.tpADS.SuspendLayout();
             this.tsADS.SuspendLayout();
             this.tpFindFileByType.SuspendLayout();
@@ -623,7 +623,7 @@ namespace EvleTor {
             this.tpRebootOperations.Controls.Add(this.listviewRebootOperations);
             this.tpRebootOperations.Controls.Add(this.panel1);
             this.tpRebootOperations.Controls.Add(this.pnlAdditionalInfo);
-            this.tpRebootOperations.Controls.Add(this.tsRebootOptions);
+            this.tpRebootOperations.Controls.Add(this.tsRebootOperations);
             this.tpRebootOperations.Location = new System.Drawing.Point(4, 22);
             this.tpRebootOperations.Name = "tpRebootOperations";
             this.tpRebootOperations.Size = new System.Drawing.Size(1016, 603);
@@ -708,19 +708,19 @@ namespace EvleTor {
             this.lblAdditionalInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblAdditionalInfo.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.lblAdditionalInfo_HelpRequested);
             // 
-            // tsRebootOptions
+            // tsRebootOperations
             // 
-            this.tsRebootOptions.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsRebootOperations.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.smRefresh,
             this.smDelete,
             this.smAdd,
             this.smPrintReport,
             this.smSave,
             this.tsbRebootOpsHelp});
-            this.tsRebootOptions.Location = new System.Drawing.Point(0, 0);
-            this.tsRebootOptions.Name = "tsRebootOptions";
-            this.tsRebootOptions.Size = new System.Drawing.Size(1016, 25);
-            this.tsRebootOptions.TabIndex = 0;
+            this.tsRebootOperations.Location = new System.Drawing.Point(0, 0);
+            this.tsRebootOperations.Name = "tsRebootOperations";
+            this.tsRebootOperations.Size = new System.Drawing.Size(1016, 25);
+            this.tsRebootOperations.TabIndex = 0;
             // 
             // smRefresh
             // 
@@ -2341,8 +2341,8 @@ namespace EvleTor {
             this.tpRebootOperations.ResumeLayout(false);
             this.tpRebootOperations.PerformLayout();
             this.pnlAdditionalInfo.ResumeLayout(false);
-            this.tsRebootOptions.ResumeLayout(false);
-            this.tsRebootOptions.PerformLayout();
+            this.tsRebootOperations.ResumeLayout(false);
+            this.tsRebootOperations.PerformLayout();
             this.tpADS.ResumeLayout(false);
             this.tpADS.PerformLayout();
             this.tsADS.ResumeLayout(false);

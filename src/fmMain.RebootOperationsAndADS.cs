@@ -132,7 +132,7 @@ namespace EvleTor
 
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RebootOptions();
+            RebootOperations();
         }
 
         private void deleteRowToolStripMenuItem_Click(object sender, EventArgs e)
@@ -167,7 +167,7 @@ namespace EvleTor
                 // The value is rewritten only after the selected rows are gone from both FileOps
                 // and the list view, and the list is reloaded after that.
                 ListViewToReg();
-                RebootOptions();
+                RebootOperations();
             }
         }
 
@@ -282,12 +282,12 @@ namespace EvleTor
             // Runs after the modal dialog has closed, so any change it made is in place before the
             // list is refreshed.
             listviewRebootOperations.Refresh();
-            RebootOptions();
+            RebootOperations();
         }
 
         private void Refresh_Click(object sender, EventArgs e)
         {
-            RebootOptions();
+            RebootOperations();
         }
 
         private void Delete_Click(object sender, EventArgs e)
@@ -406,10 +406,10 @@ namespace EvleTor
 
         private void smSave_Click(object sender, EventArgs e)
         {
-            saveRebootOptions();
+            saveRebootOperations();
         }
 
-        private void saveRebootOptions()
+        private void saveRebootOperations()
         {
             GetRebootOpsForPrintOrSave();
             SaveRebootOperationsReport();

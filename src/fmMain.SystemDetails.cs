@@ -507,7 +507,7 @@ namespace EvleTor
         /// Loads pending restart operations into the list view. Menu items that act on the list are
         /// disabled while loading and re-enabled in full only when rows were added.
         /// </summary>
-        private void RebootOptions()
+        private void RebootOperations()
         {
             int k, j;
             int l = 0;
@@ -1005,7 +1005,7 @@ namespace EvleTor
                     saveSystemDetails();
                     break;
                 case 2:
-                    saveRebootOptions();
+                    saveRebootOperations();
                     break;
                 case 3:
                     saveADSReport();

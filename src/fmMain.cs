@@ -213,7 +213,7 @@ namespace EvleTor {
         private Label lblBusy;
         private WebBrowser wbAdditionalInfo;
         private WebBrowser wbPrintRebootOperations;
-        private ToolStrip tsRebootOptions;
+        private ToolStrip tsRebootOperations;
         private ToolStripButton smRefresh;
         private ToolStripButton smDelete;
         private ToolStripButton smAdd;
@@ -485,7 +485,7 @@ namespace EvleTor {
                 #region Reboot Operations
                 case 2:
                     tsRefresh.Enabled = true;
-                    RebootOptions();
+                    RebootOperations();
                     break;
                 #endregion Reboot Operations
 

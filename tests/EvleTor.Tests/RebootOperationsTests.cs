@@ -102,7 +102,7 @@ namespace EvleTor.Tests
                 using (RegistryKey key = Registry.LocalMachine.OpenSubKey(KeyPath, true)) { key.DeleteValue(ValueName); }
                 using (ModalDriver driver = new ModalDriver())
                 {
-                    Call(main, "RebootOptions");
+                    Call(main, "RebootOperations");
                     Assert.Equal(new[] { "No pending operations." }, driver.Messages);
                 }
                 Assert.Empty(list.Items);
@@ -217,7 +217,7 @@ namespace EvleTor.Tests
             using (ModalDriver driver = new ModalDriver())
             {
                 driver.FileFor(Field<SaveFileDialog>(main, "SaveReportDialog"), report);
-                Call(main, "saveRebootOptions");
+                Call(main, "saveRebootOperations");
 
                 Assert.Equal(new[] { "Report successfully written to disk" }, driver.Messages);
             }
