@@ -506,7 +506,7 @@ namespace EvleTor
             fCountFFBT = 0;
             matchCountFFBT = 0;
             mismatchCountFFBT = 0;
-            firstTimeFFTBCalled = true;
+            firstTimeFFBTCalled = true;
 
             lastAccessedDisabled = LanviTra.Utilities.LastAccessDisabled();
 
@@ -625,8 +625,8 @@ namespace EvleTor
                 {
                     e.ToString();   //placeholder
                     // The message is shown only while the starting folder is being read;
-                    // firstTimeFFTBCalled is cleared before the first recursive call.
-                    if (firstTimeFFTBCalled == true)
+                    // firstTimeFFBTCalled is cleared before the first recursive call.
+                    if (firstTimeFFBTCalled == true)
                     {
                         MessageBox.Show("Folder not found.\n\nThis folder may have been renamed or deleted.\n\nTo continue, press the OK button and modify the folder selection.", "EvleTor - Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return true;
@@ -695,7 +695,7 @@ namespace EvleTor
 
                         // Cleared before descending, so a subfolder that is not found is not
                         // reported as a bad starting folder.
-                        firstTimeFFTBCalled = false;
+                        firstTimeFFBTCalled = false;
                         // Incremented before each subfolder is entered, so the count is of folders
                         // entered, not folders finished.
                         dCountFFBT++;

@@ -1013,14 +1013,14 @@ namespace EvleTor
                 if (LanviTra.Utilities.getFileHeaderData(fqfn, ref headerData32, 0, 32) != 0)
                     break;
 
-                var result_Copression = LanviTra.Utilities.isZipFile(headerData32);
+                var result_Compression = LanviTra.Utilities.isZipFile(headerData32);
                 // Files the Office check recognises are skipped here, so that an Office document
                 // stored in a ZIP container is not also listed as an archive. A file with no known
                 // archive signature ends the list, since that result is the same for every item.
-                if (result_Copression == null || LanviTra.Utilities.isMSOfficeFileFFBT(fqfn) != null)
+                if (result_Compression == null || LanviTra.Utilities.isMSOfficeFileFFBT(fqfn) != null)
                     break;
 
-                if (cbo.ToString() == "TAR.Z Using LZW (TAR.Z)" && result_Copression == "TAR.Z Using standard (Lempel-Ziv-Welch) compression")
+                if (cbo.ToString() == "TAR.Z Using LZW (TAR.Z)" && result_Compression == "TAR.Z Using standard (Lempel-Ziv-Welch) compression")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (fooExt != "TAR.Z")
@@ -1031,7 +1031,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "TAR.Z Using LZH (TAR.Z)" && result_Copression == "TAR.Z Using LZH (Lempel-Ziv-Huffman) compression")
+                if (cbo.ToString() == "TAR.Z Using LZH (TAR.Z)" && result_Compression == "TAR.Z Using LZH (Lempel-Ziv-Huffman) compression")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (fooExt != "TAR.Z")
@@ -1042,7 +1042,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "ZLock Pro (ZIP)" && result_Copression == "ZLock Pro")
+                if (cbo.ToString() == "ZLock Pro (ZIP)" && result_Compression == "ZLock Pro")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "ZIP")
@@ -1053,7 +1053,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "PKZip Multivolume Archive (ZIP)" && result_Copression == "PKZip Multivolume archive file")
+                if (cbo.ToString() == "PKZip Multivolume Archive (ZIP)" && result_Compression == "PKZip Multivolume archive file")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "ZIP")
@@ -1064,7 +1064,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "PKZip Empty Archive (ZIP)" && result_Copression == "PKZip Empty archive file")
+                if (cbo.ToString() == "PKZip Empty Archive (ZIP)" && result_Compression == "PKZip Empty archive file")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "ZIP")
@@ -1075,7 +1075,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "PKZip, WinZip, Jar (ZIP[X], JAR)" && result_Copression == "PKZip, WinZip or JAR")
+                if (cbo.ToString() == "PKZip, WinZip, Jar (ZIP[X], JAR)" && result_Compression == "PKZip, WinZip or JAR")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "ZIP" && ext != "JAR" && ext != "ZIPX")
@@ -1086,7 +1086,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "PKSFX (ZIP)" && result_Copression == "PKSFX Self-extracting executable compressed file")
+                if (cbo.ToString() == "PKSFX (ZIP)" && result_Compression == "PKSFX Self-extracting executable compressed file")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "ZIP")
@@ -1097,7 +1097,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "PKLite (ZIP)" && result_Copression == "PKLite")
+                if (cbo.ToString() == "PKLite (ZIP)" && result_Compression == "PKLite")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "ZIP")
@@ -1108,7 +1108,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "Gzip (GZ, TGZ, TAR.GZ)" && result_Copression == "Gzip")
+                if (cbo.ToString() == "Gzip (GZ, TGZ, TAR.GZ)" && result_Compression == "Gzip")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "GZ" && ext != "TGZ" && ext != "TAR.GZ")
@@ -1119,7 +1119,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "BZH (BZ2, TAR.BZ2, TB)" && result_Copression == "BZh")
+                if (cbo.ToString() == "BZH (BZ2, TAR.BZ2, TB)" && result_Compression == "BZh")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "BZH" && ext != "BZ2" && ext != "TAR.BZ2" && ext != "TB")
@@ -1130,7 +1130,7 @@ namespace EvleTor
                     break;
                 }
 
-                if (cbo.ToString() == "7-Zip (7z)" && result_Copression == "7-Zip")
+                if (cbo.ToString() == "7-Zip (7z)" && result_Compression == "7-Zip")
                 {
                     addItemToLv(shortName, ext, dir);
                     if (ext != "7Z")

@@ -30,7 +30,7 @@ namespace EvleTor
         static int matchCountFFBT = 0;
         static int mismatchCountFFBT = 0;
         static bool fFFBTRunning = false;
-        static bool firstTimeFFTBCalled = true;
+        static bool firstTimeFFBTCalled = true;
         static string[] lvItemList = new string[8];
 
         static FileID fileID = new FileID();
