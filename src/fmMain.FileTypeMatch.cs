@@ -28,7 +28,7 @@ namespace EvleTor
             string shortName;
             string ext;
             string dir;
-            string fooResult;
+            string officeType;
             // 32 = File Header
             byte[] headerData32 = new byte[32];
             // 18 = File Footer
@@ -74,12 +74,12 @@ namespace EvleTor
                     // than ext. In this mode the Word item accepts either DOC or ASD.
                     if (isOfficeItem)
                     {
-                        fooResult = LanviTra.Utilities.isMSOfficeFileExtensionFFBT(fqfn);
-                        if ((cbo.ToString() == "Microsoft Access (ACCDB, MDB)" && fooResult == "MDB") ||
-                            (cbo.ToString() == "Microsoft Excel (XLSX, XLS)" && fooResult == "XLS") ||
-                            (cbo.ToString() == "Microsoft PowerPoint (PPTX, PPT)" && fooResult == "PPT") ||
-                            (cbo.ToString() == "Microsoft Publisher (PUB)" && fooResult == "PUB") ||
-                            (cbo.ToString() == "Microsoft Word (DOCX, DOC, ASD)" && (fooResult == "DOC" || fooResult == "ASD")))
+                        officeType = LanviTra.Utilities.isMSOfficeFileExtensionFFBT(fqfn);
+                        if ((cbo.ToString() == "Microsoft Access (ACCDB, MDB)" && officeType == "MDB") ||
+                            (cbo.ToString() == "Microsoft Excel (XLSX, XLS)" && officeType == "XLS") ||
+                            (cbo.ToString() == "Microsoft PowerPoint (PPTX, PPT)" && officeType == "PPT") ||
+                            (cbo.ToString() == "Microsoft Publisher (PUB)" && officeType == "PUB") ||
+                            (cbo.ToString() == "Microsoft Word (DOCX, DOC, ASD)" && (officeType == "DOC" || officeType == "ASD")))
                         {
                             addItemToLv(shortName, ext, dir);
                             break;
@@ -126,34 +126,34 @@ namespace EvleTor
 
                     // Same short type codes as the by-extension helper, but decided from the
                     // file's content.
-                    fooResult = LanviTra.Utilities.isMSOfficeFileFFBT(fqfn);
+                    officeType = LanviTra.Utilities.isMSOfficeFileFFBT(fqfn);
                     // In content mode the Word item accepts only the code DOC.
-                    if ((cbo.ToString() == "Microsoft Access (ACCDB, MDB)" && fooResult == "MDB") ||
-                        (cbo.ToString() == "Microsoft Excel (XLSX, XLS)" && fooResult == "XLS") ||
-                        (cbo.ToString() == "Microsoft PowerPoint (PPTX, PPT)" && fooResult == "PPT") ||
-                        (cbo.ToString() == "Microsoft Publisher (PUB)" && fooResult == "PUB") ||
-                        (cbo.ToString() == "Microsoft Word (DOCX, DOC, ASD)" && fooResult == "DOC"))
+                    if ((cbo.ToString() == "Microsoft Access (ACCDB, MDB)" && officeType == "MDB") ||
+                        (cbo.ToString() == "Microsoft Excel (XLSX, XLS)" && officeType == "XLS") ||
+                        (cbo.ToString() == "Microsoft PowerPoint (PPTX, PPT)" && officeType == "PPT") ||
+                        (cbo.ToString() == "Microsoft Publisher (PUB)" && officeType == "PUB") ||
+                        (cbo.ToString() == "Microsoft Word (DOCX, DOC, ASD)" && officeType == "DOC"))
                     {
                         addItemToLv(shortName, ext, dir);
 
-                        if (fooResult == "DOCX" || fooResult == "ASD")
-                            fooResult = "DOC";
-                        else if (fooResult == "XLSX")
-                            fooResult = "XLS";
-                        else if (fooResult == "ACCDB")
-                            fooResult = "MDB";
-                        else if (fooResult == "PPTX")
-                            fooResult = "PPT";
+                        if (officeType == "DOCX" || officeType == "ASD")
+                            officeType = "DOC";
+                        else if (officeType == "XLSX")
+                            officeType = "XLS";
+                        else if (officeType == "ACCDB")
+                            officeType = "MDB";
+                        else if (officeType == "PPTX")
+                            officeType = "PPT";
 
                         // The second argument picks the type whose extensions are accepted. The
                         // calls in this method use 0 for the Adobe item, and 1 Word, 2 Access, 3
                         // PowerPoint, 4 Excel and 5 Publisher for Office. A new Office code needs
                         // its own index here.
-                        if ((fooResult == "DOC" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 1)) ||
-                            (fooResult == "XLS" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 4)) ||
-                            (fooResult == "MDB" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 2)) ||
-                            (fooResult == "PPT" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 3)) ||
-                            (fooResult == "PUB" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 5)))
+                        if ((officeType == "DOC" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 1)) ||
+                            (officeType == "XLS" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 4)) ||
+                            (officeType == "MDB" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 2)) ||
+                            (officeType == "PPT" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 3)) ||
+                            (officeType == "PUB" && !LanviTra.Utilities.isFileExtensionValid(fqfn, 5)))
                         {
                             // One count per coloured row.
                             lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
@@ -933,78 +933,78 @@ namespace EvleTor
                 // ext "GZ". The archive tests by extension, and the TAR.Z tests by content,
                 // therefore use this value, because they compare against compound extensions such
                 // as "TAR.GZ", "TAR.BZ2" and "TAR.Z".
-                var fooExt = LanviTra.Utilities.GetZipExtensionFromFqfn(fqfn);
+                var archiveExt = LanviTra.Utilities.GetZipExtensionFromFqfn(fqfn);
                 if (fmFFBT.cbSearchByExt.Checked == true)
                 {
-                    if (fooExt == null || fooExt == "")
+                    if (archiveExt == null || archiveExt == "")
                         break;
 
-                    if (cbo.ToString() == "7-Zip (7z)" && fooExt == "7Z")
+                    if (cbo.ToString() == "7-Zip (7z)" && archiveExt == "7Z")
                     {
-                        // The row shows the compound extension from fooExt, not ext.
-                        addItemToLv(shortName, fooExt, dir);
-                        break;
-                    }
-
-                    if (cbo.ToString() == "BZH (BZ2, TAR.BZ2, TB)" && (fooExt == "BZ2" || fooExt == "TAR.BZ2" || fooExt == "TB"))
-                    {
-                        addItemToLv(shortName, fooExt, dir);
+                        // The row shows the compound extension from archiveExt, not ext.
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
 
-                    if (cbo.ToString() == "Gzip (GZ, TGZ, TAR.GZ)" && (fooExt == "GZ" || fooExt == "TGZ" || fooExt == "TAR.GZ"))
+                    if (cbo.ToString() == "BZH (BZ2, TAR.BZ2, TB)" && (archiveExt == "BZ2" || archiveExt == "TAR.BZ2" || archiveExt == "TB"))
                     {
-                        addItemToLv(shortName, fooExt, dir);
+                        addItemToLv(shortName, archiveExt, dir);
+                        break;
+                    }
+
+                    if (cbo.ToString() == "Gzip (GZ, TGZ, TAR.GZ)" && (archiveExt == "GZ" || archiveExt == "TGZ" || archiveExt == "TAR.GZ"))
+                    {
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
 
                     // Five items accept "ZIP" by name. The break lists a ZIP file once, under
                     // whichever of them is first in the checked order.
-                    if (cbo.ToString() == "PKLite (ZIP)" && fooExt == "ZIP")
+                    if (cbo.ToString() == "PKLite (ZIP)" && archiveExt == "ZIP")
                     {
-                        addItemToLv(shortName, fooExt, dir);
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
 
-                    if (cbo.ToString() == "PKSFX (ZIP)" && fooExt == "ZIP")
+                    if (cbo.ToString() == "PKSFX (ZIP)" && archiveExt == "ZIP")
                     {
-                        addItemToLv(shortName, fooExt, dir);
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
 
-                    if (cbo.ToString() == "PKZip, WinZip, Jar (ZIP[X], JAR)" && fooExt == "ZIP")
+                    if (cbo.ToString() == "PKZip, WinZip, Jar (ZIP[X], JAR)" && archiveExt == "ZIP")
                     {
-                        addItemToLv(shortName, fooExt, dir);
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
 
-                    if (cbo.ToString() == "PKZip Empty Archive (ZIP)" && fooExt == "ZIP")
+                    if (cbo.ToString() == "PKZip Empty Archive (ZIP)" && archiveExt == "ZIP")
                     {
-                        addItemToLv(shortName, fooExt, dir);
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
 
-                    if (cbo.ToString() == "PKZip Multivolume Archive (ZIP)" && fooExt == "ZIP")
+                    if (cbo.ToString() == "PKZip Multivolume Archive (ZIP)" && archiveExt == "ZIP")
                     {
-                        addItemToLv(shortName, fooExt, dir);
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
 
-                    if (cbo.ToString() == "TAR.Z Using LZH (TAR.Z)" && fooExt == "TAR.Z")
+                    if (cbo.ToString() == "TAR.Z Using LZH (TAR.Z)" && archiveExt == "TAR.Z")
                     {
-                        addItemToLv(shortName, fooExt, dir);
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
 
-                    if (cbo.ToString() == "TAR.Z Using LZW (TAR.Z)" && fooExt == "TAR.Z")
+                    if (cbo.ToString() == "TAR.Z Using LZW (TAR.Z)" && archiveExt == "TAR.Z")
                     {
-                        addItemToLv(shortName, fooExt, dir);
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
 
-                    if (cbo.ToString() == "ZLock Pro (ZIP)" && fooExt == "ZIP")
+                    if (cbo.ToString() == "ZLock Pro (ZIP)" && archiveExt == "ZIP")
                     {
-                        addItemToLv(shortName, fooExt, dir);
+                        addItemToLv(shortName, archiveExt, dir);
                         break;
                     }
                     continue;
@@ -1023,7 +1023,7 @@ namespace EvleTor
                 if (cbo.ToString() == "TAR.Z Using LZW (TAR.Z)" && result_Compression == "TAR.Z Using standard (Lempel-Ziv-Welch) compression")
                 {
                     addItemToLv(shortName, ext, dir);
-                    if (fooExt != "TAR.Z")
+                    if (archiveExt != "TAR.Z")
                     {
                         lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
                         mismatchCountFFBT++;
@@ -1034,7 +1034,7 @@ namespace EvleTor
                 if (cbo.ToString() == "TAR.Z Using LZH (TAR.Z)" && result_Compression == "TAR.Z Using LZH (Lempel-Ziv-Huffman) compression")
                 {
                     addItemToLv(shortName, ext, dir);
-                    if (fooExt != "TAR.Z")
+                    if (archiveExt != "TAR.Z")
                     {
                         lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
                         mismatchCountFFBT++;

@@ -522,8 +522,8 @@ namespace EvleTor
          fileContentIdent fci = new fileContentIdent();
          string[] fNames = null;
          sqLite sql = new sqLite();
-         string s___ = null;
-         string c___ = null;
+         string sqlQuery = null;
+         string urlColumn = null;
          urlp.abortURLFind = false;
          // DoEvents lets the stop button's handler run during the scan, and the flag is tested
          // right after.
@@ -546,7 +546,7 @@ namespace EvleTor
             } catch {
             }
             if ((fNames != null) && (fNames.Length > 0)) {
-               string tmp__;
+               string lowerName;
                foreach (string fName in fNames) {
                   Application.DoEvents();
                   if (fUserAbortURLAnalysis) {
@@ -554,7 +554,7 @@ namespace EvleTor
                   }
                   try {
                   // Skip image, movie and icon files if the user wants them ignored.
-                  tmp__ = Path.GetFileName(fName).ToLower();
+                  lowerName = Path.GetFileName(fName).ToLower();
                   // In search-engines-only mode the ignore settings are not applied here;
                   // processRecord filters by domain instead.
                   if (!EvleTor.Properties.Settings.Default.CachedURLsSearchEnginesOnly) {
@@ -565,7 +565,7 @@ namespace EvleTor
                      }
                      if ((EvleTor.Properties.Settings.Default.CachedURLsIgnoreImageFiles && fci.isImageFile) ||
                          (EvleTor.Properties.Settings.Default.CachedURLsIgnoreMovieFiles && fci.isMovieFile) ||
-                         (EvleTor.Properties.Settings.Default.CachedURLsIgnoreIconURLs && ((tmp__ == "favicons") || (tmp__ == "favicons-journal")))) {
+                         (EvleTor.Properties.Settings.Default.CachedURLsIgnoreIconURLs && ((lowerName == "favicons") || (lowerName == "favicons-journal")))) {
                         continue;
                      }
                   }
@@ -573,19 +573,19 @@ namespace EvleTor
                   // files are not counted, but skipped Chrome files below are.
                   fCountURL++;
                   // Skip Chrome web data file and Chrome extension type files that do not provide any URLs.
-                  if ((browser != 2) || !((tmp__ == "web data") || (tmp__.StartsWith("chrome_extension_")))) {
+                  if ((browser != 2) || !((lowerName == "web data") || (lowerName.StartsWith("chrome_extension_")))) {
                      sqlite = false;
                      // These files may be SQLites so first check to see.
-                     if ((tmp__ == "favicons") && ((browser == 0) || (browser == 2))) {
+                     if ((lowerName == "favicons") && ((browser == 0) || (browser == 2))) {
                         sqlite = Utilities.isSQLite(fName);
                         if (!sqlite) {
                            continue;
                         }
-                     } else if (((tmp__ == "webrtcidentitystore") && (browser == 2)) ||
-                                       ((tmp__ == "history") && (browser == 2)) ||
-                                       ((tmp__ == "network action predictor") && (browser == 2)) ||
-                                       ((tmp__ == "shortcuts") && (browser == 2)) ||
-                                       ((tmp__ == "top sites") && (browser == 2))) {
+                     } else if (((lowerName == "webrtcidentitystore") && (browser == 2)) ||
+                                       ((lowerName == "history") && (browser == 2)) ||
+                                       ((lowerName == "network action predictor") && (browser == 2)) ||
+                                       ((lowerName == "shortcuts") && (browser == 2)) ||
+                                       ((lowerName == "top sites") && (browser == 2))) {
                         sqlite = Utilities.isSQLite(fName);
                         if (!sqlite) {
                            continue;
@@ -594,26 +594,26 @@ namespace EvleTor
                      // Finally, work through the file ...
                      if (sqlite) {
                         // Some cached objects may be SQlites with unknown structures; structures that are known are handled here.
-                        if (tmp__ == "favicons") {
-                           s___ = "select * from favicons";
-                           c___ = "url";
-                        } else if (tmp__ == "webrtcidentitystore") {
-                           s___ = "select *from webrtc_identity_store";
-                           c___ = "origin";
-                        } else if (tmp__ == "history") {
-                           s___ = "select * from urls";
-                           c___ = "url";
-                        } else if (tmp__ == "network action predictor") {
-                           s___ = "select * from network_action_predictor";
-                           c___ = "url";
-                        } else if (tmp__ == "shortcuts") {
-                           s___ = "select * from omni_box_shortcuts";
-                           c___ = "url";
-                        } else if (tmp__ == "top sites") {
-                           s___ = "select * from thumbnails";
-                           c___ = "url";
+                        if (lowerName == "favicons") {
+                           sqlQuery = "select * from favicons";
+                           urlColumn = "url";
+                        } else if (lowerName == "webrtcidentitystore") {
+                           sqlQuery = "select *from webrtc_identity_store";
+                           urlColumn = "origin";
+                        } else if (lowerName == "history") {
+                           sqlQuery = "select * from urls";
+                           urlColumn = "url";
+                        } else if (lowerName == "network action predictor") {
+                           sqlQuery = "select * from network_action_predictor";
+                           urlColumn = "url";
+                        } else if (lowerName == "shortcuts") {
+                           sqlQuery = "select * from omni_box_shortcuts";
+                           urlColumn = "url";
+                        } else if (lowerName == "top sites") {
+                           sqlQuery = "select * from thumbnails";
+                           urlColumn = "url";
                         }
-                        sql.getRecords(fName, s___, c___);
+                        sql.getRecords(fName, sqlQuery, urlColumn);
                         // A database with no records is skipped before processRecord, so it adds
                         // nothing to matchCountURL.
                         if (sql.results.Count == 0) {
