@@ -301,16 +301,16 @@ namespace EvleTor
 
             //make sure Windows Media Player files are there
 
-            string FFBTfilePath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\";
+            string appFolder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\";
 
             // The path ends in a backslash, so file names are appended directly.
-            if (System.IO.File.Exists(FFBTfilePath + "AxInterop.WMPLib.dll") == false)
+            if (System.IO.File.Exists(appFolder + "AxInterop.WMPLib.dll") == false)
             {
                 result = false;
 
             }
 
-            if (System.IO.File.Exists(FFBTfilePath + "Interop.WMPLib.dll") == false)
+            if (System.IO.File.Exists(appFolder + "Interop.WMPLib.dll") == false)
             {
                 result = false;
 
@@ -318,7 +318,7 @@ namespace EvleTor
 
             //make sure SQLite file is there
 
-            if (System.IO.File.Exists(FFBTfilePath + "System.Data.SQLite.dll") == false)
+            if (System.IO.File.Exists(appFolder + "System.Data.SQLite.dll") == false)
             {
                 result = false;
 

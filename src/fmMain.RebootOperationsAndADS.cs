@@ -178,14 +178,14 @@ namespace EvleTor
         private void ListViewToReg()
         {
             int row = 0;
-            int empty = 0;
+            int rowCount = 0;
             int inc = 0;
             string[] values = new string[listviewRebootOperations.Items.Count * 2];
 
-            empty = listviewRebootOperations.Items.Count;
+            rowCount = listviewRebootOperations.Items.Count;
             // inc advances once in the loop header and once through ++inc in each case. That keeps
             // each row's source on an even index and its destination on the odd index after it.
-            for (row = 0; row < empty; row++, inc++)
+            for (row = 0; row < rowCount; row++, inc++)
             {
                 switch (FileOps[row].Operation)
                 {
@@ -347,9 +347,9 @@ namespace EvleTor
 
             string dte = DateTime.Now.ToString("MM/dd/yyyy");
             string tme = DateTime.Now.ToString("h:mm:ss tt");
-            string[] cn;
+            string[] userName;
 
-            cn = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
+            userName = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
             htmlPage.Append("<p><font size=\"7\" color=\"#85C340\"><b>PC</font><font size=\"7\" color=\"#000000\">Ferret</b><br></font>");
             htmlPage.Append("<font color=\"#656668\">Version " + version + "</font></i></p>\n");
@@ -363,7 +363,7 @@ namespace EvleTor
             htmlPage.Append("    </tr>");
             htmlPage.Append("    <tr>");
             htmlPage.Append("      <td <font size=\"4\">User Name: &nbsp;&nbsp;</font></td>");
-            htmlPage.Append("      <td <font size=\"4\">" + cn[1] + "</font></td>");
+            htmlPage.Append("      <td <font size=\"4\">" + userName[1] + "</font></td>");
             htmlPage.Append("    </tr>");
             htmlPage.Append("    <tr>");
             htmlPage.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");
