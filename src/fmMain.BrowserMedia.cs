@@ -632,8 +632,7 @@ namespace EvleTor
 				this.cbBrowserOpera.Checked = Properties.Settings.Default.BrowserSelectOpera;
 				this.cbBrowserSafari.Checked = Properties.Settings.Default.BrowserSelectSafari;
 				this.cbBrowserSeaMonkey.Checked = Properties.Settings.Default.BrowserSelectSeaMonkey;
-				int sMTIdx = Properties.Settings.Default.BrowserMediaType;
-				switch (sMTIdx) {
+				switch (Properties.Settings.Default.BrowserMediaType) {
 					case 0:
 						this.rbImages.Checked = true;
 						break;

@@ -306,11 +306,7 @@ namespace EvleTor
 
             HexView.ViewFQFN = lvCachedURLs.Items[lvCachedURLs.SelectedItems[0].Index].SubItems[4].Text;
 
-            long fileSize;
-
-            fileSize = File.Exists(HexView.ViewFQFN) ? new FileInfo(HexView.ViewFQFN).Length : 0;
-
-            HexView.StandardFileSize = fileSize;
+            HexView.StandardFileSize = File.Exists(HexView.ViewFQFN) ? new FileInfo(HexView.ViewFQFN).Length : 0;
 
             // Forms shown with ShowDialog are not disposed when they close, hence the Dispose
             // after it.

@@ -200,9 +200,7 @@ namespace EvleTor
             hexView.Caller = "Main";
             hexView.ViewFQFN = lvFFBT.Items[lvFFBT.FocusedItem.Index].SubItems[0].Text + "\\" + this.lvFFBT.Items[lvFFBT.FocusedItem.Index].SubItems[1].Text;
 
-            long fileSize;
-            fileSize = File.Exists(hexView.ViewFQFN) ? new FileInfo(hexView.ViewFQFN).Length : 0;
-            hexView.StandardFileSize = fileSize;
+            hexView.StandardFileSize = File.Exists(hexView.ViewFQFN) ? new FileInfo(hexView.ViewFQFN).Length : 0;
 
             // Everything after the first eight characters of the current status text is kept and
             // restored once the viewer closes.

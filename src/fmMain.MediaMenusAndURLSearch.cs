@@ -44,9 +44,7 @@ namespace EvleTor
          hx.ADSFile = false;
          hx.Caller = "Main";
          hx.ViewFQFN = lvBrowserView.Items[getActualIndex(lvGraphicsView.SelectedItems[0].Index)].SubItems[1].Text;
-         long tmpL;
-         tmpL = File.Exists(hx.ViewFQFN) ? new FileInfo(hx.ViewFQFN).Length : 0;
-         hx.StandardFileSize = tmpL;
+         hx.StandardFileSize = File.Exists(hx.ViewFQFN) ? new FileInfo(hx.ViewFQFN).Length : 0;
          hx.ShowDialog();
          hx.Dispose();
       }
@@ -199,9 +197,7 @@ namespace EvleTor
          hx.ADSFile = false;
          hx.Caller = "Main";
          hx.ViewFQFN = lvBrowserView.Items[lvBrowserView.SelectedItems[0].Index].SubItems[1].Text;
-         long tmpL;
-         tmpL = File.Exists(hx.ViewFQFN) ? new FileInfo(hx.ViewFQFN).Length : 0;
-         hx.StandardFileSize = tmpL;
+         hx.StandardFileSize = File.Exists(hx.ViewFQFN) ? new FileInfo(hx.ViewFQFN).Length : 0;
          hx.ShowDialog();
          hx.Dispose();
       }
