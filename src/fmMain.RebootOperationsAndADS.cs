@@ -383,7 +383,7 @@ namespace EvleTor
             foreach (ListViewItem item in listviewRebootOperations.Items)
             {
                 htmlPage.Append("<tr>");
-                htmlPage.Append("<td>" + item.SubItems[0].Text.ToString() + "</td><td>" + item.SubItems[1].Text.ToString() + "</td><td>" + item.SubItems[2].Text.ToString() + "</td><td>" + item.SubItems[3].Text.ToString() + "</td>");
+                htmlPage.Append("<td>" + item.SubItems[0].Text + "</td><td>" + item.SubItems[1].Text + "</td><td>" + item.SubItems[2].Text + "</td><td>" + item.SubItems[3].Text + "</td>");
                 htmlPage.Append("</tr>");
             }
 
@@ -428,7 +428,7 @@ namespace EvleTor
         {
             GetRebootOpsForPrintOrSave();
             // Display save file dialog box.
-            SaveReportDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + @"\BRILATOR\EvleTor";
+            SaveReportDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\BRILATOR\EvleTor";
             if (SaveReportDialog.ShowDialog() == DialogResult.OK)
             {
                 try
@@ -688,7 +688,7 @@ namespace EvleTor
                     // true, all streams are listed.
                     if (ZI || !Trinet.Core.IO.Ntfs.FileSystem.AlternateDataStreamExists(fsInfo, "Zone.Identifier"))
                     {
-                        items[0] = stream.FilePath.ToString();      // Full File Name
+                        items[0] = stream.FilePath;      // Full File Name
 
                         if (fsInfo.Extension == "")
                         {
@@ -702,7 +702,7 @@ namespace EvleTor
                         }
 
                         items[2] = fsInfo.Attributes.ToString();    // Base File Attributes
-                        items[3] = stream.Name.ToString();          // ADS File Name
+                        items[3] = stream.Name;          // ADS File Name
 
                         f = Path.GetExtension(items[3]);
                         if (f == "")

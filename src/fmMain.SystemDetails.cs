@@ -1015,7 +1015,7 @@ namespace EvleTor
 
         private void saveSystemDetails()
         {
-            sfDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString() + @"\BRILATOR\EvleTor";
+            sfDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\BRILATOR\EvleTor";
 
             if (sfDialog.ShowDialog() == DialogResult.OK)
             {
