@@ -817,7 +817,7 @@ namespace EvleTor
                     {
                         if (fURLRunning)
                         {
-                            e.Cancel = true; ;
+                            e.Cancel = true;
                         }
                     }
                 }

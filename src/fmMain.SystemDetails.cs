@@ -603,8 +603,6 @@ namespace EvleTor
 
             if (j == 0)
             {
-                j = 0;
-
                 lblBusy.Visible = false;
 
                 UpdateStatus("Ready.", false, false);
