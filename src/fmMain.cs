@@ -48,7 +48,7 @@ namespace EvleTor {
 
         // Cached URLs (specific)
         static int dCountURL, fCountURL, matchCountURL;
-        // u and matchCountURL are different. More than one URL can be in a file.
+        // uCount and matchCountURL are different. More than one URL can be in a file.
         static Int64 uCount, suspectURLs, inappropriateURLs;
         /// <summary>
         /// This is set while a cached URL search runs. While true, tab changes are sent back to
