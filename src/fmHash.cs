@@ -69,7 +69,7 @@ namespace EvleTor
 		private System.Windows.Forms.Panel pnlHashOptions;
 		private System.Windows.Forms.Button btnHashCopyAll;
 		private System.Windows.Forms.CheckBox cbHashExcludeHeader;
-		private System.Windows.Forms.CheckBox cbhashExcludeNames;
+		private System.Windows.Forms.CheckBox cbHashExcludeNames;
 		private System.Windows.Forms.ToolTip ttHash;
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.Label lblHashSelectFile;
@@ -726,7 +726,7 @@ namespace EvleTor
 				Properties.Settings.Default.HashComboBoxDashesSHA384 = cbDashesSHA384.SelectedIndex;
 				Properties.Settings.Default.HashComboBoxDashesSHA512 = cbDashesSHA512.SelectedIndex;
 				Properties.Settings.Default.HashUppercase = cbHashUppercase.Checked;
-				Properties.Settings.Default.HashExcludeHashNames = cbhashExcludeNames.Checked;
+				Properties.Settings.Default.HashExcludeHashNames = cbHashExcludeNames.Checked;
 				Properties.Settings.Default.HashExcludeHearderFromReport = cbHashExcludeHeader.Checked;
 				Properties.Settings.Default.Save();
 			}
@@ -877,7 +877,7 @@ namespace EvleTor
 			cbDashesSHA384.SelectedIndex = Properties.Settings.Default.HashComboBoxDashesSHA384;
 			cbDashesSHA512.SelectedIndex = Properties.Settings.Default.HashComboBoxDashesSHA512;
 			cbHashUppercase.Checked = Properties.Settings.Default.HashUppercase;		
-			cbhashExcludeNames.Checked = Properties.Settings.Default.HashExcludeHashNames;
+			cbHashExcludeNames.Checked = Properties.Settings.Default.HashExcludeHashNames;
 			cbHashExcludeHeader.Checked = Properties.Settings.Default.HashExcludeHearderFromReport;	
 		}
 		#endregion
@@ -1043,7 +1043,7 @@ namespace EvleTor
 				addNewLine(report, 3);
 			}
 
-			if (cbhashExcludeNames.Checked == false)
+			if (cbHashExcludeNames.Checked == false)
 			{   // include hash algorithm names
 				// This is the same rule as containsHashValue: empty boxes and aborted ones are
 				// left out of the report.
@@ -1137,7 +1137,7 @@ namespace EvleTor
 
 			// Unlike the report, names here share the line with the value, as "MD5: value", and
 			// entries are separated by one blank line.
-			if (cbhashExcludeNames.Checked == false)
+			if (cbHashExcludeNames.Checked == false)
 			{
 				// Include hash names
 				if (containsHashValue(rtbMD5))
@@ -1313,7 +1313,7 @@ namespace EvleTor
 		{
 			// The name shares the line with the value, as "SHA1: value". The copy buttons are
 			// enabled only when their box holds a value, so the text is never empty.
-			if (cbhashExcludeNames.Checked == false)
+			if (cbHashExcludeNames.Checked == false)
 			{
 				Clipboard.SetText (label + ": " + rtb.Text);
 			}
@@ -1443,7 +1443,7 @@ namespace EvleTor
 			this.pnlHashOptions = new System.Windows.Forms.Panel();
 			this.btnHashCopyAll = new System.Windows.Forms.Button();
 			this.cbHashExcludeHeader = new System.Windows.Forms.CheckBox();
-			this.cbhashExcludeNames = new System.Windows.Forms.CheckBox();
+			this.cbHashExcludeNames = new System.Windows.Forms.CheckBox();
 			this.ttHash = new System.Windows.Forms.ToolTip(this.components);
 			this.btnHashSelectFile = new System.Windows.Forms.Button();
 			this.btnHashPrint = new System.Windows.Forms.Button();
@@ -1655,7 +1655,7 @@ namespace EvleTor
 			this.pnlHashOptions.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.pnlHashOptions.Controls.Add(this.btnHashCopyAll);
 			this.pnlHashOptions.Controls.Add(this.cbHashExcludeHeader);
-			this.pnlHashOptions.Controls.Add(this.cbhashExcludeNames);
+			this.pnlHashOptions.Controls.Add(this.cbHashExcludeNames);
 			this.pnlHashOptions.Controls.Add(this.cbHashUppercase);
 			this.pnlHashOptions.Location = new System.Drawing.Point(2, 390);
 			this.pnlHashOptions.Name = "pnlHashOptions";
@@ -1690,18 +1690,18 @@ namespace EvleTor
 			this.ttHash.SetToolTip(this.cbHashExcludeHeader, "Excludes The File Information Header From The Report");
 			this.cbHashExcludeHeader.UseVisualStyleBackColor = true;
 			// 
-			// cbhashExcludeNames
+			// cbHashExcludeNames
 			// 
-			this.cbhashExcludeNames.AutoSize = true;
-			this.cbhashExcludeNames.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("cbhashExcludeNames.BackgroundImage")));
-			this.cbhashExcludeNames.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.cbhashExcludeNames.Location = new System.Drawing.Point(251, 14);
-			this.cbhashExcludeNames.Name = "cbhashExcludeNames";
-			this.cbhashExcludeNames.Size = new System.Drawing.Size(161, 21);
-			this.cbhashExcludeNames.TabIndex = 23;
-			this.cbhashExcludeNames.Text = "Exclude Hash Names";
-			this.ttHash.SetToolTip(this.cbhashExcludeNames, "Exclude Hash Names From The Clipboard And Report (useful if you just wish to paste a hash value)");
-			this.cbhashExcludeNames.UseVisualStyleBackColor = true;
+			this.cbHashExcludeNames.AutoSize = true;
+			this.cbHashExcludeNames.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("cbHashExcludeNames.BackgroundImage")));
+			this.cbHashExcludeNames.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.cbHashExcludeNames.Location = new System.Drawing.Point(251, 14);
+			this.cbHashExcludeNames.Name = "cbHashExcludeNames";
+			this.cbHashExcludeNames.Size = new System.Drawing.Size(161, 21);
+			this.cbHashExcludeNames.TabIndex = 23;
+			this.cbHashExcludeNames.Text = "Exclude Hash Names";
+			this.ttHash.SetToolTip(this.cbHashExcludeNames, "Exclude Hash Names From The Clipboard And Report (useful if you just wish to paste a hash value)");
+			this.cbHashExcludeNames.UseVisualStyleBackColor = true;
 			// 
 			// btnHashSelectFile
 			// 
