@@ -60,9 +60,9 @@ namespace EvleTor
 		private System.Windows.Forms.Panel pnlSHA256Header;
 		private System.Windows.Forms.Label lblSHA256Header;
 		private System.Windows.Forms.Panel pnlHashHeader;
-		private System.Windows.Forms.Label labelAddDash;
-		private System.Windows.Forms.Label labelInclude;
-		private System.Windows.Forms.Label labelHashValue;
+		private System.Windows.Forms.Label lblAddDash;
+		private System.Windows.Forms.Label lblInclude;
+		private System.Windows.Forms.Label lblHashValue;
 		private System.Windows.Forms.Label lblAlgorithm;
 		private System.Windows.Forms.Label lblClipboard;
 		private System.Windows.Forms.CheckBox cbHashUppercase;
@@ -1435,9 +1435,9 @@ namespace EvleTor
 			this.lblSHA256Header = new System.Windows.Forms.Label();
 			this.pnlHashHeader = new System.Windows.Forms.Panel();
 			this.lblClipboard = new System.Windows.Forms.Label();
-			this.labelAddDash = new System.Windows.Forms.Label();
-			this.labelInclude = new System.Windows.Forms.Label();
-			this.labelHashValue = new System.Windows.Forms.Label();
+			this.lblAddDash = new System.Windows.Forms.Label();
+			this.lblInclude = new System.Windows.Forms.Label();
+			this.lblHashValue = new System.Windows.Forms.Label();
 			this.lblAlgorithm = new System.Windows.Forms.Label();
 			this.cbHashUppercase = new System.Windows.Forms.CheckBox();
 			this.pnlHashOptions = new System.Windows.Forms.Panel();
@@ -1571,9 +1571,9 @@ namespace EvleTor
 			// 
 			this.pnlHashHeader.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pnlHashHeader.BackgroundImage")));
 			this.pnlHashHeader.Controls.Add(this.lblClipboard);
-			this.pnlHashHeader.Controls.Add(this.labelAddDash);
-			this.pnlHashHeader.Controls.Add(this.labelInclude);
-			this.pnlHashHeader.Controls.Add(this.labelHashValue);
+			this.pnlHashHeader.Controls.Add(this.lblAddDash);
+			this.pnlHashHeader.Controls.Add(this.lblInclude);
+			this.pnlHashHeader.Controls.Add(this.lblHashValue);
 			this.pnlHashHeader.Controls.Add(this.lblAlgorithm);
 			this.pnlHashHeader.Location = new System.Drawing.Point(3, 130);
 			this.pnlHashHeader.Name = "pnlHashHeader";
@@ -1591,38 +1591,38 @@ namespace EvleTor
 			this.lblClipboard.TabIndex = 24;
 			this.lblClipboard.Text = "Clipboard";
 			// 
-			// labelAddDash
+			// lblAddDash
 			// 
-			this.labelAddDash.AutoSize = true;
-			this.labelAddDash.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.labelAddDash.Image = ((System.Drawing.Image)(resources.GetObject("labelAddDash.Image")));
-			this.labelAddDash.Location = new System.Drawing.Point(588, 5);
-			this.labelAddDash.Name = "labelAddDash";
-			this.labelAddDash.Size = new System.Drawing.Size(95, 17);
-			this.labelAddDash.TabIndex = 23;
-			this.labelAddDash.Text = "Add Dashes";
+			this.lblAddDash.AutoSize = true;
+			this.lblAddDash.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblAddDash.Image = ((System.Drawing.Image)(resources.GetObject("lblAddDash.Image")));
+			this.lblAddDash.Location = new System.Drawing.Point(588, 5);
+			this.lblAddDash.Name = "lblAddDash";
+			this.lblAddDash.Size = new System.Drawing.Size(95, 17);
+			this.lblAddDash.TabIndex = 23;
+			this.lblAddDash.Text = "Add Dashes";
 			// 
-			// labelInclude
+			// lblInclude
 			// 
-			this.labelInclude.AutoSize = true;
-			this.labelInclude.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.labelInclude.Image = ((System.Drawing.Image)(resources.GetObject("labelInclude.Image")));
-			this.labelInclude.Location = new System.Drawing.Point(511, 5);
-			this.labelInclude.Name = "labelInclude";
-			this.labelInclude.Size = new System.Drawing.Size(60, 17);
-			this.labelInclude.TabIndex = 22;
-			this.labelInclude.Text = "Include";
+			this.lblInclude.AutoSize = true;
+			this.lblInclude.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblInclude.Image = ((System.Drawing.Image)(resources.GetObject("lblInclude.Image")));
+			this.lblInclude.Location = new System.Drawing.Point(511, 5);
+			this.lblInclude.Name = "lblInclude";
+			this.lblInclude.Size = new System.Drawing.Size(60, 17);
+			this.lblInclude.TabIndex = 22;
+			this.lblInclude.Text = "Include";
 			// 
-			// labelHashValue
+			// lblHashValue
 			// 
-			this.labelHashValue.AutoSize = true;
-			this.labelHashValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.labelHashValue.Image = ((System.Drawing.Image)(resources.GetObject("labelHashValue.Image")));
-			this.labelHashValue.Location = new System.Drawing.Point(258, 5);
-			this.labelHashValue.Name = "labelHashValue";
-			this.labelHashValue.Size = new System.Drawing.Size(91, 17);
-			this.labelHashValue.TabIndex = 21;
-			this.labelHashValue.Text = "Hash Value";
+			this.lblHashValue.AutoSize = true;
+			this.lblHashValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblHashValue.Image = ((System.Drawing.Image)(resources.GetObject("lblHashValue.Image")));
+			this.lblHashValue.Location = new System.Drawing.Point(258, 5);
+			this.lblHashValue.Name = "lblHashValue";
+			this.lblHashValue.Size = new System.Drawing.Size(91, 17);
+			this.lblHashValue.TabIndex = 21;
+			this.lblHashValue.Text = "Hash Value";
 			// 
 			// lblAlgorithm
 			// 
