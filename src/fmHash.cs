@@ -57,8 +57,8 @@ namespace EvleTor
 		private System.Windows.Forms.Button btnStop;
 		private System.Windows.Forms.Button btnClose;
 		private System.Windows.Forms.Button btnStart;
-		private System.Windows.Forms.Panel pnlSHA256Header;
-		private System.Windows.Forms.Label lblSHA256Header;
+		private System.Windows.Forms.Panel pnlHashGeneratorHeader;
+		private System.Windows.Forms.Label lblHashGeneratorHeader;
 		private System.Windows.Forms.Panel pnlHashHeader;
 		private System.Windows.Forms.Label lblAddDash;
 		private System.Windows.Forms.Label lblInclude;
@@ -1431,8 +1431,8 @@ namespace EvleTor
 			this.btnStop = new System.Windows.Forms.Button();
 			this.btnClose = new System.Windows.Forms.Button();
 			this.btnStart = new System.Windows.Forms.Button();
-			this.pnlSHA256Header = new System.Windows.Forms.Panel();
-			this.lblSHA256Header = new System.Windows.Forms.Label();
+			this.pnlHashGeneratorHeader = new System.Windows.Forms.Panel();
+			this.lblHashGeneratorHeader = new System.Windows.Forms.Label();
 			this.pnlHashHeader = new System.Windows.Forms.Panel();
 			this.lblClipboard = new System.Windows.Forms.Label();
 			this.lblAddDash = new System.Windows.Forms.Label();
@@ -1483,7 +1483,7 @@ namespace EvleTor
 			this.lblSHA256 = new System.Windows.Forms.Label();
 			this.lblSHA1 = new System.Windows.Forms.Label();
 			this.lblMD5 = new System.Windows.Forms.Label();
-			this.pnlSHA256Header.SuspendLayout();
+			this.pnlHashGeneratorHeader.SuspendLayout();
 			this.pnlHashHeader.SuspendLayout();
 			this.pnlHashOptions.SuspendLayout();
 			this.panel1.SuspendLayout();
@@ -1547,25 +1547,25 @@ namespace EvleTor
 			this.btnStart.UseVisualStyleBackColor = true;
 			this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
 			// 
-			// pnlSHA256Header
+			// pnlHashGeneratorHeader
 			// 
-			this.pnlSHA256Header.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-			this.pnlSHA256Header.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pnlSHA256Header.Controls.Add(this.lblSHA256Header);
-			this.pnlSHA256Header.Location = new System.Drawing.Point(1, 0);
-			this.pnlSHA256Header.Name = "pnlSHA256Header";
-			this.pnlSHA256Header.Size = new System.Drawing.Size(782, 41);
-			this.pnlSHA256Header.TabIndex = 14;
+			this.pnlHashGeneratorHeader.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			this.pnlHashGeneratorHeader.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlHashGeneratorHeader.Controls.Add(this.lblHashGeneratorHeader);
+			this.pnlHashGeneratorHeader.Location = new System.Drawing.Point(1, 0);
+			this.pnlHashGeneratorHeader.Name = "pnlHashGeneratorHeader";
+			this.pnlHashGeneratorHeader.Size = new System.Drawing.Size(782, 41);
+			this.pnlHashGeneratorHeader.TabIndex = 14;
 			// 
-			// lblSHA256Header
+			// lblHashGeneratorHeader
 			// 
-			this.lblSHA256Header.Font = new System.Drawing.Font("Microsoft Sans Serif", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblSHA256Header.Location = new System.Drawing.Point(0, 7);
-			this.lblSHA256Header.Name = "lblSHA256Header";
-			this.lblSHA256Header.Size = new System.Drawing.Size(781, 26);
-			this.lblSHA256Header.TabIndex = 0;
-			this.lblSHA256Header.Text = "Hash Generator";
-			this.lblSHA256Header.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lblHashGeneratorHeader.Font = new System.Drawing.Font("Microsoft Sans Serif", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblHashGeneratorHeader.Location = new System.Drawing.Point(0, 7);
+			this.lblHashGeneratorHeader.Name = "lblHashGeneratorHeader";
+			this.lblHashGeneratorHeader.Size = new System.Drawing.Size(781, 26);
+			this.lblHashGeneratorHeader.TabIndex = 0;
+			this.lblHashGeneratorHeader.Text = "Hash Generator";
+			this.lblHashGeneratorHeader.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// pnlHashHeader
 			// 
@@ -2216,7 +2216,7 @@ namespace EvleTor
 			this.Controls.Add(this.panel1);
 			this.Controls.Add(this.pnlHashOptions);
 			this.Controls.Add(this.pnlHashHeader);
-			this.Controls.Add(this.pnlSHA256Header);
+			this.Controls.Add(this.pnlHashGeneratorHeader);
 			this.Controls.Add(this.btnStart);
 			this.Controls.Add(this.btnClose);
 			this.Controls.Add(this.btnStop);
@@ -2232,7 +2232,7 @@ namespace EvleTor
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fmHash_FormClosing);
 			this.Load += new System.EventHandler(this.fmHash_Load);
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.fmHash_HelpRequested);
-			this.pnlSHA256Header.ResumeLayout(false);
+			this.pnlHashGeneratorHeader.ResumeLayout(false);
 			this.pnlHashHeader.ResumeLayout(false);
 			this.pnlHashHeader.PerformLayout();
 			this.pnlHashOptions.ResumeLayout(false);
