@@ -1211,12 +1211,12 @@ namespace EvleTor
             var fileproperties = new Dictionary<Int32, KeyValuePair<String, String>>();
             for (int i = 0; i < 100; i++)
             {
-                String properyValue = folder.GetDetailsOf(folderItem, i);
-                if (properyValue != "")
+                String propertyValue = folder.GetDetailsOf(folderItem, i);
+                if (propertyValue != "")
                 {
                     // GetDetailsOf with a null item returns the column title, so each entry pairs
                     // the title with this file's value.
-                    fileproperties.Add(i, new KeyValuePair<String, String>(folder.GetDetailsOf(null, i), properyValue));
+                    fileproperties.Add(i, new KeyValuePair<String, String>(folder.GetDetailsOf(null, i), propertyValue));
                 }
                 else
                 {
