@@ -1347,7 +1347,7 @@ namespace EvleTor
                     {
                         // Saves exactly the HTML assigned to the browser. Encoding.UTF8 writes a
                         // byte order mark at the start.
-                        System.IO.File.WriteAllText(sfdFileAnalysis.FileName, wbFileInfo.DocumentText.ToString(), System.Text.Encoding.UTF8);
+                        System.IO.File.WriteAllText(sfdFileAnalysis.FileName, wbFileInfo.DocumentText, System.Text.Encoding.UTF8);
                     }
                     catch (Exception ex)
                     {

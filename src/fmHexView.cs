@@ -554,7 +554,7 @@ namespace EvleTor
 				DisplayText(fileName); // set form title
 			} catch (Exception ex)
 			{
-				MessageBox.Show("An error has occurred attempting to open and read the file. The error message reads: " + ex.Message.ToString() + "\n\nEvleTor is unable to open this file at this time.", "EvleTor - File Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+				MessageBox.Show("An error has occurred attempting to open and read the file. The error message reads: " + ex.Message + "\n\nEvleTor is unable to open this file at this time.", "EvleTor - File Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 				return false;
 			}
 			return true;
