@@ -185,15 +185,15 @@ namespace EvleTor
             List<string> list = new List<string>();
             // -1 is the Win32 INVALID_HANDLE_VALUE that FindFirstFile returns when the path cannot
             // be read or nothing matches.
-            IntPtr hFile = new IntPtr(-1);
+            IntPtr invalidHandle = new IntPtr(-1);
 
             handle = PCFGlobals.FindFirstFile(targetDirectory + "\\" + fileSearchPattern, out findData);
 
             //Return an empty list if we have no permissions.
-            if ((hFile == handle) || !notDir(findData)) 
+            if ((invalidHandle == handle) || !notDir(findData)) 
             {
                 // The find handle is released on every return once it was opened.
-                if (hFile != handle)
+                if (invalidHandle != handle)
                     PCFGlobals.FindClose(handle);
                 return list.ToArray();
             }
@@ -228,12 +228,12 @@ namespace EvleTor
             IntPtr handle;
             PCFGlobals.WIN32_FIND_DATA findData;
             List<string> list = new List<string>();
-            IntPtr hFile = new IntPtr(-1);
+            IntPtr invalidHandle = new IntPtr(-1);
 
             handle = PCFGlobals.FindFirstFile(targetDirectory + "\\*.*", out findData);
 
             //Return an empty list if we have no permissions.
-            if (hFile == handle)
+            if (invalidHandle == handle)
                 return list.ToArray();
 
             //Add the first directory... A drive root has no "." entry, so its first entry may be a
