@@ -173,10 +173,7 @@ namespace EvleTor
             frmHexView.Caller = "Main";
             frmHexView.ViewFQFN = fileName;
 
-            long fileSize;
-            fileSize = System.IO.File.Exists(frmHexView.ViewFQFN) ? new System.IO.FileInfo(frmHexView.ViewFQFN).Length : 0;
-
-            frmHexView.StandardFileSize = fileSize;
+            frmHexView.StandardFileSize = System.IO.File.Exists(frmHexView.ViewFQFN) ? new System.IO.FileInfo(frmHexView.ViewFQFN).Length : 0;
             // Forms shown with ShowDialog are not disposed when closed, hence the explicit
             // Dispose.
             frmHexView.ShowDialog();
