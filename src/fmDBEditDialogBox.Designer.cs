@@ -111,7 +111,7 @@ namespace EvleTor {
             this.btnDBEditCancel.Text = "Cancel";
             this.btnDBEditCancel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnDBEditCancel.UseVisualStyleBackColor = true;
-            this.btnDBEditCancel.Click += new System.EventHandler(this.btmDBEditCancel_Click);
+            this.btnDBEditCancel.Click += new System.EventHandler(this.btnDBEditCancel_Click);
             // 
             // btnDBEditSaveAndClose
             // 

@@ -47,7 +47,7 @@ namespace EvleTor {
 
             AcceptButton = btnDBEditSaveAndClose;
         }
-        private void btmDBEditCancel_Click(object sender, EventArgs e) {
+        private void btnDBEditCancel_Click(object sender, EventArgs e) {
             update = false;
             Close();
         }
