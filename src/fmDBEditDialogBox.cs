@@ -66,7 +66,7 @@ namespace EvleTor {
             if (e.KeyChar >= 65 && e.KeyChar <= 90) {
                 // Shifting A–Z (65–90) up by 32 gives the lowercase letter, so 'A' (65) becomes
                 // 'a' (97) and then passes the check below. Stored words are therefore lowercase.
-                e.KeyChar = (Char)(((int)e.KeyChar) + 32);
+                e.KeyChar = (Char)(e.KeyChar + 32);
             }
 
             // 8 is backspace
