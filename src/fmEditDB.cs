@@ -18,9 +18,9 @@ namespace EvleTor
         {
             // If required files are missing the form closes before anything is queried or shown.
             if (Utilities.checkForMissingFiles()) { this.Close(); return; }
-            // On failure populateDVG has already reported the error and closed the form, so only
+            // On failure populateDGV has already reported the error and closed the form, so only
             // stop here.
-            if (!populateDVG()) { return; }
+            if (!populateDGV()) { return; }
            
             lblDBEntryCount.Text = dgvDB.RowCount.ToString() + " Entries";
             
@@ -30,7 +30,7 @@ namespace EvleTor
         /// The DataGridView is populated from the database
         /// </summary>
         /// <returns>True on success, False if there was a problem</returns>
-        private bool populateDVG()
+        private bool populateDGV()
         {
             // The grid columns bind by DataPropertyName to "Word" and "Level", so the Words table
             // must provide columns with those names.
@@ -115,7 +115,7 @@ namespace EvleTor
             {
                 // A new entry is shown by reloading the whole table, which also refreshes the
                 // count below.
-                if (!populateDVG()) { addBox.Dispose();return; }
+                if (!populateDGV()) { addBox.Dispose();return; }
                 lblDBEntryCount.Text = dgvDB.RowCount.ToString() + " Entries";
             }
             addBox.Dispose();
