@@ -210,7 +210,7 @@ namespace EvleTor
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "EvleTor - Key Words Or Phrases Edit Screen";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fmEditDB_FormClosing);
-            this.Load += new System.EventHandler(this.Edit_DB_Load);
+            this.Load += new System.EventHandler(this.fmEditDB_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvDB)).EndInit();
             this.pnlControls.ResumeLayout(false);
             this.pnlDBEntries.ResumeLayout(false);

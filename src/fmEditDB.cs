@@ -14,7 +14,7 @@ namespace EvleTor
             InitializeComponent();
          }
 
-        private void Edit_DB_Load(object sender, EventArgs e)
+        private void fmEditDB_Load(object sender, EventArgs e)
         {
             // If required files are missing the form closes before anything is queried or shown.
             if (Utilities.checkForMissingFiles()) { this.Close(); return; }
