@@ -129,27 +129,27 @@ namespace EvleTor
                     // After the first call, PKLite is the only ZIP entry left checked. The later
                     // ZIP checks then find nothing, so the collapse runs at most once however many
                     // ZIP entries were ticked.
-                    switchOffSuperflousZips();
+                    switchOffSuperfluousZips();
                 }
                 if (clbCompression.GetItemChecked(clbCompression.Items.IndexOf("PKSFX (ZIP)")) == true)
                 {
-                    switchOffSuperflousZips();
+                    switchOffSuperfluousZips();
                 }
                 if (clbCompression.GetItemChecked(clbCompression.Items.IndexOf("PKZip, WinZip, Jar (ZIP[X], JAR)")) == true)
                 {
-                    switchOffSuperflousZips();
+                    switchOffSuperfluousZips();
                 }
                 if (clbCompression.GetItemChecked(clbCompression.Items.IndexOf("PKZip Empty Archive (ZIP)")) == true)
                 {
-                    switchOffSuperflousZips();
+                    switchOffSuperfluousZips();
                 }
                 if (clbCompression.GetItemChecked(clbCompression.Items.IndexOf("PKZip Multivolume Archive (ZIP)")) == true)
                 {
-                    switchOffSuperflousZips();
+                    switchOffSuperfluousZips();
                 }
                 if (clbCompression.GetItemChecked(clbCompression.Items.IndexOf("ZLock Pro (ZIP)")) == true)
                 {
-                    switchOffSuperflousZips();
+                    switchOffSuperfluousZips();
                 }
                 if (clbCompression.GetItemChecked(clbCompression.Items.IndexOf("TAR.Z Using LZW (TAR.Z)")) == true)
                 {
@@ -191,14 +191,14 @@ namespace EvleTor
         #endregion
 
 
-        #region | switchOffSuperflousZips  |
+        #region | switchOffSuperfluousZips  |
 
 
         /// <summary>
         /// Leaves PKLite (ZIP) as the single ZIP entry. It is checked even when it was not among
         /// the user's ticks.
         /// </summary>
-        private void switchOffSuperflousZips()
+        private void switchOffSuperfluousZips()
         {
             clbCompression.SetItemChecked(clbCompression.Items.IndexOf("PKLite (ZIP)"), true);
             clbCompression.SetItemChecked(clbCompression.Items.IndexOf("PKSFX (ZIP)"), false);
