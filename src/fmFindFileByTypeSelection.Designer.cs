@@ -41,7 +41,7 @@ namespace EvleTor
             this.btnClearAllOther = new System.Windows.Forms.Button();
             this.lblCategoriesOther = new System.Windows.Forms.Label();
             this.clbOther = new System.Windows.Forms.CheckedListBox();
-            this.BtnSelectAllCompress = new System.Windows.Forms.Button();
+            this.btnSelectAllCompress = new System.Windows.Forms.Button();
             this.btnClearAllCompress = new System.Windows.Forms.Button();
             this.btnSelectAllMovies = new System.Windows.Forms.Button();
             this.btnClearAllMovies = new System.Windows.Forms.Button();
@@ -281,7 +281,7 @@ namespace EvleTor
             this.pnlCategories.Controls.Add(this.btnClearAllOther);
             this.pnlCategories.Controls.Add(this.lblCategoriesOther);
             this.pnlCategories.Controls.Add(this.clbOther);
-            this.pnlCategories.Controls.Add(this.BtnSelectAllCompress);
+            this.pnlCategories.Controls.Add(this.btnSelectAllCompress);
             this.pnlCategories.Controls.Add(this.btnClearAllCompress);
             this.pnlCategories.Controls.Add(this.btnSelectAllMovies);
             this.pnlCategories.Controls.Add(this.btnClearAllMovies);
@@ -368,20 +368,20 @@ namespace EvleTor
             this.clbOther.SelectedIndexChanged += new System.EventHandler(this.clbOther_SelectedIndexChanged);
             this.clbOther.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pnlButtons_HelpRequested);
             // 
-            // BtnSelectAllCompress
+            // btnSelectAllCompress
             // 
-            this.BtnSelectAllCompress.Image = ((System.Drawing.Image)(resources.GetObject("BtnSelectAllCompress.Image")));
-            this.BtnSelectAllCompress.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.BtnSelectAllCompress.Location = new System.Drawing.Point(496, 194);
-            this.BtnSelectAllCompress.Name = "BtnSelectAllCompress";
-            this.BtnSelectAllCompress.Size = new System.Drawing.Size(43, 20);
-            this.BtnSelectAllCompress.TabIndex = 28;
-            this.BtnSelectAllCompress.Text = "All";
-            this.BtnSelectAllCompress.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ttSelectAll.SetToolTip(this.BtnSelectAllCompress, "Select All Options In This Category");
-            this.BtnSelectAllCompress.UseVisualStyleBackColor = true;
-            this.BtnSelectAllCompress.Click += new System.EventHandler(this.BtnSelectAllCompress_Click);
-            this.BtnSelectAllCompress.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pnlButtons_HelpRequested);
+            this.btnSelectAllCompress.Image = ((System.Drawing.Image)(resources.GetObject("btnSelectAllCompress.Image")));
+            this.btnSelectAllCompress.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnSelectAllCompress.Location = new System.Drawing.Point(496, 194);
+            this.btnSelectAllCompress.Name = "btnSelectAllCompress";
+            this.btnSelectAllCompress.Size = new System.Drawing.Size(43, 20);
+            this.btnSelectAllCompress.TabIndex = 28;
+            this.btnSelectAllCompress.Text = "All";
+            this.btnSelectAllCompress.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.ttSelectAll.SetToolTip(this.btnSelectAllCompress, "Select All Options In This Category");
+            this.btnSelectAllCompress.UseVisualStyleBackColor = true;
+            this.btnSelectAllCompress.Click += new System.EventHandler(this.btnSelectAllCompress_Click);
+            this.btnSelectAllCompress.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pnlButtons_HelpRequested);
             // 
             // btnClearAllCompress
             // 
@@ -815,7 +815,7 @@ namespace EvleTor
         public System.Windows.Forms.CheckedListBox clbMovies;
         private System.Windows.Forms.Button btnClearAllImages;
         private System.Windows.Forms.Button btnSelectAllImages;
-        private System.Windows.Forms.Button BtnSelectAllCompress;
+        private System.Windows.Forms.Button btnSelectAllCompress;
         private System.Windows.Forms.Button btnClearAllCompress;
         private System.Windows.Forms.Button btnSelectAllMovies;
         private System.Windows.Forms.Button btnClearAllMovies;

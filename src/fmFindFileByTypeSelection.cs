@@ -339,10 +339,10 @@ namespace EvleTor
         #endregion
 
 
-        #region | BtnSelectAllCompress_Click  |
+        #region | btnSelectAllCompress_Click  |
 
 
-        private void BtnSelectAllCompress_Click(object sender, EventArgs e)
+        private void btnSelectAllCompress_Click(object sender, EventArgs e)
         {
             selectAll(clbCompression);
             updateSearchButtonStatus();
