@@ -45,7 +45,7 @@ namespace EvleTor
             this.btnClearAllCompress = new System.Windows.Forms.Button();
             this.btnSelectAllMovies = new System.Windows.Forms.Button();
             this.btnClearAllMovies = new System.Windows.Forms.Button();
-            this.btnSelectAllSelectEncrypt = new System.Windows.Forms.Button();
+            this.btnSelectAllEncrypt = new System.Windows.Forms.Button();
             this.btnClearAllEncrypt = new System.Windows.Forms.Button();
             this.btnSelectAllExe = new System.Windows.Forms.Button();
             this.btnClearAllExe = new System.Windows.Forms.Button();
@@ -285,7 +285,7 @@ namespace EvleTor
             this.pnlCategories.Controls.Add(this.btnClearAllCompress);
             this.pnlCategories.Controls.Add(this.btnSelectAllMovies);
             this.pnlCategories.Controls.Add(this.btnClearAllMovies);
-            this.pnlCategories.Controls.Add(this.btnSelectAllSelectEncrypt);
+            this.pnlCategories.Controls.Add(this.btnSelectAllEncrypt);
             this.pnlCategories.Controls.Add(this.btnClearAllEncrypt);
             this.pnlCategories.Controls.Add(this.btnSelectAllExe);
             this.pnlCategories.Controls.Add(this.btnClearAllExe);
@@ -428,20 +428,20 @@ namespace EvleTor
             this.btnClearAllMovies.Click += new System.EventHandler(this.btnClearAllMovies_Click);
             this.btnClearAllMovies.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pnlButtons_HelpRequested);
             // 
-            // btnSelectAllSelectEncrypt
+            // btnSelectAllEncrypt
             // 
-            this.btnSelectAllSelectEncrypt.Image = ((System.Drawing.Image)(resources.GetObject("btnSelectAllSelectEncrypt.Image")));
-            this.btnSelectAllSelectEncrypt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnSelectAllSelectEncrypt.Location = new System.Drawing.Point(110, 248);
-            this.btnSelectAllSelectEncrypt.Name = "btnSelectAllSelectEncrypt";
-            this.btnSelectAllSelectEncrypt.Size = new System.Drawing.Size(43, 20);
-            this.btnSelectAllSelectEncrypt.TabIndex = 24;
-            this.btnSelectAllSelectEncrypt.Text = "All";
-            this.btnSelectAllSelectEncrypt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ttSelectAll.SetToolTip(this.btnSelectAllSelectEncrypt, "Select All Options In This Category");
-            this.btnSelectAllSelectEncrypt.UseVisualStyleBackColor = true;
-            this.btnSelectAllSelectEncrypt.Click += new System.EventHandler(this.btnSelectAllSelectEncrypt_Click);
-            this.btnSelectAllSelectEncrypt.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pnlButtons_HelpRequested);
+            this.btnSelectAllEncrypt.Image = ((System.Drawing.Image)(resources.GetObject("btnSelectAllEncrypt.Image")));
+            this.btnSelectAllEncrypt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnSelectAllEncrypt.Location = new System.Drawing.Point(110, 248);
+            this.btnSelectAllEncrypt.Name = "btnSelectAllEncrypt";
+            this.btnSelectAllEncrypt.Size = new System.Drawing.Size(43, 20);
+            this.btnSelectAllEncrypt.TabIndex = 24;
+            this.btnSelectAllEncrypt.Text = "All";
+            this.btnSelectAllEncrypt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.ttSelectAll.SetToolTip(this.btnSelectAllEncrypt, "Select All Options In This Category");
+            this.btnSelectAllEncrypt.UseVisualStyleBackColor = true;
+            this.btnSelectAllEncrypt.Click += new System.EventHandler(this.btnSelectAllEncrypt_Click);
+            this.btnSelectAllEncrypt.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pnlButtons_HelpRequested);
             // 
             // btnClearAllEncrypt
             // 
@@ -819,7 +819,7 @@ namespace EvleTor
         private System.Windows.Forms.Button btnClearAllCompress;
         private System.Windows.Forms.Button btnSelectAllMovies;
         private System.Windows.Forms.Button btnClearAllMovies;
-        private System.Windows.Forms.Button btnSelectAllSelectEncrypt;
+        private System.Windows.Forms.Button btnSelectAllEncrypt;
         private System.Windows.Forms.Button btnClearAllEncrypt;
         private System.Windows.Forms.Button btnSelectAllExe;
         private System.Windows.Forms.Button btnClearAllExe;

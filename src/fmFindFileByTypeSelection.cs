@@ -378,10 +378,10 @@ namespace EvleTor
         #endregion
 
 
-        #region | btnSelectAllSelectEncrypt_Click  |
+        #region | btnSelectAllEncrypt_Click  |
 
 
-        private void btnSelectAllSelectEncrypt_Click(object sender, EventArgs e)
+        private void btnSelectAllEncrypt_Click(object sender, EventArgs e)
         {
             selectAll(clbEncryption);
             // Goes through validateSelection rather than updateSearchButtonStatus. In extension
