@@ -24,7 +24,7 @@ namespace EvleTor
             this.btnHelp = new System.Windows.Forms.Button();
             this.btnOptions = new System.Windows.Forms.Button();
             this.btnSearchForFiles = new System.Windows.Forms.Button();
-            this.btnCancelADS = new System.Windows.Forms.Button();
+            this.btnCancelFFBT = new System.Windows.Forms.Button();
             this.cbFFBTSubDirs = new System.Windows.Forms.CheckBox();
             this.tbFFBTFiles = new System.Windows.Forms.TextBox();
             this.btnFFBTFolder = new System.Windows.Forms.Button();
@@ -82,7 +82,7 @@ namespace EvleTor
             this.pnlButtons.Controls.Add(this.btnHelp);
             this.pnlButtons.Controls.Add(this.btnOptions);
             this.pnlButtons.Controls.Add(this.btnSearchForFiles);
-            this.pnlButtons.Controls.Add(this.btnCancelADS);
+            this.pnlButtons.Controls.Add(this.btnCancelFFBT);
             this.pnlButtons.Location = new System.Drawing.Point(0, 504);
             this.pnlButtons.Name = "pnlButtons";
             this.pnlButtons.Size = new System.Drawing.Size(783, 56);
@@ -148,21 +148,21 @@ namespace EvleTor
             this.btnSearchForFiles.Click += new System.EventHandler(this.btnSearchForFiles_Click);
             this.btnSearchForFiles.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pnlButtons_HelpRequested);
             // 
-            // btnCancelADS
+            // btnCancelFFBT
             // 
-            this.btnCancelADS.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancelADS.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCancelADS.Image = ((System.Drawing.Image)(resources.GetObject("btnCancelADS.Image")));
-            this.btnCancelADS.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnCancelADS.Location = new System.Drawing.Point(678, 6);
-            this.btnCancelADS.Name = "btnCancelADS";
-            this.btnCancelADS.Size = new System.Drawing.Size(85, 42);
-            this.btnCancelADS.TabIndex = 11;
-            this.btnCancelADS.Text = "Close";
-            this.btnCancelADS.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnCancelADS.UseVisualStyleBackColor = true;
-            this.btnCancelADS.Click += new System.EventHandler(this.btnCancelADS_Click);
-            this.btnCancelADS.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pnlButtons_HelpRequested);
+            this.btnCancelFFBT.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancelFFBT.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCancelFFBT.Image = ((System.Drawing.Image)(resources.GetObject("btnCancelFFBT.Image")));
+            this.btnCancelFFBT.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnCancelFFBT.Location = new System.Drawing.Point(678, 6);
+            this.btnCancelFFBT.Name = "btnCancelFFBT";
+            this.btnCancelFFBT.Size = new System.Drawing.Size(85, 42);
+            this.btnCancelFFBT.TabIndex = 11;
+            this.btnCancelFFBT.Text = "Close";
+            this.btnCancelFFBT.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnCancelFFBT.UseVisualStyleBackColor = true;
+            this.btnCancelFFBT.Click += new System.EventHandler(this.btnCancelFFBT_Click);
+            this.btnCancelFFBT.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pnlButtons_HelpRequested);
             // 
             // cbFFBTSubDirs
             // 
@@ -789,7 +789,7 @@ namespace EvleTor
 
         private System.Windows.Forms.Panel pnlButtons;
         private System.Windows.Forms.Button btnSearchForFiles;
-        private System.Windows.Forms.Button btnCancelADS;
+        private System.Windows.Forms.Button btnCancelFFBT;
         public System.Windows.Forms.CheckBox cbFFBTSubDirs;
         public System.Windows.Forms.TextBox tbFFBTFiles;
         private System.Windows.Forms.Button btnFFBTFolder;

@@ -20,10 +20,10 @@ namespace EvleTor
 
 
 
-        #region | btnCancelADS_Click  |
+        #region | btnCancelFFBT_Click  |
 
 
-        private void btnCancelADS_Click(object sender, EventArgs e)
+        private void btnCancelFFBT_Click(object sender, EventArgs e)
         {
             Hide();
         }
