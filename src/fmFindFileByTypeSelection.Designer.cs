@@ -35,7 +35,7 @@ namespace EvleTor
             this.lblHeader2 = new System.Windows.Forms.Label();
             this.lblHeader = new System.Windows.Forms.Label();
             this.lblSearchPattern = new System.Windows.Forms.Label();
-            this.helpProviderADSFileSelection = new System.Windows.Forms.HelpProvider();
+            this.helpProviderFFBTSelection = new System.Windows.Forms.HelpProvider();
             this.pnlCategories = new System.Windows.Forms.Panel();
             this.btnSelectAllOther = new System.Windows.Forms.Button();
             this.btnClearAllOther = new System.Windows.Forms.Button();
@@ -269,9 +269,9 @@ namespace EvleTor
             this.lblSearchPattern.TabIndex = 33;
             this.lblSearchPattern.Text = "File Search Pattern:";
             // 
-            // helpProviderADSFileSelection
+            // helpProviderFFBTSelection
             // 
-            this.helpProviderADSFileSelection.HelpNamespace = "";
+            this.helpProviderFFBTSelection.HelpNamespace = "";
             // 
             // pnlCategories
             // 
@@ -799,7 +799,7 @@ namespace EvleTor
         private System.Windows.Forms.Panel pnlHeader;
         private System.Windows.Forms.Label lblHeader;
         private System.Windows.Forms.Label lblSearchPattern;
-        private System.Windows.Forms.HelpProvider helpProviderADSFileSelection;
+        private System.Windows.Forms.HelpProvider helpProviderFFBTSelection;
         private System.Windows.Forms.Panel pnlCategories;
         private System.Windows.Forms.Label lblCategories;
         private System.Windows.Forms.Panel pnlCategoriesHeader;

@@ -274,7 +274,7 @@ namespace EvleTor
             loadFFBTFileTypes(Properties.Settings.Default.FFBTclbEncryption, clbEncryption);
             updateSearchButtonStatus();
 
-            helpProviderADSFileSelection.HelpNamespace = PCFGlobals.helpPath;
+            helpProviderFFBTSelection.HelpNamespace = PCFGlobals.helpPath;
         }
 
 
