@@ -33,7 +33,7 @@ namespace EvleTor
         private CheckBox    cbURLSaveOptionNoKeyWords;
         private Panel       pnlURLSaveOptionsHeader;
         private Label       lblURLSaveOptionsHeader;
-        private GroupBox    cbURLSaveResultTypes;
+        private GroupBox    gbURLSaveResultTypes;
         private CheckBox    cbURLSaveOptionLevel2SuspectWordsSearch;
         private CheckBox    cbURLSaveOptionLevel1SuspectWordsSearch;
         private CheckBox    cbURLSaveOptionSearchRelated;
@@ -171,7 +171,7 @@ namespace EvleTor
             this.cbURLSaveOptionNoKeyWords = new System.Windows.Forms.CheckBox();
             this.pnlURLSaveOptionsHeader = new System.Windows.Forms.Panel();
             this.lblURLSaveOptionsHeader = new System.Windows.Forms.Label();
-            this.cbURLSaveResultTypes = new System.Windows.Forms.GroupBox();
+            this.gbURLSaveResultTypes = new System.Windows.Forms.GroupBox();
             this.cbURLSaveOptionMakeURLsLive = new System.Windows.Forms.CheckBox();
             this.cbURLSaveOptionLevel2SuspectWordsSearch = new System.Windows.Forms.CheckBox();
             this.cbURLSaveOptionLevel1SuspectWordsSearch = new System.Windows.Forms.CheckBox();
@@ -180,7 +180,7 @@ namespace EvleTor
             this.cbURLSaveOptionLevel1SuspectWords = new System.Windows.Forms.CheckBox();
             this.pnlURLSaveOptionButtons.SuspendLayout();
             this.pnlURLSaveOptionsHeader.SuspendLayout();
-            this.cbURLSaveResultTypes.SuspendLayout();
+            this.gbURLSaveResultTypes.SuspendLayout();
             this.SuspendLayout();
             //
             // pnlURLSaveOptionButtons
@@ -254,22 +254,22 @@ namespace EvleTor
             this.lblURLSaveOptionsHeader.TabIndex = 0;
             this.lblURLSaveOptionsHeader.Text = "Select The Results You Wish To Save";
             //
-            // cbURLSaveResultTypes
+            // gbURLSaveResultTypes
             //
-            this.cbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionMakeURLsLive);
-            this.cbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionLevel2SuspectWordsSearch);
-            this.cbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionLevel1SuspectWordsSearch);
-            this.cbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionSearchRelated);
-            this.cbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionLevel2SuspectWords);
-            this.cbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionLevel1SuspectWords);
-            this.cbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionNoKeyWords);
-            this.cbURLSaveResultTypes.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbURLSaveResultTypes.Location = new System.Drawing.Point(12, 42);
-            this.cbURLSaveResultTypes.Name = "cbURLSaveResultTypes";
-            this.cbURLSaveResultTypes.Size = new System.Drawing.Size(323, 210);
-            this.cbURLSaveResultTypes.TabIndex = 11;
-            this.cbURLSaveResultTypes.TabStop = false;
-            this.cbURLSaveResultTypes.Text = "Select results";
+            this.gbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionMakeURLsLive);
+            this.gbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionLevel2SuspectWordsSearch);
+            this.gbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionLevel1SuspectWordsSearch);
+            this.gbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionSearchRelated);
+            this.gbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionLevel2SuspectWords);
+            this.gbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionLevel1SuspectWords);
+            this.gbURLSaveResultTypes.Controls.Add(this.cbURLSaveOptionNoKeyWords);
+            this.gbURLSaveResultTypes.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gbURLSaveResultTypes.Location = new System.Drawing.Point(12, 42);
+            this.gbURLSaveResultTypes.Name = "gbURLSaveResultTypes";
+            this.gbURLSaveResultTypes.Size = new System.Drawing.Size(323, 210);
+            this.gbURLSaveResultTypes.TabIndex = 11;
+            this.gbURLSaveResultTypes.TabStop = false;
+            this.gbURLSaveResultTypes.Text = "Select results";
             //
             // cbURLSaveOptionMakeURLsLive
             //
@@ -358,7 +358,7 @@ namespace EvleTor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(344, 293);
-            this.Controls.Add(this.cbURLSaveResultTypes);
+            this.Controls.Add(this.gbURLSaveResultTypes);
             this.Controls.Add(this.pnlURLSaveOptionsHeader);
             this.Controls.Add(this.pnlURLSaveOptionButtons);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
@@ -370,8 +370,8 @@ namespace EvleTor
             this.pnlURLSaveOptionButtons.ResumeLayout(false);
             this.pnlURLSaveOptionsHeader.ResumeLayout(false);
             this.pnlURLSaveOptionsHeader.PerformLayout();
-            this.cbURLSaveResultTypes.ResumeLayout(false);
-            this.cbURLSaveResultTypes.PerformLayout();
+            this.gbURLSaveResultTypes.ResumeLayout(false);
+            this.gbURLSaveResultTypes.PerformLayout();
             this.ResumeLayout(false);
         }
     }
