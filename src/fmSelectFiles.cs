@@ -6,7 +6,7 @@ namespace EvleTor
 {
     /// <summary>
     /// Chooses what the Alternate Data Stream search looks at. Search saves the choices to the
-    /// settings that fmMain.Ads reads; Cancel leaves them as they were.
+    /// settings that fmMain reads; Cancel leaves them as they were.
     /// </summary>
     public partial class fmSelectFiles : Form
     {
