@@ -146,13 +146,13 @@ namespace EvleTor {
         #endregion
         #region Helper Functions
         private bool isDuplicateWord() {
-            string inputText = null;
+            string existingWord = null;
 
             for (int i = 0; i < DataViewer.Rows.Count; i++) {
-                inputText = DataViewer.Rows[i].Cells[0].Value.ToString();
+                existingWord = DataViewer.Rows[i].Cells[0].Value.ToString();
                 // The comparison is exact and case-sensitive, and it only works because typed
                 // letters are already lowercased.
-                if (inputText == tbDBEditWord.Text) {
+                if (existingWord == tbDBEditWord.Text) {
                     MessageBox.Show("The word or phrase \"" + tbDBEditWord.Text + "\", already exists in the database.",
                                     "EvleTor - Information",
                                     MessageBoxButtons.OK,
