@@ -1297,7 +1297,7 @@ namespace EvleTor
 		#endregion
                 
 		#region COPY BUTTON
-		private void btnCopyMD5_Click_1(object sender, System.EventArgs e)
+		private void btnCopyMD5_Click(object sender, System.EventArgs e)
 		{
 			copyHashToClipboard(rtbMD5, "MD5");
 		}
@@ -1323,22 +1323,22 @@ namespace EvleTor
 			}
 		}
 
-		private void btnCopySHA1_Click_1(object sender, System.EventArgs e)
+		private void btnCopySHA1_Click(object sender, System.EventArgs e)
 		{
 			copyHashToClipboard(rtbSHA1, "SHA1");
 		}
 
-		private void btnCopySHA256_Click_1(object sender, System.EventArgs e)
+		private void btnCopySHA256_Click(object sender, System.EventArgs e)
 		{
 			copyHashToClipboard(rtbSHA256, "SHA256");
 		}
 
-		private void btnCopySHA384_Click_1(object sender, System.EventArgs e)
+		private void btnCopySHA384_Click(object sender, System.EventArgs e)
 		{
 			copyHashToClipboard(rtbSHA384, "SHA384");
 		}
 
-		private void btnCopySHA512_Click_1(object sender, System.EventArgs e)
+		private void btnCopySHA512_Click(object sender, System.EventArgs e)
 		{
 			copyHashToClipboard(rtbSHA512, "SHA512");
 		}
@@ -1775,7 +1775,7 @@ namespace EvleTor
 			this.btnCopySHA512.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.ttHash.SetToolTip(this.btnCopySHA512, "Copy The SHA512 Hash Value To The Windows Clipboad (see options below)");
 			this.btnCopySHA512.UseVisualStyleBackColor = true;
-			this.btnCopySHA512.Click += new System.EventHandler(this.btnCopySHA512_Click_1);
+			this.btnCopySHA512.Click += new System.EventHandler(this.btnCopySHA512_Click);
 			// 
 			// cbDashesSHA512
 			// 
@@ -1819,7 +1819,7 @@ namespace EvleTor
 			this.btnCopySHA384.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.ttHash.SetToolTip(this.btnCopySHA384, "Copy The SHA384 Hash Value To The Windows Clipboad (see options below)");
 			this.btnCopySHA384.UseVisualStyleBackColor = true;
-			this.btnCopySHA384.Click += new System.EventHandler(this.btnCopySHA384_Click_1);
+			this.btnCopySHA384.Click += new System.EventHandler(this.btnCopySHA384_Click);
 			// 
 			// cbDashesSHA384
 			// 
@@ -1863,7 +1863,7 @@ namespace EvleTor
 			this.btnCopySHA256.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.ttHash.SetToolTip(this.btnCopySHA256, "Copy The SHA256 Hash Value To The Windows Clipboad (see options below)");
 			this.btnCopySHA256.UseVisualStyleBackColor = true;
-			this.btnCopySHA256.Click += new System.EventHandler(this.btnCopySHA256_Click_1);
+			this.btnCopySHA256.Click += new System.EventHandler(this.btnCopySHA256_Click);
 			// 
 			// cbDashesSHA256
 			// 
@@ -1962,7 +1962,7 @@ namespace EvleTor
 			this.btnCopySHA1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.ttHash.SetToolTip(this.btnCopySHA1, "Copy The SHA1 Hash Value To The Windows Clipboad (see options below)");
 			this.btnCopySHA1.UseVisualStyleBackColor = true;
-			this.btnCopySHA1.Click += new System.EventHandler(this.btnCopySHA1_Click_1);
+			this.btnCopySHA1.Click += new System.EventHandler(this.btnCopySHA1_Click);
 			// 
 			// cbDashesSHA1
 			// 
@@ -2006,7 +2006,7 @@ namespace EvleTor
 			this.btnCopyMD5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.ttHash.SetToolTip(this.btnCopyMD5, "Copy The MD5 Hash Value To The Windows Clipboad (see options below)");
 			this.btnCopyMD5.UseVisualStyleBackColor = true;
-			this.btnCopyMD5.Click += new System.EventHandler(this.btnCopyMD5_Click_1);
+			this.btnCopyMD5.Click += new System.EventHandler(this.btnCopyMD5_Click);
 			// 
 			// cbDashesMD5
 			// 

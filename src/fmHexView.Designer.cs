@@ -42,7 +42,7 @@ namespace EvleTor {
             this.lblADSHeader = new System.Windows.Forms.Label();
             this.pnlHexHdr = new System.Windows.Forms.Panel();
             this.msHexView = new System.Windows.Forms.MenuStrip();
-            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.searchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFind = new System.Windows.Forms.ToolStripMenuItem();
@@ -107,7 +107,7 @@ namespace EvleTor {
             this.btnCloseHexViewer.TabIndex = 2;
             this.btnCloseHexViewer.Text = "         Close";
             this.btnCloseHexViewer.UseVisualStyleBackColor = true;
-            this.btnCloseHexViewer.Click += new System.EventHandler(this.btnCloseHexViewer_Click_1);
+            this.btnCloseHexViewer.Click += new System.EventHandler(this.btnCloseHexViewer_Click);
             // 
             // lblWarning
             // 
@@ -192,7 +192,7 @@ namespace EvleTor {
             // msHexView
             // 
             this.msHexView.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.exitToolStripMenuItem,
+            this.fileToolStripMenuItem,
             this.searchToolStripMenuItem});
             this.msHexView.Location = new System.Drawing.Point(4, 0);
             this.msHexView.Name = "msHexView";
@@ -200,13 +200,13 @@ namespace EvleTor {
             this.msHexView.TabIndex = 20;
             this.msHexView.Text = "menuStrip1";
             // 
-            // exitToolStripMenuItem
+            // fileToolStripMenuItem
             // 
-            this.exitToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.closeToolStripMenuItem});
-            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-            this.exitToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
-            this.exitToolStripMenuItem.Text = "&File";
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
+            this.fileToolStripMenuItem.Text = "&File";
             // 
             // closeToolStripMenuItem
             // 
@@ -233,7 +233,7 @@ namespace EvleTor {
             this.tsmFind.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F)));
             this.tsmFind.Size = new System.Drawing.Size(143, 22);
             this.tsmFind.Text = "&Find";
-            this.tsmFind.Click += new System.EventHandler(this.findCtrlFToolStripMenuItem_Click);
+            this.tsmFind.Click += new System.EventHandler(this.tsmFind_Click);
             // 
             // tsmFindNext
             // 
@@ -243,7 +243,7 @@ namespace EvleTor {
             this.tsmFindNext.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.tsmFindNext.Size = new System.Drawing.Size(143, 22);
             this.tsmFindNext.Text = "Find &Next";
-            this.tsmFindNext.Click += new System.EventHandler(this.findNextToolStripMenuItem_Click);
+            this.tsmFindNext.Click += new System.EventHandler(this.tsmFindNext_Click);
             // 
             // cmsHexView
             // 
@@ -261,7 +261,7 @@ namespace EvleTor {
             this.ContextMenuFind.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F)));
             this.ContextMenuFind.Size = new System.Drawing.Size(143, 22);
             this.ContextMenuFind.Text = "&Find";
-            this.ContextMenuFind.Click += new System.EventHandler(this.findToolStripMenuItem_Click);
+            this.ContextMenuFind.Click += new System.EventHandler(this.ContextMenuFind_Click);
             // 
             // ContextMenuFindNext
             // 
@@ -271,7 +271,7 @@ namespace EvleTor {
             this.ContextMenuFindNext.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.ContextMenuFindNext.Size = new System.Drawing.Size(143, 22);
             this.ContextMenuFindNext.Text = "Find &Next";
-            this.ContextMenuFindNext.Click += new System.EventHandler(this.findNextToolStripMenuItem_Click_1);
+            this.ContextMenuFindNext.Click += new System.EventHandler(this.ContextMenuFindNext_Click);
             // 
             // HexBoxADS
             // 
@@ -342,7 +342,7 @@ namespace EvleTor {
         private AxWMPLib.AxWindowsMediaPlayer axWindowsMediaPlayer1;
         private System.Windows.Forms.Label lblWarning2;
         private System.Windows.Forms.MenuStrip msHexView;
-        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem searchToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tsmFind;

@@ -623,7 +623,7 @@ namespace EvleTor
 			}
 		}
 
-		private void btnCloseHexViewer_Click_1(object sender, EventArgs e)
+		private void btnCloseHexViewer_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
@@ -684,7 +684,7 @@ namespace EvleTor
             Close();
 		}
 
-		private void findCtrlFToolStripMenuItem_Click(object sender, EventArgs e)
+		private void tsmFind_Click(object sender, EventArgs e)
 		{	
 			FindText();
 		}
@@ -708,7 +708,7 @@ namespace EvleTor
 			}
 		}
  
-		private void findNextToolStripMenuItem_Click(object sender, EventArgs e)
+		private void tsmFindNext_Click(object sender, EventArgs e)
 		{
 		    FindNextText();
 	    }
@@ -749,12 +749,12 @@ namespace EvleTor
 				tsmFindNext.Enabled = false;
 		}
 
-		private void findNextToolStripMenuItem_Click_1(object sender, EventArgs e)
+		private void ContextMenuFindNext_Click(object sender, EventArgs e)
 		{
 		    FindNextText();
 		}
 
-		private void findToolStripMenuItem_Click(object sender, EventArgs e)
+		private void ContextMenuFind_Click(object sender, EventArgs e)
 		{
 			FindText();
 		}

@@ -59,7 +59,7 @@ namespace EvleTor
             this.btnStartTorSearch.Text = "Start";
             this.btnStartTorSearch.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnStartTorSearch.UseVisualStyleBackColor = true;
-            this.btnStartTorSearch.Click += new System.EventHandler(this.button1_Click);
+            this.btnStartTorSearch.Click += new System.EventHandler(this.btnStartTorSearch_Click);
             // 
             // pbTorProgressBar
             // 

@@ -29,7 +29,7 @@ namespace EvleTor
         }
 
         //The main procedure to start searching for the Tor Browser.
-        private void button1_Click(object sender, EventArgs e)
+        private void btnStartTorSearch_Click(object sender, EventArgs e)
         {
             string sFoundFolder = null;
 
