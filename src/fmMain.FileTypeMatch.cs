@@ -203,7 +203,7 @@ namespace EvleTor
                 }
                 else if (cbo.ToString() == "Program (EXE, COM, PIF, SCR, BIN)")
                 {
-                    // byAnalysis is read from this instance after the call, so each check uses its
+                    // fbyAnalysis is read from this instance after the call, so each check uses its
                     // own object.
                     var programCheck = new LanviTra.Executables();
                     result = programCheck.IsFileExecutable(fqfn, false, true, false, true);
@@ -212,14 +212,14 @@ namespace EvleTor
                         addItemToLv(shortName, ext, dir);
                         // A DLL found by analysis is marked yellow rather than red. Other program
                         // hits are red only when found by analysis and the extension is none of
-                        // EXE, COM, PIF, SCR or BIN. When byAnalysis is false the row is never
+                        // EXE, COM, PIF, SCR or BIN. When fbyAnalysis is false the row is never
                         // coloured, whatever the extension.
-                        if (programCheck.byAnalysis && ext == "DLL")
+                        if (programCheck.fbyAnalysis && ext == "DLL")
                         {
                             lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Yellow;
                             mismatchCountFFBT++;
                         }
-                        else if (programCheck.byAnalysis && ext != "EXE" && ext != "COM" && ext != "PIF" && ext != "SCR" && ext != "BIN")
+                        else if (programCheck.fbyAnalysis && ext != "EXE" && ext != "COM" && ext != "PIF" && ext != "SCR" && ext != "BIN")
                         {
                             lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
                             mismatchCountFFBT++;
@@ -233,7 +233,7 @@ namespace EvleTor
                     if (result)
                     {
                         addItemToLv(shortName, ext, dir);
-                        if (scriptCheck.byAnalysis && ext != "EXE" && ext != "COM" && ext != "PIF" && ext != "SCR" && ext != "BIN")
+                        if (scriptCheck.fbyAnalysis && ext != "EXE" && ext != "COM" && ext != "PIF" && ext != "SCR" && ext != "BIN")
                         {
                             lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
                             mismatchCountFFBT++;

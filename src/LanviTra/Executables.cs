@@ -10,11 +10,6 @@ namespace LanviTra
         /// <summary>
         /// True when the last IsFileExecutable found the executable by its content
         /// </summary>
-        public Boolean byAnalysis;
-
-        /// <summary>
-        /// The same as byAnalysis (the file analysis report reads this name)
-        /// </summary>
         public Boolean fbyAnalysis;
 
         /// <summary>
@@ -38,10 +33,9 @@ namespace LanviTra
         /// header is not plain text also counts (COM and BIN programs have no header of their own)</param>
         /// <param name="fScripts">Look for scripts; an "MZ" file with a script extension counts too</param>
         /// <param name="fPrograms">Look for programs</param>
-        /// <returns>True when the file may be executed; byAnalysis and sExtension tell how it was found</returns>
+        /// <returns>True when the file may be executed; fbyAnalysis and sExtension tell how it was found</returns>
         public Boolean IsFileExecutable(String fqfn, Boolean fADS, Boolean fBinaryByExtension, Boolean fScripts, Boolean fPrograms)
         {
-            byAnalysis = false;
             fbyAnalysis = false;
             sExtension = null;
 
@@ -58,7 +52,6 @@ namespace LanviTra
 
             if (count >= 2 && Utilities.hasSignature(header, 0, "MZ") && (fPrograms || (fScripts && isScript)))
             {
-                byAnalysis = true;
                 fbyAnalysis = true;
                 return true;
             }
