@@ -161,7 +161,7 @@ namespace EvleTor
             sb.Append("    </tr>");
             sb.Append("    <tr>");
             sb.Append("      <td <font size=\"4\">User Name: &nbsp;&nbsp;</font></td>");
-            sb.Append("      <td <font size=\"4\">" + (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\')[1] + "</font></td>");
+            sb.Append("      <td <font size=\"4\">" + Environment.UserName + "</font></td>");
             sb.Append("    </tr>");
             sb.Append("    <tr>");
             sb.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");

@@ -35,7 +35,6 @@ namespace EvleTor
             string sDate = DateTime.Now.ToString("MM/dd/yyyy");
             string sTime = DateTime.Now.ToString("h:mm:ss tt");
 
-            string[] unArray = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
             StringBuilder sb = new StringBuilder();
 
             if (wbADSReport.Document != null)
@@ -55,7 +54,7 @@ namespace EvleTor
             sb.Append("    </tr>");
             sb.Append("    <tr>");
             sb.Append("      <td <font size=\"4\">User Name: &nbsp;&nbsp;</font></td>");
-            sb.Append("      <td <font size=\"4\">" + unArray[1] + "</font></td>");
+            sb.Append("      <td <font size=\"4\">" + Environment.UserName + "</font></td>");
             sb.Append("    </tr>");
             sb.Append("    <tr>");
             sb.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");

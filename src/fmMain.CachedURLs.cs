@@ -915,8 +915,6 @@ namespace EvleTor
                         strCreationDate = System.DateTime.Now.ToString("MM/dd/yyyy");
                         strCreationTime = System.DateTime.Now.ToString("h:mm:ss tt");
 
-                        string[] strUserArray = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
-
                         textOut.Write("<br><p><font size=\"7\" color=\"#85C340\"><b>PC</font><font size=\"7\" color=\"#000000\">Ferret</b><br></font>\n");
 
                         textOut.Write("<font color=\"#656668\">Version " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + "</font></i></p>\n");
@@ -931,7 +929,7 @@ namespace EvleTor
                         textOut.Write("    </tr>\n");
                         textOut.Write("    <tr>\n");
                         textOut.Write("      <td <font size=\"4\">User Name: &nbsp;&nbsp;</font></td>\n");
-                        textOut.Write("      <td <font size=\"4\">" + strUserArray[1] + "</font></td>\n");
+                        textOut.Write("      <td <font size=\"4\">" + Environment.UserName + "</font></td>\n");
                         textOut.Write("    </tr>\n");
                         textOut.Write("    <tr>\n");
                         textOut.Write("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>\n");

@@ -306,7 +306,6 @@ namespace EvleTor
 
             string reportDate = DateTime.Now.ToString("MM/dd/yyyy");
             string reportTime = DateTime.Now.ToString("h:mm:ss tt");
-            string[] userInfo = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
@@ -329,7 +328,7 @@ namespace EvleTor
             sb.Append("    </tr>");
             sb.Append("    <tr>");
             sb.Append("      <td <font size=\"4\">User Name: &nbsp;&nbsp;</font></td>");
-            sb.Append("      <td <font size=\"4\">" + userInfo[1] + "</font></td>");
+            sb.Append("      <td <font size=\"4\">" + Environment.UserName + "</font></td>");
             sb.Append("    </tr>");
             sb.Append("    <tr>");
             sb.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");

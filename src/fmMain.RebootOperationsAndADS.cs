@@ -347,9 +347,6 @@ namespace EvleTor
 
             string dte = DateTime.Now.ToString("MM/dd/yyyy");
             string tme = DateTime.Now.ToString("h:mm:ss tt");
-            string[] userName;
-
-            userName = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
             htmlPage.Append("<p><font size=\"7\" color=\"#85C340\"><b>PC</font><font size=\"7\" color=\"#000000\">Ferret</b><br></font>");
             htmlPage.Append("<font color=\"#656668\">Version " + version + "</font></i></p>\n");
@@ -363,7 +360,7 @@ namespace EvleTor
             htmlPage.Append("    </tr>");
             htmlPage.Append("    <tr>");
             htmlPage.Append("      <td <font size=\"4\">User Name: &nbsp;&nbsp;</font></td>");
-            htmlPage.Append("      <td <font size=\"4\">" + userName[1] + "</font></td>");
+            htmlPage.Append("      <td <font size=\"4\">" + Environment.UserName + "</font></td>");
             htmlPage.Append("    </tr>");
             htmlPage.Append("    <tr>");
             htmlPage.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");

@@ -61,7 +61,6 @@ namespace EvleTor
                 // appear with dots or dashes.
                 string reportDate = DateTime.Now.ToString("MM/dd/yyyy");
                 string reportTime = DateTime.Now.ToString("h:mm:ss tt");
-                string[] _userName = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
                 html.Append("<br><p><font size=\"7\" color=\"#85C340\"><b>PC</font><font size=\"7\" color=\"#000000\">Ferret</b><br></font>");
                 html.Append("<font color=\"#656668\">Version " + _version + "</font></i></p>\n");
@@ -98,7 +97,7 @@ namespace EvleTor
 
                 html.Append("    <tr>\n");
                 html.Append("      <td <font size=\"4\">User Name: &nbsp;&nbsp;</font></td>\n");
-                html.Append("      <td <font size=\"4\">" + _userName[1] + "</font></td>\n");
+                html.Append("      <td <font size=\"4\">" + Environment.UserName + "</font></td>\n");
                 html.Append("    </tr>\n");
 
                 html.Append("    <tr>\n");

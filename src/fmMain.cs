@@ -573,7 +573,6 @@ namespace EvleTor {
             quickDetails.Append("<font face=\"Arial, Helvetica, sans-serif\">\n");
 
             //  Get some basic system details
-            String[] userName = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
             string localIPAddress = Utilities.getLocalIPAddresses();
             // Probably never reachable, but just in case...
             if (localIPAddress == null) {
@@ -595,7 +594,7 @@ namespace EvleTor {
             quickDetails.Append("  <table border=\"0\" cellspacing=\"4\" cellpadding=\"4\">");
             quickDetails.Append("    <tr>");
             quickDetails.Append("      <td font size=\"4\"><b>User Name:</b> &nbsp;&nbsp;</font></td>");
-            quickDetails.Append("      <td font size=\"4\">" + userName[1] + "</font></td>");
+            quickDetails.Append("      <td font size=\"4\">" + Environment.UserName + "</font></td>");
             quickDetails.Append("    </tr>");
             quickDetails.Append("    <tr>");
             quickDetails.Append("      <td font size=\"4\"><b>Computer Name:</b> &nbsp;&nbsp;</font></td>");
