@@ -53,7 +53,6 @@ namespace LanviTra
                                       SQLiteDataReader reader = command.ExecuteReader();
 
                                       while (reader.Read()) results.Add(reader[field].ToString());
-                                      conn.Close();
                              }
                              catch { }
                              finally { if (conn != null) conn.Close(); }
